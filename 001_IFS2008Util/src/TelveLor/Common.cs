@@ -1,0 +1,34 @@
+using System;
+using WELTADOR2008_Controls;
+
+namespace TelveLor
+{
+    public class Common
+    {
+
+        public static void GetDonViMaSo(ref string msdvsdns,ref string tendonvi)
+        {
+          
+            string strRet = "";
+            try
+            {
+                string idNumber = UnitReaderInstance.GetUnitIdNumber(frmParent.m_strXMLPath);
+                msdvsdns = strRet;
+                if (idNumber != "")
+                    msdvsdns = idNumber;
+            }
+            catch (Exception)
+            {
+                
+            }
+            
+            if (msdvsdns == "")
+            {
+                tendonvi = "Đơn vị Mẫu - ĐT: 555-0100 Fax: 555-0199";
+            }
+
+        }
+
+       
+    }
+}

@@ -1,0 +1,835 @@
+namespace KETOAN
+{
+    partial class UCGiayNopTraKPBangCK
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dtNGAYKY = new IFS2008_Controls.IFS2008_DateTextBox(this.components);
+            this.ifS2008_Label10 = new IFS2008_Controls.IFS2008_Label();
+            this.grbDonvi_nhantien = new IFS2008_Controls.IFS2008_GroupBox();
+            this.txtMAKHOBACCHINS = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label3 = new IFS2008_Controls.IFS2008_Label();
+            this.txtMAKHOBAC = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label16 = new IFS2008_Controls.IFS2008_Label();
+            this.txtCHUNGTUGOC = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label8 = new IFS2008_Controls.IFS2008_Label();
+            this.ifS2008_Label12 = new IFS2008_Controls.IFS2008_Label();
+            this.txtTongTien = new IFS2008_Controls.IFS2008_TextBox();
+            this.lblCustomer = new IFS2008_Controls.IFS2008_Label();
+            this.txtMASO_DV_SDNS = new IFS2008_Controls.IFS2008_TextBox();
+            this.txtMA_DIABAN_HC = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label2 = new IFS2008_Controls.IFS2008_Label();
+            this.lblAddress = new IFS2008_Controls.IFS2008_Label();
+            this.txtMA_CTMT = new IFS2008_Controls.IFS2008_TextBox();
+            this.txtSO_TAIKHOAN_K = new IFS2008_Controls.IFS2008_TextBox();
+            this.txtSO_TAIKHOAN = new IFS2008_Controls.IFS2008_TextBox();
+            this.txtTEN_KHOBAC_K = new IFS2008_Controls.IFS2008_TextBox();
+            this.txtTEN_CTMT = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label1 = new IFS2008_Controls.IFS2008_Label();
+            this.txtTEN_KHOBAC = new IFS2008_Controls.IFS2008_TextBox();
+            this.lblKemtheo = new IFS2008_Controls.IFS2008_Label();
+            this.ifS2008_Label7 = new IFS2008_Controls.IFS2008_Label();
+            this.lblChungtugoc = new IFS2008_Controls.IFS2008_Label();
+            this.ifS2008_Label6 = new IFS2008_Controls.IFS2008_Label();
+            this.ifS2008_Label5 = new IFS2008_Controls.IFS2008_Label();
+            this.txtTEN_DONVI = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_GroupBox1 = new IFS2008_Controls.IFS2008_GroupBox();
+            this.txtMA_TCNKP = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label18 = new IFS2008_Controls.IFS2008_Label();
+            this.txtTEN_TCNKP = new IFS2008_Controls.IFS2008_TextBox();
+            this.ifS2008_Label17 = new IFS2008_Controls.IFS2008_Label();
+            this.rdoNGANSACH_QuanHuyen = new IFS2008_Controls.IFS2008_RadioButton();
+            this.rdoNGANSACH_TinhThanhPho = new IFS2008_Controls.IFS2008_RadioButton();
+            this.rdoNGANSACH_TrungUong = new IFS2008_Controls.IFS2008_RadioButton();
+            this.grbDonvi_nhantien.SuspendLayout();
+            this.ifS2008_GroupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dtNGAYKY
+            // 
+            this.dtNGAYKY.AllowNoValidate = true;
+            this.dtNGAYKY.AllowNull = true;
+            this.dtNGAYKY.Date_DatabaseType = new System.DateTime(2013, 9, 19, 0, 0, 0, 0);
+            this.dtNGAYKY.displayDateDefault = true;
+            this.dtNGAYKY.isValidate = true;
+            this.dtNGAYKY.keyPressActive = true;
+            this.dtNGAYKY.Language = "vi";
+            this.dtNGAYKY.Location = new System.Drawing.Point(126, 252);
+            this.dtNGAYKY.Mask = "00/00/0000";
+            this.dtNGAYKY.Name = "dtNGAYKY";
+            this.dtNGAYKY.setCheckYearNow = false;
+            this.dtNGAYKY.setCheckYearNowEqual = false;
+            this.dtNGAYKY.Size = new System.Drawing.Size(72, 20);
+            this.dtNGAYKY.TabIndex = 13;
+            this.dtNGAYKY.Text = "19092013";
+            this.dtNGAYKY.Text_DateDatabaseType = "2013/09/19";
+            this.dtNGAYKY.ValidatingType = typeof(System.DateTime);
+            this.dtNGAYKY.Year = 2013;
+            // 
+            // ifS2008_Label10
+            // 
+            this.ifS2008_Label10.app1 = null;
+            this.ifS2008_Label10.AutoSize = true;
+            this.ifS2008_Label10.currHeight = 0;
+            this.ifS2008_Label10.currWidth = 0;
+            this.ifS2008_Label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label10.Location = new System.Drawing.Point(9, 255);
+            this.ifS2008_Label10.Name = "ifS2008_Label10";
+            this.ifS2008_Label10.NewFont = null;
+            this.ifS2008_Label10.NewSize = 0F;
+            this.ifS2008_Label10.Size = new System.Drawing.Size(46, 13);
+            this.ifS2008_Label10.TabIndex = 27;
+            this.ifS2008_Label10.Text = "Ngày ký";
+            // 
+            // grbDonvi_nhantien
+            // 
+            this.grbDonvi_nhantien.Controls.Add(this.txtMAKHOBACCHINS);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label3);
+            this.grbDonvi_nhantien.Controls.Add(this.txtMAKHOBAC);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label16);
+            this.grbDonvi_nhantien.Controls.Add(this.dtNGAYKY);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label10);
+            this.grbDonvi_nhantien.Controls.Add(this.txtCHUNGTUGOC);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label8);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label12);
+            this.grbDonvi_nhantien.Controls.Add(this.txtTongTien);
+            this.grbDonvi_nhantien.Controls.Add(this.lblCustomer);
+            this.grbDonvi_nhantien.Controls.Add(this.txtMASO_DV_SDNS);
+            this.grbDonvi_nhantien.Controls.Add(this.txtMA_DIABAN_HC);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label2);
+            this.grbDonvi_nhantien.Controls.Add(this.lblAddress);
+            this.grbDonvi_nhantien.Controls.Add(this.txtMA_CTMT);
+            this.grbDonvi_nhantien.Controls.Add(this.txtSO_TAIKHOAN_K);
+            this.grbDonvi_nhantien.Controls.Add(this.txtSO_TAIKHOAN);
+            this.grbDonvi_nhantien.Controls.Add(this.txtTEN_KHOBAC_K);
+            this.grbDonvi_nhantien.Controls.Add(this.txtTEN_CTMT);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label1);
+            this.grbDonvi_nhantien.Controls.Add(this.txtTEN_KHOBAC);
+            this.grbDonvi_nhantien.Controls.Add(this.lblKemtheo);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label7);
+            this.grbDonvi_nhantien.Controls.Add(this.lblChungtugoc);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label6);
+            this.grbDonvi_nhantien.Controls.Add(this.ifS2008_Label5);
+            this.grbDonvi_nhantien.Controls.Add(this.txtTEN_DONVI);
+            this.grbDonvi_nhantien.Location = new System.Drawing.Point(3, 105);
+            this.grbDonvi_nhantien.Name = "grbDonvi_nhantien";
+            this.grbDonvi_nhantien.Size = new System.Drawing.Size(556, 281);
+            this.grbDonvi_nhantien.TabIndex = 1;
+            this.grbDonvi_nhantien.TabStop = false;
+            this.grbDonvi_nhantien.Text = "Đơn vị nộp tiền";
+            // 
+            // txtMAKHOBACCHINS
+            // 
+            this.txtMAKHOBACCHINS.app1 = null;
+            this.txtMAKHOBACCHINS.booAlowSendTabByKeyArrow = true;
+            this.txtMAKHOBACCHINS.currHeight = 0;
+            this.txtMAKHOBACCHINS.currWidth = 0;
+            this.txtMAKHOBACCHINS.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMAKHOBACCHINS.FormName = "";
+            this.txtMAKHOBACCHINS.isUpper = false;
+            this.txtMAKHOBACCHINS.keyName = "F3";
+            this.txtMAKHOBACCHINS.keyNameOpenForm = "F10";
+            this.txtMAKHOBACCHINS.keyPressActive = true;
+            this.txtMAKHOBACCHINS.Location = new System.Drawing.Point(126, 128);
+            this.txtMAKHOBACCHINS.MaxLength = 50;
+            this.txtMAKHOBACCHINS.Name = "txtMAKHOBACCHINS";
+            this.txtMAKHOBACCHINS.NewFont = null;
+            this.txtMAKHOBACCHINS.NewSize = 0F;
+            this.txtMAKHOBACCHINS.onlyInputNumber = false;
+            this.txtMAKHOBACCHINS.RegExNot = "";
+            this.txtMAKHOBACCHINS.Size = new System.Drawing.Size(124, 20);
+            this.txtMAKHOBACCHINS.strToolTip = null;
+            this.txtMAKHOBACCHINS.TabIndex = 8;
+            // 
+            // ifS2008_Label3
+            // 
+            this.ifS2008_Label3.app1 = null;
+            this.ifS2008_Label3.AutoSize = true;
+            this.ifS2008_Label3.currHeight = 0;
+            this.ifS2008_Label3.currWidth = 0;
+            this.ifS2008_Label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label3.Location = new System.Drawing.Point(9, 131);
+            this.ifS2008_Label3.Name = "ifS2008_Label3";
+            this.ifS2008_Label3.NewFont = null;
+            this.ifS2008_Label3.NewSize = 0F;
+            this.ifS2008_Label3.Size = new System.Drawing.Size(101, 13);
+            this.ifS2008_Label3.TabIndex = 22;
+            this.ifS2008_Label3.Text = "Mã Kho bạc Chi NS";
+            // 
+            // txtMAKHOBAC
+            // 
+            this.txtMAKHOBAC.app1 = null;
+            this.txtMAKHOBAC.booAlowSendTabByKeyArrow = true;
+            this.txtMAKHOBAC.currHeight = 0;
+            this.txtMAKHOBAC.currWidth = 0;
+            this.txtMAKHOBAC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMAKHOBAC.FormName = "";
+            this.txtMAKHOBAC.isUpper = false;
+            this.txtMAKHOBAC.keyName = "F3";
+            this.txtMAKHOBAC.keyNameOpenForm = "F10";
+            this.txtMAKHOBAC.keyPressActive = true;
+            this.txtMAKHOBAC.Location = new System.Drawing.Point(126, 82);
+            this.txtMAKHOBAC.MaxLength = 10;
+            this.txtMAKHOBAC.Name = "txtMAKHOBAC";
+            this.txtMAKHOBAC.NewFont = null;
+            this.txtMAKHOBAC.NewSize = 0F;
+            this.txtMAKHOBAC.onlyInputNumber = false;
+            this.txtMAKHOBAC.RegExNot = "";
+            this.txtMAKHOBAC.Size = new System.Drawing.Size(124, 20);
+            this.txtMAKHOBAC.strToolTip = null;
+            this.txtMAKHOBAC.TabIndex = 5;
+            // 
+            // ifS2008_Label16
+            // 
+            this.ifS2008_Label16.app1 = null;
+            this.ifS2008_Label16.AutoSize = true;
+            this.ifS2008_Label16.currHeight = 0;
+            this.ifS2008_Label16.currWidth = 0;
+            this.ifS2008_Label16.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label16.Location = new System.Drawing.Point(9, 85);
+            this.ifS2008_Label16.Name = "ifS2008_Label16";
+            this.ifS2008_Label16.NewFont = null;
+            this.ifS2008_Label16.NewSize = 0F;
+            this.ifS2008_Label16.Size = new System.Drawing.Size(65, 13);
+            this.ifS2008_Label16.TabIndex = 19;
+            this.ifS2008_Label16.Text = "Mã Kho bạc";
+            // 
+            // txtCHUNGTUGOC
+            // 
+            this.txtCHUNGTUGOC.app1 = null;
+            this.txtCHUNGTUGOC.booAlowSendTabByKeyArrow = true;
+            this.txtCHUNGTUGOC.currHeight = 0;
+            this.txtCHUNGTUGOC.currWidth = 0;
+            this.txtCHUNGTUGOC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCHUNGTUGOC.FormName = "";
+            this.txtCHUNGTUGOC.isUpper = false;
+            this.txtCHUNGTUGOC.keyName = "F3";
+            this.txtCHUNGTUGOC.keyNameOpenForm = "F10";
+            this.txtCHUNGTUGOC.keyPressActive = true;
+            this.txtCHUNGTUGOC.Location = new System.Drawing.Point(126, 174);
+            this.txtCHUNGTUGOC.MaxLength = 100;
+            this.txtCHUNGTUGOC.Name = "txtCHUNGTUGOC";
+            this.txtCHUNGTUGOC.NewFont = null;
+            this.txtCHUNGTUGOC.NewSize = 0F;
+            this.txtCHUNGTUGOC.onlyInputNumber = false;
+            this.txtCHUNGTUGOC.RegExNot = "";
+            this.txtCHUNGTUGOC.Size = new System.Drawing.Size(421, 20);
+            this.txtCHUNGTUGOC.strToolTip = null;
+            this.txtCHUNGTUGOC.TabIndex = 11;
+            // 
+            // ifS2008_Label8
+            // 
+            this.ifS2008_Label8.app1 = null;
+            this.ifS2008_Label8.AutoSize = true;
+            this.ifS2008_Label8.currHeight = 0;
+            this.ifS2008_Label8.currWidth = 0;
+            this.ifS2008_Label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label8.Location = new System.Drawing.Point(9, 200);
+            this.ifS2008_Label8.Name = "ifS2008_Label8";
+            this.ifS2008_Label8.NewFont = null;
+            this.ifS2008_Label8.NewSize = 0F;
+            this.ifS2008_Label8.Size = new System.Drawing.Size(55, 13);
+            this.ifS2008_Label8.TabIndex = 25;
+            this.ifS2008_Label8.Text = "Tổng tiền:";
+            // 
+            // ifS2008_Label12
+            // 
+            this.ifS2008_Label12.app1 = null;
+            this.ifS2008_Label12.AutoSize = true;
+            this.ifS2008_Label12.currHeight = 0;
+            this.ifS2008_Label12.currWidth = 0;
+            this.ifS2008_Label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label12.Location = new System.Drawing.Point(9, 177);
+            this.ifS2008_Label12.Name = "ifS2008_Label12";
+            this.ifS2008_Label12.NewFont = null;
+            this.ifS2008_Label12.NewSize = 0F;
+            this.ifS2008_Label12.Size = new System.Drawing.Size(84, 13);
+            this.ifS2008_Label12.TabIndex = 24;
+            this.ifS2008_Label12.Text = "Nộp trả kinh phí";
+            // 
+            // txtTongTien
+            // 
+            this.txtTongTien.app1 = null;
+            this.txtTongTien.booAlowSendTabByKeyArrow = true;
+            this.txtTongTien.currHeight = 0;
+            this.txtTongTien.currWidth = 0;
+            this.txtTongTien.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTongTien.FormName = "";
+            this.txtTongTien.isUpper = false;
+            this.txtTongTien.keyName = "F3";
+            this.txtTongTien.keyNameOpenForm = "F10";
+            this.txtTongTien.keyPressActive = true;
+            this.txtTongTien.Location = new System.Drawing.Point(126, 197);
+            this.txtTongTien.MaxLength = 200;
+            this.txtTongTien.Multiline = true;
+            this.txtTongTien.Name = "txtTongTien";
+            this.txtTongTien.NewFont = null;
+            this.txtTongTien.NewSize = 0F;
+            this.txtTongTien.onlyInputNumber = false;
+            this.txtTongTien.RegExNot = "";
+            this.txtTongTien.Size = new System.Drawing.Size(421, 49);
+            this.txtTongTien.strToolTip = null;
+            this.txtTongTien.TabIndex = 12;
+            // 
+            // lblCustomer
+            // 
+            this.lblCustomer.app1 = null;
+            this.lblCustomer.AutoSize = true;
+            this.lblCustomer.currHeight = 0;
+            this.lblCustomer.currWidth = 0;
+            this.lblCustomer.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCustomer.Location = new System.Drawing.Point(9, 19);
+            this.lblCustomer.Name = "lblCustomer";
+            this.lblCustomer.NewFont = null;
+            this.lblCustomer.NewSize = 0F;
+            this.lblCustomer.Size = new System.Drawing.Size(59, 13);
+            this.lblCustomer.TabIndex = 14;
+            this.lblCustomer.Text = "Đơn vị nộp";
+            // 
+            // txtMASO_DV_SDNS
+            // 
+            this.txtMASO_DV_SDNS.app1 = null;
+            this.txtMASO_DV_SDNS.booAlowSendTabByKeyArrow = true;
+            this.txtMASO_DV_SDNS.currHeight = 0;
+            this.txtMASO_DV_SDNS.currWidth = 0;
+            this.txtMASO_DV_SDNS.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMASO_DV_SDNS.FormName = "";
+            this.txtMASO_DV_SDNS.isUpper = false;
+            this.txtMASO_DV_SDNS.keyName = "F3";
+            this.txtMASO_DV_SDNS.keyNameOpenForm = "F10";
+            this.txtMASO_DV_SDNS.keyPressActive = true;
+            this.txtMASO_DV_SDNS.Location = new System.Drawing.Point(126, 37);
+            this.txtMASO_DV_SDNS.MaxLength = 10;
+            this.txtMASO_DV_SDNS.Name = "txtMASO_DV_SDNS";
+            this.txtMASO_DV_SDNS.NewFont = null;
+            this.txtMASO_DV_SDNS.NewSize = 0F;
+            this.txtMASO_DV_SDNS.onlyInputNumber = false;
+            this.txtMASO_DV_SDNS.ReadOnly = true;
+            this.txtMASO_DV_SDNS.RegExNot = "";
+            this.txtMASO_DV_SDNS.Size = new System.Drawing.Size(124, 20);
+            this.txtMASO_DV_SDNS.strToolTip = null;
+            this.txtMASO_DV_SDNS.TabIndex = 1;
+            // 
+            // txtMA_DIABAN_HC
+            // 
+            this.txtMA_DIABAN_HC.app1 = null;
+            this.txtMA_DIABAN_HC.booAlowSendTabByKeyArrow = true;
+            this.txtMA_DIABAN_HC.currHeight = 0;
+            this.txtMA_DIABAN_HC.currWidth = 0;
+            this.txtMA_DIABAN_HC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMA_DIABAN_HC.FormName = "";
+            this.txtMA_DIABAN_HC.isUpper = false;
+            this.txtMA_DIABAN_HC.keyName = "F3";
+            this.txtMA_DIABAN_HC.keyNameOpenForm = "F10";
+            this.txtMA_DIABAN_HC.keyPressActive = true;
+            this.txtMA_DIABAN_HC.Location = new System.Drawing.Point(352, 37);
+            this.txtMA_DIABAN_HC.MaxLength = 10;
+            this.txtMA_DIABAN_HC.Name = "txtMA_DIABAN_HC";
+            this.txtMA_DIABAN_HC.NewFont = null;
+            this.txtMA_DIABAN_HC.NewSize = 0F;
+            this.txtMA_DIABAN_HC.onlyInputNumber = false;
+            this.txtMA_DIABAN_HC.RegExNot = "";
+            this.txtMA_DIABAN_HC.Size = new System.Drawing.Size(195, 20);
+            this.txtMA_DIABAN_HC.strToolTip = null;
+            this.txtMA_DIABAN_HC.TabIndex = 2;
+            // 
+            // ifS2008_Label2
+            // 
+            this.ifS2008_Label2.app1 = null;
+            this.ifS2008_Label2.AutoSize = true;
+            this.ifS2008_Label2.currHeight = 0;
+            this.ifS2008_Label2.currWidth = 0;
+            this.ifS2008_Label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Label2.Location = new System.Drawing.Point(9, 154);
+            this.ifS2008_Label2.Name = "ifS2008_Label2";
+            this.ifS2008_Label2.NewFont = null;
+            this.ifS2008_Label2.NewSize = 0F;
+            this.ifS2008_Label2.Size = new System.Drawing.Size(90, 13);
+            this.ifS2008_Label2.TabIndex = 23;
+            this.ifS2008_Label2.Text = "Tài khoản chi NS";
+            // 
+            // lblAddress
+            // 
+            this.lblAddress.app1 = null;
+            this.lblAddress.AutoSize = true;
+            this.lblAddress.currHeight = 0;
+            this.lblAddress.currWidth = 0;
+            this.lblAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAddress.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.lblAddress.Location = new System.Drawing.Point(9, 108);
+            this.lblAddress.Name = "lblAddress";
+            this.lblAddress.NewFont = null;
+            this.lblAddress.NewSize = 0F;
+            this.lblAddress.Size = new System.Drawing.Size(69, 13);
+            this.lblAddress.TabIndex = 20;
+            this.lblAddress.Text = "Tài khoản số";
+            // 
+            // txtMA_CTMT
+            // 
+            this.txtMA_CTMT.app1 = null;
+            this.txtMA_CTMT.booAlowSendTabByKeyArrow = true;
+            this.txtMA_CTMT.currHeight = 0;
+            this.txtMA_CTMT.currWidth = 0;
+            this.txtMA_CTMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMA_CTMT.FormName = "";
+            this.txtMA_CTMT.isUpper = false;
+            this.txtMA_CTMT.keyName = "F3";
+            this.txtMA_CTMT.keyNameOpenForm = "F10";
+            this.txtMA_CTMT.keyPressActive = true;
+            this.txtMA_CTMT.Location = new System.Drawing.Point(126, 60);
+            this.txtMA_CTMT.MaxLength = 50;
+            this.txtMA_CTMT.Name = "txtMA_CTMT";
+            this.txtMA_CTMT.NewFont = null;
+            this.txtMA_CTMT.NewSize = 0F;
+            this.txtMA_CTMT.onlyInputNumber = false;
+            this.txtMA_CTMT.RegExNot = "";
+            this.txtMA_CTMT.Size = new System.Drawing.Size(124, 20);
+            this.txtMA_CTMT.strToolTip = null;
+            this.txtMA_CTMT.TabIndex = 3;
+            this.txtMA_CTMT.TextChanged += new System.EventHandler(this.txtMA_CTMT_TextChanged);
+            // 
+            // txtSO_TAIKHOAN_K
+            // 
+            this.txtSO_TAIKHOAN_K.app1 = null;
+            this.txtSO_TAIKHOAN_K.booAlowSendTabByKeyArrow = true;
+            this.txtSO_TAIKHOAN_K.currHeight = 0;
+            this.txtSO_TAIKHOAN_K.currWidth = 0;
+            this.txtSO_TAIKHOAN_K.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSO_TAIKHOAN_K.FormName = "";
+            this.txtSO_TAIKHOAN_K.isUpper = false;
+            this.txtSO_TAIKHOAN_K.keyName = "F3";
+            this.txtSO_TAIKHOAN_K.keyNameOpenForm = "F10";
+            this.txtSO_TAIKHOAN_K.keyPressActive = true;
+            this.txtSO_TAIKHOAN_K.Location = new System.Drawing.Point(126, 151);
+            this.txtSO_TAIKHOAN_K.MaxLength = 22;
+            this.txtSO_TAIKHOAN_K.Name = "txtSO_TAIKHOAN_K";
+            this.txtSO_TAIKHOAN_K.NewFont = null;
+            this.txtSO_TAIKHOAN_K.NewSize = 0F;
+            this.txtSO_TAIKHOAN_K.onlyInputNumber = false;
+            this.txtSO_TAIKHOAN_K.RegExNot = "";
+            this.txtSO_TAIKHOAN_K.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtSO_TAIKHOAN_K.Size = new System.Drawing.Size(124, 20);
+            this.txtSO_TAIKHOAN_K.strToolTip = null;
+            this.txtSO_TAIKHOAN_K.TabIndex = 9;
+            // 
+            // txtSO_TAIKHOAN
+            // 
+            this.txtSO_TAIKHOAN.app1 = null;
+            this.txtSO_TAIKHOAN.booAlowSendTabByKeyArrow = true;
+            this.txtSO_TAIKHOAN.currHeight = 0;
+            this.txtSO_TAIKHOAN.currWidth = 0;
+            this.txtSO_TAIKHOAN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSO_TAIKHOAN.FormName = "";
+            this.txtSO_TAIKHOAN.isUpper = false;
+            this.txtSO_TAIKHOAN.keyName = "F3";
+            this.txtSO_TAIKHOAN.keyNameOpenForm = "F10";
+            this.txtSO_TAIKHOAN.keyPressActive = true;
+            this.txtSO_TAIKHOAN.Location = new System.Drawing.Point(126, 105);
+            this.txtSO_TAIKHOAN.MaxLength = 22;
+            this.txtSO_TAIKHOAN.Name = "txtSO_TAIKHOAN";
+            this.txtSO_TAIKHOAN.NewFont = null;
+            this.txtSO_TAIKHOAN.NewSize = 0F;
+            this.txtSO_TAIKHOAN.onlyInputNumber = false;
+            this.txtSO_TAIKHOAN.RegExNot = "";
+            this.txtSO_TAIKHOAN.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtSO_TAIKHOAN.Size = new System.Drawing.Size(124, 20);
+            this.txtSO_TAIKHOAN.strToolTip = null;
+            this.txtSO_TAIKHOAN.TabIndex = 6;
+            // 
+            // txtTEN_KHOBAC_K
+            // 
+            this.txtTEN_KHOBAC_K.app1 = null;
+            this.txtTEN_KHOBAC_K.booAlowSendTabByKeyArrow = true;
+            this.txtTEN_KHOBAC_K.currHeight = 0;
+            this.txtTEN_KHOBAC_K.currWidth = 0;
+            this.txtTEN_KHOBAC_K.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTEN_KHOBAC_K.FormName = "";
+            this.txtTEN_KHOBAC_K.isUpper = false;
+            this.txtTEN_KHOBAC_K.keyName = "F3";
+            this.txtTEN_KHOBAC_K.keyNameOpenForm = "F10";
+            this.txtTEN_KHOBAC_K.keyPressActive = true;
+            this.txtTEN_KHOBAC_K.Location = new System.Drawing.Point(352, 151);
+            this.txtTEN_KHOBAC_K.MaxLength = 200;
+            this.txtTEN_KHOBAC_K.Name = "txtTEN_KHOBAC_K";
+            this.txtTEN_KHOBAC_K.NewFont = null;
+            this.txtTEN_KHOBAC_K.NewSize = 0F;
+            this.txtTEN_KHOBAC_K.onlyInputNumber = false;
+            this.txtTEN_KHOBAC_K.RegExNot = "";
+            this.txtTEN_KHOBAC_K.Size = new System.Drawing.Size(195, 20);
+            this.txtTEN_KHOBAC_K.strToolTip = null;
+            this.txtTEN_KHOBAC_K.TabIndex = 10;
+            // 
+            // txtTEN_CTMT
+            // 
+            this.txtTEN_CTMT.app1 = null;
+            this.txtTEN_CTMT.booAlowSendTabByKeyArrow = true;
+            this.txtTEN_CTMT.currHeight = 0;
+            this.txtTEN_CTMT.currWidth = 0;
+            this.txtTEN_CTMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTEN_CTMT.FormName = "";
+            this.txtTEN_CTMT.isUpper = false;
+            this.txtTEN_CTMT.keyName = "F3";
+            this.txtTEN_CTMT.keyNameOpenForm = "F10";
+            this.txtTEN_CTMT.keyPressActive = true;
+            this.txtTEN_CTMT.Location = new System.Drawing.Point(352, 59);
+            this.txtTEN_CTMT.MaxLength = 200;
+            this.txtTEN_CTMT.Name = "txtTEN_CTMT";
+            this.txtTEN_CTMT.NewFont = null;
+            this.txtTEN_CTMT.NewSize = 0F;
+            this.txtTEN_CTMT.onlyInputNumber = false;
+            this.txtTEN_CTMT.ReadOnly = true;
+            this.txtTEN_CTMT.RegExNot = "";
+            this.txtTEN_CTMT.Size = new System.Drawing.Size(195, 20);
+            this.txtTEN_CTMT.strToolTip = null;
+            this.txtTEN_CTMT.TabIndex = 4;
+            // 
+            // ifS2008_Label1
+            // 
+            this.ifS2008_Label1.app1 = null;
+            this.ifS2008_Label1.AutoSize = true;
+            this.ifS2008_Label1.currHeight = 0;
+            this.ifS2008_Label1.currWidth = 0;
+            this.ifS2008_Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label1.Location = new System.Drawing.Point(278, 154);
+            this.ifS2008_Label1.Name = "ifS2008_Label1";
+            this.ifS2008_Label1.NewFont = null;
+            this.ifS2008_Label1.NewSize = 0F;
+            this.ifS2008_Label1.Size = new System.Drawing.Size(68, 13);
+            this.ifS2008_Label1.TabIndex = 26;
+            this.ifS2008_Label1.Text = "Tên kho bạc";
+            // 
+            // txtTEN_KHOBAC
+            // 
+            this.txtTEN_KHOBAC.app1 = null;
+            this.txtTEN_KHOBAC.booAlowSendTabByKeyArrow = true;
+            this.txtTEN_KHOBAC.currHeight = 0;
+            this.txtTEN_KHOBAC.currWidth = 0;
+            this.txtTEN_KHOBAC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTEN_KHOBAC.FormName = "";
+            this.txtTEN_KHOBAC.isUpper = false;
+            this.txtTEN_KHOBAC.keyName = "F3";
+            this.txtTEN_KHOBAC.keyNameOpenForm = "F10";
+            this.txtTEN_KHOBAC.keyPressActive = true;
+            this.txtTEN_KHOBAC.Location = new System.Drawing.Point(352, 105);
+            this.txtTEN_KHOBAC.MaxLength = 200;
+            this.txtTEN_KHOBAC.Name = "txtTEN_KHOBAC";
+            this.txtTEN_KHOBAC.NewFont = null;
+            this.txtTEN_KHOBAC.NewSize = 0F;
+            this.txtTEN_KHOBAC.onlyInputNumber = false;
+            this.txtTEN_KHOBAC.RegExNot = "";
+            this.txtTEN_KHOBAC.Size = new System.Drawing.Size(195, 20);
+            this.txtTEN_KHOBAC.strToolTip = null;
+            this.txtTEN_KHOBAC.TabIndex = 7;
+            // 
+            // lblKemtheo
+            // 
+            this.lblKemtheo.app1 = null;
+            this.lblKemtheo.AutoSize = true;
+            this.lblKemtheo.currHeight = 0;
+            this.lblKemtheo.currWidth = 0;
+            this.lblKemtheo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblKemtheo.Location = new System.Drawing.Point(278, 108);
+            this.lblKemtheo.Name = "lblKemtheo";
+            this.lblKemtheo.NewFont = null;
+            this.lblKemtheo.NewSize = 0F;
+            this.lblKemtheo.Size = new System.Drawing.Size(68, 13);
+            this.lblKemtheo.TabIndex = 21;
+            this.lblKemtheo.Text = "Tên kho bạc";
+            // 
+            // ifS2008_Label7
+            // 
+            this.ifS2008_Label7.app1 = null;
+            this.ifS2008_Label7.AutoSize = true;
+            this.ifS2008_Label7.currHeight = 0;
+            this.ifS2008_Label7.currWidth = 0;
+            this.ifS2008_Label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label7.Location = new System.Drawing.Point(9, 40);
+            this.ifS2008_Label7.Name = "ifS2008_Label7";
+            this.ifS2008_Label7.NewFont = null;
+            this.ifS2008_Label7.NewSize = 0F;
+            this.ifS2008_Label7.Size = new System.Drawing.Size(111, 13);
+            this.ifS2008_Label7.TabIndex = 15;
+            this.ifS2008_Label7.Text = "Mã đơn vị có QHVNS";
+            // 
+            // lblChungtugoc
+            // 
+            this.lblChungtugoc.app1 = null;
+            this.lblChungtugoc.AutoSize = true;
+            this.lblChungtugoc.currHeight = 0;
+            this.lblChungtugoc.currWidth = 0;
+            this.lblChungtugoc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChungtugoc.Location = new System.Drawing.Point(285, 40);
+            this.lblChungtugoc.Name = "lblChungtugoc";
+            this.lblChungtugoc.NewFont = null;
+            this.lblChungtugoc.NewSize = 0F;
+            this.lblChungtugoc.Size = new System.Drawing.Size(61, 13);
+            this.lblChungtugoc.TabIndex = 16;
+            this.lblChungtugoc.Text = "Mã ĐB HC ";
+            // 
+            // ifS2008_Label6
+            // 
+            this.ifS2008_Label6.app1 = null;
+            this.ifS2008_Label6.AutoSize = true;
+            this.ifS2008_Label6.currHeight = 0;
+            this.ifS2008_Label6.currWidth = 0;
+            this.ifS2008_Label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label6.Location = new System.Drawing.Point(9, 63);
+            this.ifS2008_Label6.Name = "ifS2008_Label6";
+            this.ifS2008_Label6.NewFont = null;
+            this.ifS2008_Label6.NewSize = 0F;
+            this.ifS2008_Label6.Size = new System.Drawing.Size(88, 13);
+            this.ifS2008_Label6.TabIndex = 17;
+            this.ifS2008_Label6.Text = "Mã CTMT, dự án";
+            // 
+            // ifS2008_Label5
+            // 
+            this.ifS2008_Label5.app1 = null;
+            this.ifS2008_Label5.AutoSize = true;
+            this.ifS2008_Label5.currHeight = 0;
+            this.ifS2008_Label5.currWidth = 0;
+            this.ifS2008_Label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label5.Location = new System.Drawing.Point(251, 63);
+            this.ifS2008_Label5.Name = "ifS2008_Label5";
+            this.ifS2008_Label5.NewFont = null;
+            this.ifS2008_Label5.NewSize = 0F;
+            this.ifS2008_Label5.Size = new System.Drawing.Size(95, 13);
+            this.ifS2008_Label5.TabIndex = 18;
+            this.ifS2008_Label5.Text = "Tên CTMT, dự án ";
+            // 
+            // txtTEN_DONVI
+            // 
+            this.txtTEN_DONVI.app1 = null;
+            this.txtTEN_DONVI.booAlowSendTabByKeyArrow = true;
+            this.txtTEN_DONVI.currHeight = 0;
+            this.txtTEN_DONVI.currWidth = 0;
+            this.txtTEN_DONVI.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTEN_DONVI.FormName = "";
+            this.txtTEN_DONVI.isUpper = false;
+            this.txtTEN_DONVI.keyName = "F3";
+            this.txtTEN_DONVI.keyNameOpenForm = "F10";
+            this.txtTEN_DONVI.keyPressActive = true;
+            this.txtTEN_DONVI.Location = new System.Drawing.Point(126, 14);
+            this.txtTEN_DONVI.MaxLength = 200;
+            this.txtTEN_DONVI.Name = "txtTEN_DONVI";
+            this.txtTEN_DONVI.NewFont = null;
+            this.txtTEN_DONVI.NewSize = 0F;
+            this.txtTEN_DONVI.onlyInputNumber = false;
+            this.txtTEN_DONVI.ReadOnly = true;
+            this.txtTEN_DONVI.RegExNot = "";
+            this.txtTEN_DONVI.Size = new System.Drawing.Size(421, 20);
+            this.txtTEN_DONVI.strToolTip = null;
+            this.txtTEN_DONVI.TabIndex = 0;
+            this.txtTEN_DONVI.Text = "lay trong bang don vi";
+            // 
+            // ifS2008_GroupBox1
+            // 
+            this.ifS2008_GroupBox1.Controls.Add(this.txtMA_TCNKP);
+            this.ifS2008_GroupBox1.Controls.Add(this.ifS2008_Label18);
+            this.ifS2008_GroupBox1.Controls.Add(this.txtTEN_TCNKP);
+            this.ifS2008_GroupBox1.Controls.Add(this.ifS2008_Label17);
+            this.ifS2008_GroupBox1.Controls.Add(this.rdoNGANSACH_QuanHuyen);
+            this.ifS2008_GroupBox1.Controls.Add(this.rdoNGANSACH_TinhThanhPho);
+            this.ifS2008_GroupBox1.Controls.Add(this.rdoNGANSACH_TrungUong);
+            this.ifS2008_GroupBox1.Location = new System.Drawing.Point(13, 8);
+            this.ifS2008_GroupBox1.Name = "ifS2008_GroupBox1";
+            this.ifS2008_GroupBox1.Size = new System.Drawing.Size(546, 91);
+            this.ifS2008_GroupBox1.TabIndex = 0;
+            this.ifS2008_GroupBox1.TabStop = false;
+            this.ifS2008_GroupBox1.Text = "Ngân Sách ";
+            // 
+            // txtMA_TCNKP
+            // 
+            this.txtMA_TCNKP.app1 = null;
+            this.txtMA_TCNKP.booAlowSendTabByKeyArrow = true;
+            this.txtMA_TCNKP.currHeight = 0;
+            this.txtMA_TCNKP.currWidth = 0;
+            this.txtMA_TCNKP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMA_TCNKP.FormName = "";
+            this.txtMA_TCNKP.isUpper = false;
+            this.txtMA_TCNKP.keyName = "F3";
+            this.txtMA_TCNKP.keyNameOpenForm = "F10";
+            this.txtMA_TCNKP.keyPressActive = true;
+            this.txtMA_TCNKP.Location = new System.Drawing.Point(314, 40);
+            this.txtMA_TCNKP.MaxLength = 10;
+            this.txtMA_TCNKP.Name = "txtMA_TCNKP";
+            this.txtMA_TCNKP.NewFont = null;
+            this.txtMA_TCNKP.NewSize = 0F;
+            this.txtMA_TCNKP.onlyInputNumber = false;
+            this.txtMA_TCNKP.RegExNot = "";
+            this.txtMA_TCNKP.Size = new System.Drawing.Size(122, 20);
+            this.txtMA_TCNKP.strToolTip = null;
+            this.txtMA_TCNKP.TabIndex = 4;
+            // 
+            // ifS2008_Label18
+            // 
+            this.ifS2008_Label18.app1 = null;
+            this.ifS2008_Label18.AutoSize = true;
+            this.ifS2008_Label18.currHeight = 0;
+            this.ifS2008_Label18.currWidth = 0;
+            this.ifS2008_Label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label18.Location = new System.Drawing.Point(190, 46);
+            this.ifS2008_Label18.Name = "ifS2008_Label18";
+            this.ifS2008_Label18.NewFont = null;
+            this.ifS2008_Label18.NewSize = 0F;
+            this.ifS2008_Label18.Size = new System.Drawing.Size(118, 13);
+            this.ifS2008_Label18.TabIndex = 32;
+            this.ifS2008_Label18.Text = "Mã tính chất nguồn KP";
+            // 
+            // txtTEN_TCNKP
+            // 
+            this.txtTEN_TCNKP.app1 = null;
+            this.txtTEN_TCNKP.booAlowSendTabByKeyArrow = true;
+            this.txtTEN_TCNKP.currHeight = 0;
+            this.txtTEN_TCNKP.currWidth = 0;
+            this.txtTEN_TCNKP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTEN_TCNKP.FormName = "";
+            this.txtTEN_TCNKP.isUpper = false;
+            this.txtTEN_TCNKP.keyName = "F3";
+            this.txtTEN_TCNKP.keyNameOpenForm = "F10";
+            this.txtTEN_TCNKP.keyPressActive = true;
+            this.txtTEN_TCNKP.Location = new System.Drawing.Point(314, 63);
+            this.txtTEN_TCNKP.MaxLength = 200;
+            this.txtTEN_TCNKP.Name = "txtTEN_TCNKP";
+            this.txtTEN_TCNKP.NewFont = null;
+            this.txtTEN_TCNKP.NewSize = 0F;
+            this.txtTEN_TCNKP.onlyInputNumber = false;
+            this.txtTEN_TCNKP.RegExNot = "";
+            this.txtTEN_TCNKP.Size = new System.Drawing.Size(225, 20);
+            this.txtTEN_TCNKP.strToolTip = null;
+            this.txtTEN_TCNKP.TabIndex = 5;
+            // 
+            // ifS2008_Label17
+            // 
+            this.ifS2008_Label17.app1 = null;
+            this.ifS2008_Label17.AutoSize = true;
+            this.ifS2008_Label17.currHeight = 0;
+            this.ifS2008_Label17.currWidth = 0;
+            this.ifS2008_Label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label17.Location = new System.Drawing.Point(190, 66);
+            this.ifS2008_Label17.Name = "ifS2008_Label17";
+            this.ifS2008_Label17.NewFont = null;
+            this.ifS2008_Label17.NewSize = 0F;
+            this.ifS2008_Label17.Size = new System.Drawing.Size(122, 13);
+            this.ifS2008_Label17.TabIndex = 29;
+            this.ifS2008_Label17.Text = "Tên tính chất nguồn KP";
+            // 
+            // rdoNGANSACH_QuanHuyen
+            // 
+            this.rdoNGANSACH_QuanHuyen.AutoSize = true;
+            this.rdoNGANSACH_QuanHuyen.keyPressActive = true;
+            this.rdoNGANSACH_QuanHuyen.Location = new System.Drawing.Point(9, 65);
+            this.rdoNGANSACH_QuanHuyen.Name = "rdoNGANSACH_QuanHuyen";
+            this.rdoNGANSACH_QuanHuyen.Size = new System.Drawing.Size(117, 17);
+            this.rdoNGANSACH_QuanHuyen.TabIndex = 3;
+            this.rdoNGANSACH_QuanHuyen.Text = "Quận,Huyện,Thị xã";
+            this.rdoNGANSACH_QuanHuyen.UseVisualStyleBackColor = true;
+            // 
+            // rdoNGANSACH_TinhThanhPho
+            // 
+            this.rdoNGANSACH_TinhThanhPho.AutoSize = true;
+            this.rdoNGANSACH_TinhThanhPho.keyPressActive = true;
+            this.rdoNGANSACH_TinhThanhPho.Location = new System.Drawing.Point(9, 42);
+            this.rdoNGANSACH_TinhThanhPho.Name = "rdoNGANSACH_TinhThanhPho";
+            this.rdoNGANSACH_TinhThanhPho.Size = new System.Drawing.Size(101, 17);
+            this.rdoNGANSACH_TinhThanhPho.TabIndex = 2;
+            this.rdoNGANSACH_TinhThanhPho.Text = "Tỉnh,Thành phố";
+            this.rdoNGANSACH_TinhThanhPho.UseVisualStyleBackColor = true;
+            // 
+            // rdoNGANSACH_TrungUong
+            // 
+            this.rdoNGANSACH_TrungUong.AutoSize = true;
+            this.rdoNGANSACH_TrungUong.Checked = true;
+            this.rdoNGANSACH_TrungUong.keyPressActive = true;
+            this.rdoNGANSACH_TrungUong.Location = new System.Drawing.Point(9, 19);
+            this.rdoNGANSACH_TrungUong.Name = "rdoNGANSACH_TrungUong";
+            this.rdoNGANSACH_TrungUong.Size = new System.Drawing.Size(80, 17);
+            this.rdoNGANSACH_TrungUong.TabIndex = 1;
+            this.rdoNGANSACH_TrungUong.TabStop = true;
+            this.rdoNGANSACH_TrungUong.Text = "Trung ương";
+            this.rdoNGANSACH_TrungUong.UseVisualStyleBackColor = true;
+            // 
+            // UCGiayNopTraKPBangCK
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.ifS2008_GroupBox1);
+            this.Controls.Add(this.grbDonvi_nhantien);
+            this.Name = "UCGiayNopTraKPBangCK";
+            this.Size = new System.Drawing.Size(566, 394);
+            this.Load += new System.EventHandler(this.UCGiayNopTraKPBangCK_Load);
+            this.grbDonvi_nhantien.ResumeLayout(false);
+            this.grbDonvi_nhantien.PerformLayout();
+            this.ifS2008_GroupBox1.ResumeLayout(false);
+            this.ifS2008_GroupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        public IFS2008_Controls.IFS2008_DateTextBox dtNGAYKY;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label10;
+        private IFS2008_Controls.IFS2008_GroupBox grbDonvi_nhantien;
+        public IFS2008_Controls.IFS2008_TextBox txtCHUNGTUGOC;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label8;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label12;
+        public IFS2008_Controls.IFS2008_TextBox txtTongTien;
+        private IFS2008_Controls.IFS2008_Label lblCustomer;
+        public IFS2008_Controls.IFS2008_TextBox txtMASO_DV_SDNS;
+        public IFS2008_Controls.IFS2008_TextBox txtMA_DIABAN_HC;
+        private IFS2008_Controls.IFS2008_Label lblAddress;
+        public IFS2008_Controls.IFS2008_TextBox txtMA_CTMT;
+        public IFS2008_Controls.IFS2008_TextBox txtSO_TAIKHOAN;
+        public IFS2008_Controls.IFS2008_TextBox txtTEN_CTMT;
+        public IFS2008_Controls.IFS2008_TextBox txtTEN_KHOBAC;
+        private IFS2008_Controls.IFS2008_Label lblKemtheo;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label7;
+        private IFS2008_Controls.IFS2008_Label lblChungtugoc;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label6;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label5;
+        public IFS2008_Controls.IFS2008_TextBox txtTEN_DONVI;
+        private IFS2008_Controls.IFS2008_GroupBox ifS2008_GroupBox1;
+        public IFS2008_Controls.IFS2008_TextBox txtMA_TCNKP;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label18;
+        public IFS2008_Controls.IFS2008_TextBox txtTEN_TCNKP;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label17;
+        protected internal IFS2008_Controls.IFS2008_RadioButton rdoNGANSACH_QuanHuyen;
+        protected internal IFS2008_Controls.IFS2008_RadioButton rdoNGANSACH_TinhThanhPho;
+        protected internal IFS2008_Controls.IFS2008_RadioButton rdoNGANSACH_TrungUong;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label2;
+        public IFS2008_Controls.IFS2008_TextBox txtSO_TAIKHOAN_K;
+        public IFS2008_Controls.IFS2008_TextBox txtTEN_KHOBAC_K;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label1;
+        public IFS2008_Controls.IFS2008_TextBox txtMAKHOBACCHINS;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label3;
+        public IFS2008_Controls.IFS2008_TextBox txtMAKHOBAC;
+        private IFS2008_Controls.IFS2008_Label ifS2008_Label16;
+
+
+    }
+}

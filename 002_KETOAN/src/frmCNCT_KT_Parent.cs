@@ -1,0 +1,6 @@
+namespace KETOAN
+{
+    public partial class frmCNCT_KT : frmCNCT_KT_Parent
+    {
+    }
+}
