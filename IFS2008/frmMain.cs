@@ -6,7 +6,7 @@ namespace IFS2008
 {
     /// <summary>
     /// The main window: an MDI parent whose menu opens every form and utility of the parts.
-    /// Each part adds its entries in its own file (frmMain.Util.cs, frmMain.KETOAN.cs, frmMain.DynamicReport.cs).
+    /// Each group of forms adds its entries in its own file (frmMain.<Group>.cs).
     /// </summary>
     public partial class frmMain : Form
     {
@@ -21,13 +21,19 @@ namespace IFS2008
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
             AddMenuUtil();
+            AddMenuEntry();
             AddMenuKETOAN();
-            AddMenuDynamicReport();
+            AddMenuPrint();
+            AddMenuReport();
+            AddMenuReportView();
         }
 
         partial void AddMenuUtil();
+        partial void AddMenuEntry();
         partial void AddMenuKETOAN();
-        partial void AddMenuDynamicReport();
+        partial void AddMenuPrint();
+        partial void AddMenuReport();
+        partial void AddMenuReportView();
 
         /// <summary>The top menu of the given text, made on first use.</summary>
         public ToolStripMenuItem Menu(string text)

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
+using IFS2008_DataAccess;
 
 namespace IFS2008_Controls
 {
@@ -41,7 +43,14 @@ namespace IFS2008_Controls
         /// <summary>BIEN_HT: the system variables, NAME_VAR to VALUE_VAR.</summary>
         public static Hashtable m_htBienht = new Hashtable();
         public static Hashtable m_htHeaderDgr_vi = new Hashtable();
-        public static Hashtable m_htConvertTiengViet = new Hashtable();
+        public static Hashtable m_htHeaderDgr_en = new Hashtable();
+        /// <summary>The one-byte (TCVN3) Vietnamese letters and their Unicode letters, for CSupportMethod.convertTiengViet.</summary>
+        public static Hashtable m_htConvertTiengViet = new Hashtable
+        {
+            { "\u00A8", "ă" }, { "\u00A9", "â" }, { "\u00AA", "ê" }, { "\u00AE", "đ" },
+            { "\u00AB", "ô" }, { "\u00AC", "ơ" }, { "\u00AD", "ư" }
+        };
+        /// <summary>The program's forms: class name to namespace.</summary>
         public static Hashtable m_htAllForms = new Hashtable();
         public static ArrayList m_arrNhomquyen = new ArrayList();
         public static DataTable m_dtQuyen_CTU = new DataTable();
@@ -51,8 +60,88 @@ namespace IFS2008_Controls
         public static DateTime LimitedDate = DateTime.Today;
         public static string messageThongBaoHetHan = "";
 
+        /// <summary>Reads and writes of the accounting database (frmParent.m_strCon).</summary>
+        public CGetData m_getData;
+        public CUpdateData m_updateData;
+
         public frmParent()
         {
+            m_getData = new CGetData(m_strCon);
+            m_updateData = new CUpdateData(m_strCon);
+            if (m_htAllForms.Count == 0)
+                LoadAllForms();
+        }
+
+        /// <summary>Maps the class name of every form of the loaded program assemblies to its namespace.</summary>
+        public static void LoadAllForms()
+        {
+            ArrayList assemblies = new ArrayList(AppDomain.CurrentDomain.GetAssemblies());
+            Assembly entry = Assembly.GetEntryAssembly();
+            if (entry != null)
+            {
+                foreach (AssemblyName name in entry.GetReferencedAssemblies())
+                {
+                    try { assemblies.Add(Assembly.Load(name)); }
+                    catch (Exception) { }
+                }
+            }
+            foreach (Assembly assembly in assemblies)
+            {
+                if (assembly.GlobalAssemblyCache || assembly.IsDynamic) continue;
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException ex) { types = ex.Types; }
+                foreach (Type type in types)
+                {
+                    if (type != null && !type.IsAbstract && typeof(Form).IsAssignableFrom(type) && !m_htAllForms.ContainsKey(type.Name))
+                        m_htAllForms[type.Name] = type.Namespace;
+                }
+            }
+        }
+
+        /// <summary>The form class of the given name, looked up through m_htAllForms.</summary>
+        public static Type GetFormType(string strFormName)
+        {
+            if (!m_htAllForms.ContainsKey(strFormName))
+                LoadAllForms();
+            if (!m_htAllForms.ContainsKey(strFormName))
+                return null;
+            object ns = m_htAllForms[strFormName];
+            string fullName = (ns == null || ns.ToString() == "") ? strFormName : ns + "." + strFormName;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type type = assembly.GetType(fullName);
+                if (type != null)
+                    return type;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Opens the form of the given class name as a window of fmain; a form of that class already
+        /// open there is brought to the front instead.
+        /// </summary>
+        public static Form OpenFormByName(string strFormName, Form fmain)
+        {
+            try
+            {
+                Type type = GetFormType(strFormName);
+                Form f = (Form)type.GetConstructor(Type.EmptyTypes).Invoke(null);
+                if (IFS2008_Util.CSupportMethod.checkForm(f, fmain))
+                {
+                    f.Dispose();
+                    return null;
+                }
+                if (fmain != null && fmain.IsMdiContainer)
+                    f.MdiParent = fmain;
+                f.Show();
+                return f;
+            }
+            catch (Exception)
+            {
+                alert.showDialog("Có lỗi xảy ra, không thể mở form này", default(alertStyle));
+                return null;
+            }
         }
     }
 }

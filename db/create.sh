@@ -24,3 +24,14 @@ done
 if [ -e sys.sql ]; then
     PGPASSWORD=ifs2008 psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U ifs2008 -d ifs2008_sys -f sys.sql
 fi
+# K7 (frmXuatNhapSoDu) imports a year's catalogues and balances into the database "IFS<year>" of the
+# server that XML\Config.ifs names; the report year of the settings (NamBC) gets one, with the
+# accounting schema.
+NAM=$(sed -n 's/.*key="NamBC" value="\([0-9]*\)".*/\1/p' ../IFS2008/App.config)
+if [ -n "$NAM" ]; then
+    $PSQL -d postgres -c "DROP DATABASE IF EXISTS \"IFS$NAM\"" -c "CREATE DATABASE \"IFS$NAM\" OWNER ifs2008 ENCODING 'UTF8' TEMPLATE template0"
+    for f in ketoan_*.sql; do
+        [ -e "$f" ] || continue
+        PGPASSWORD=ifs2008 psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U ifs2008 -d "IFS$NAM" -f "$f"
+    done
+fi

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IFSDALNET;
 using System.Data;
 namespace KETOAN
 {

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using IFS2008_DataAccess;
 using System.Windows.Forms;
 using IFS2008_Util;
-using IFS2008_Util.File;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Microsoft.Office.Interop.Excel;

@@ -40,6 +40,8 @@ namespace KETOAN
             this.lblDM_HMCT__MA_CTMT = new IFS2008_Controls.IFS2008_Label();
             this.btnSearch_DM_CTMT = new IFS2008_Controls.IFS2008_Button();
             this.pnlDM_DONVI__DM_DONVI = new IFS2008_Controls.IFS2008_Panel();
+            this.pnlDM_CTMT__MA_CTMT = new IFS2008_Controls.IFS2008_Panel();
+            this.pnlDM_PBAN__MA_PBAN = new IFS2008_Controls.IFS2008_Panel();
             this.txtSLGOC__MA_DONVI = new IFS2008_Controls.IFS2008_TextBox();
             this.btnSearch_DM_DONVI = new IFS2008_Controls.IFS2008_Button();
             this.lblSLGOC__MA_DONVI = new IFS2008_Controls.IFS2008_Label();
@@ -101,6 +103,8 @@ namespace KETOAN
             this.ck_locdongctu = new IFS2008_Controls.IFS2008_CheckBox();
             this.panel1.SuspendLayout();
             this.pnlDM_DONVI__DM_DONVI.SuspendLayout();
+            this.pnlDM_CTMT__MA_CTMT.SuspendLayout();
+            this.pnlDM_PBAN__MA_PBAN.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel1
@@ -160,7 +164,7 @@ namespace KETOAN
             this.txtDM_NVON__MA_PHONGBAN.keyName = "F3";
             this.txtDM_NVON__MA_PHONGBAN.keyNameOpenForm = "F10";
             this.txtDM_NVON__MA_PHONGBAN.keyPressActive = true;
-            this.txtDM_NVON__MA_PHONGBAN.Location = new System.Drawing.Point(365, 146);
+            this.txtDM_NVON__MA_PHONGBAN.Location = new System.Drawing.Point(131, 3);
             this.txtDM_NVON__MA_PHONGBAN.Name = "txtDM_NVON__MA_PHONGBAN";
             this.txtDM_NVON__MA_PHONGBAN.NewFont = null;
             this.txtDM_NVON__MA_PHONGBAN.NewSize = 0F;
@@ -177,7 +181,7 @@ namespace KETOAN
             this.lblDM_NVON__MA_PHONGBAN.currHeight = 0;
             this.lblDM_NVON__MA_PHONGBAN.currWidth = 0;
             this.lblDM_NVON__MA_PHONGBAN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDM_NVON__MA_PHONGBAN.Location = new System.Drawing.Point(236, 150);
+            this.lblDM_NVON__MA_PHONGBAN.Location = new System.Drawing.Point(2, 7);
             this.lblDM_NVON__MA_PHONGBAN.Name = "lblDM_NVON__MA_PHONGBAN";
             this.lblDM_NVON__MA_PHONGBAN.NewFont = null;
             this.lblDM_NVON__MA_PHONGBAN.NewSize = 0F;
@@ -193,7 +197,7 @@ namespace KETOAN
             this.btnSearch_DM_PHONGBAN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSearch_DM_PHONGBAN.Image = global::KETOAN.Properties.Resources.ico_quicksearch;
             this.btnSearch_DM_PHONGBAN.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSearch_DM_PHONGBAN.Location = new System.Drawing.Point(487, 147);
+            this.btnSearch_DM_PHONGBAN.Location = new System.Drawing.Point(253, 4);
             this.btnSearch_DM_PHONGBAN.Name = "btnSearch_DM_PHONGBAN";
             this.btnSearch_DM_PHONGBAN.NewFont = null;
             this.btnSearch_DM_PHONGBAN.NewSize = 0F;
@@ -216,7 +220,7 @@ namespace KETOAN
             this.txtDM_CTMT__MA_CTMT.keyName = "F3";
             this.txtDM_CTMT__MA_CTMT.keyNameOpenForm = "F10";
             this.txtDM_CTMT__MA_CTMT.keyPressActive = true;
-            this.txtDM_CTMT__MA_CTMT.Location = new System.Drawing.Point(643, 145);
+            this.txtDM_CTMT__MA_CTMT.Location = new System.Drawing.Point(133, 2);
             this.txtDM_CTMT__MA_CTMT.Name = "txtDM_CTMT__MA_CTMT";
             this.txtDM_CTMT__MA_CTMT.NewFont = null;
             this.txtDM_CTMT__MA_CTMT.NewSize = 0F;
@@ -233,7 +237,7 @@ namespace KETOAN
             this.lblDM_HMCT__MA_CTMT.currHeight = 0;
             this.lblDM_HMCT__MA_CTMT.currWidth = 0;
             this.lblDM_HMCT__MA_CTMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDM_HMCT__MA_CTMT.Location = new System.Drawing.Point(512, 149);
+            this.lblDM_HMCT__MA_CTMT.Location = new System.Drawing.Point(2, 6);
             this.lblDM_HMCT__MA_CTMT.Name = "lblDM_HMCT__MA_CTMT";
             this.lblDM_HMCT__MA_CTMT.NewFont = null;
             this.lblDM_HMCT__MA_CTMT.NewSize = 0F;
@@ -249,7 +253,7 @@ namespace KETOAN
             this.btnSearch_DM_CTMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSearch_DM_CTMT.Image = global::KETOAN.Properties.Resources.ico_quicksearch;
             this.btnSearch_DM_CTMT.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSearch_DM_CTMT.Location = new System.Drawing.Point(765, 146);
+            this.btnSearch_DM_CTMT.Location = new System.Drawing.Point(255, 3);
             this.btnSearch_DM_CTMT.Name = "btnSearch_DM_CTMT";
             this.btnSearch_DM_CTMT.NewFont = null;
             this.btnSearch_DM_CTMT.NewSize = 0F;
@@ -258,6 +262,24 @@ namespace KETOAN
             this.btnSearch_DM_CTMT.TabStop = false;
             this.btnSearch_DM_CTMT.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSearch_DM_CTMT.UseVisualStyleBackColor = true;
+            // 
+            // pnlDM_CTMT__MA_CTMT
+            // 
+            this.pnlDM_CTMT__MA_CTMT.Controls.Add(this.txtDM_CTMT__MA_CTMT);
+            this.pnlDM_CTMT__MA_CTMT.Controls.Add(this.lblDM_HMCT__MA_CTMT);
+            this.pnlDM_CTMT__MA_CTMT.Controls.Add(this.btnSearch_DM_CTMT);
+            this.pnlDM_CTMT__MA_CTMT.Location = new System.Drawing.Point(510, 143);
+            this.pnlDM_CTMT__MA_CTMT.Name = "pnlDM_CTMT__MA_CTMT";
+            this.pnlDM_CTMT__MA_CTMT.Size = new System.Drawing.Size(280, 26);
+            // 
+            // pnlDM_PBAN__MA_PBAN
+            // 
+            this.pnlDM_PBAN__MA_PBAN.Controls.Add(this.txtDM_NVON__MA_PHONGBAN);
+            this.pnlDM_PBAN__MA_PBAN.Controls.Add(this.lblDM_NVON__MA_PHONGBAN);
+            this.pnlDM_PBAN__MA_PBAN.Controls.Add(this.btnSearch_DM_PHONGBAN);
+            this.pnlDM_PBAN__MA_PBAN.Location = new System.Drawing.Point(234, 143);
+            this.pnlDM_PBAN__MA_PBAN.Name = "pnlDM_PBAN__MA_PBAN";
+            this.pnlDM_PBAN__MA_PBAN.Size = new System.Drawing.Size(276, 26);
             // 
             // pnlDM_DONVI__DM_DONVI
             // 
@@ -1426,12 +1448,8 @@ namespace KETOAN
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.ck_locdongctu);
-            this.Controls.Add(this.txtDM_NVON__MA_PHONGBAN);
-            this.Controls.Add(this.lblDM_NVON__MA_PHONGBAN);
-            this.Controls.Add(this.btnSearch_DM_PHONGBAN);
-            this.Controls.Add(this.txtDM_CTMT__MA_CTMT);
-            this.Controls.Add(this.lblDM_HMCT__MA_CTMT);
-            this.Controls.Add(this.btnSearch_DM_CTMT);
+            this.Controls.Add(this.pnlDM_PBAN__MA_PBAN);
+            this.Controls.Add(this.pnlDM_CTMT__MA_CTMT);
             this.Controls.Add(this.pnlDM_DONVI__DM_DONVI);
             this.Controls.Add(this.lblUSERS__USER_NAME);
             this.Controls.Add(this.txtCTKT__SO_TIEN_2);
@@ -1495,6 +1513,10 @@ namespace KETOAN
             this.panel1.PerformLayout();
             this.pnlDM_DONVI__DM_DONVI.ResumeLayout(false);
             this.pnlDM_DONVI__DM_DONVI.PerformLayout();
+            this.pnlDM_CTMT__MA_CTMT.ResumeLayout(false);
+            this.pnlDM_CTMT__MA_CTMT.PerformLayout();
+            this.pnlDM_PBAN__MA_PBAN.ResumeLayout(false);
+            this.pnlDM_PBAN__MA_PBAN.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1564,6 +1586,8 @@ namespace KETOAN
         public IFS2008_Controls.IFS2008_TextBox txtDM_DTPN__MA_DTPN;
         public IFS2008_Controls.IFS2008_TextBox txtDM_KMCP__MA_KMCP;
         public IFS2008_Controls.IFS2008_Panel pnlDM_DONVI__DM_DONVI;
+        public IFS2008_Controls.IFS2008_Panel pnlDM_CTMT__MA_CTMT;
+        public IFS2008_Controls.IFS2008_Panel pnlDM_PBAN__MA_PBAN;
         public IFS2008_Controls.IFS2008_TextBox txtDM_CTMT__MA_CTMT;
         public IFS2008_Controls.IFS2008_Label lblDM_HMCT__MA_CTMT;
         public IFS2008_Controls.IFS2008_Button btnSearch_DM_CTMT;

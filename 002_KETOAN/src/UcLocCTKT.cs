@@ -16,6 +16,8 @@ namespace KETOAN
     {
         public int iDA_DUYET = 0; // 0 la lay tat ca,1 la da duyet, 2 la chua duyet
         public int iTypeCTKT = 1;
+        public int iDA_GHITHUCHI = 0; // 0 la lay tat ca, 1 la da ghi thu ghi chi, -1 la chua ghi
+        public int iDA_CHI = 0; // 0: ghi SLGOC cho chung tu duoc chon, 1: xoa SLGOC cua chung tu bo chon
 
 
         private Dictionary<string, IFS2008_TextBox> dictTxtlMa = new Dictionary<string, IFS2008_TextBox>();
@@ -207,6 +209,14 @@ namespace KETOAN
                 // literals.
                 Boolean boDA_DUYET = (iDA_DUYET == 1 ? true : false);
                 sbQueryParent.AppendFormat(" AND \"DA_DUYET\" = {0}", boDA_DUYET);
+            }
+            if (iDA_GHITHUCHI == 1)
+            {
+                sbQueryParent.Append(" AND \"THU_CHI\" = True");
+            }
+            else if (iDA_GHITHUCHI == -1)
+            {
+                sbQueryParent.Append(" AND (\"THU_CHI\" = False OR \"THU_CHI\" IS NULL)");
             }
 
             #endregion

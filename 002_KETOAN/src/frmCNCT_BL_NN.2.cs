@@ -4,12 +4,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Collections;
-using IFS.DataAccess;
 using IFS2008_Controls;
 using IFS2008_Util;
-using Phieu;
-using CM_1_Gird_new;
-using DataDynamic;
 
 namespace KETOAN
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELTADOR;
 using WELTADOR.Util;
-using IFS.DataAccess;
 using IFS2008_DataAccess;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;

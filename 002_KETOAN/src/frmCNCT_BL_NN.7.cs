@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WELTADOR;
 using WELTADOR.Data;
 using IFS2008_Controls;
-using IFS.Constants;
 using DANHMUC;
 namespace KETOAN
 {

@@ -3,17 +3,11 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using IFS2008_Controls;
 using IFS2008_Util;
-using IFS2008_Util.Net;
 using IFS2008_DataAccess;
-using IFS2008_DataAccess.IO_Class;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Security.Cryptography;
 using Excel = Microsoft.Office.Interop.Excel;
 using ICSharpCode.SharpZipLib.Zip;
-using KETOAN.Report;
-using IFS2008_Util.Net.DataUpdate;
-using IFS2008_Util.Net.HTTP;
-using IFS2008_Util.Net.Download;
 
 
 

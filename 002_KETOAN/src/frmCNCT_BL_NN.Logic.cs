@@ -8,8 +8,6 @@ using System.Collections;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 using DANHMUC;
-using IFS2008_Report;
-using BAOCAO;
 using System.Diagnostics;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Collections.Generic;
@@ -17,6 +15,7 @@ using KETOAN;
 using System.Data;
 using System.Globalization;
 using NpgsqlTypes;
+using WELTADOR.Controls;
 
 namespace KETOAN
 {

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using Npgsql;
 using WELTADOR.Data;
 using WELTADOR.Util;
-using IFS2008_Bonus;
 using IFS2008_Controls;
-using IFS2008_DataAccess.SystemTable;
 using IFS2008_Util;
 using WELTADOR;
-using IFS.Log;
 #endregion
 namespace KETOAN
 {

@@ -2,16 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IFS2008_Controls;
-using IFS2008_Controls.DANHMUC.QUANLY;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 using System.Data;
 using System.Collections;
 using System.Drawing.Design;
 using System.Data.OleDb;
-using IFS2008_Controls.DANHMUC;
 using Microsoft.Reporting.WinForms;
-using IFS2008_Controls.RDLC;
 
 namespace KETOAN
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using IFS2008_Controls;
-using IFS2008_Controls.frms;
 using WELTADOR;
 using IFS2008_Util;
 using Npgsql;

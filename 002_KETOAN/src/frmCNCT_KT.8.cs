@@ -10,12 +10,10 @@ using System.Windows.Forms;
 using KETOAN;
 using Npgsql;
 using NpgsqlTypes;
-using DAL;
 using WELTADOR;
 using IFS2008_Controls;
 
 using IFS2008_Util;
-using L11;
 
 namespace KETOAN
 {

@@ -5,14 +5,11 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using IFS2008_DataAccess;
-using DCError;
 using IFS2008_Util;
 using NpgsqlTypes;
 using IFS2008_Controls;
 using DANHMUC;
-using VU;
 using WELTADOR;
-using KENH_KEOTHONG;
 
 namespace KETOAN
 {

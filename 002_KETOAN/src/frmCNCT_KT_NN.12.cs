@@ -9,10 +9,7 @@ using IFS2008_Util;
 using IFS2008_DataAccess;
 using System.Collections;
 using System.Globalization;
-using IFS.Common;
-using IFS.Controls;
 using WELTADOR;
-using DANHMUC.IFSReport.KeToan;
 
 namespace KETOAN
 {

@@ -4,14 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DANHMUC.HDDT;
 using IFS2008_Controls; using IFS2008_DataAccess; using IFS2008_Util;
 using WELTADOR;
-using KETOAN.btkhoan;
 using System.Collections;
 using DANHMUC;
-using KETOAN.BaoCao;
-using KETOAN.Kttietphinhaptmung;
 
 namespace KETOAN
 {

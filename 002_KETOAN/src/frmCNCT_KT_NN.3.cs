@@ -10,8 +10,6 @@ using WELTADOR.Util;
 using WELTADOR.Data;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
-using IFS2008_DataAccess.Interface;
-using IFS2008_DataAccess.DataAccess;
 using IFS2008_Util;
 
 namespace KETOAN

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Controlfun;
 using WELTADOR;
-using IFS2008_BLL;
 using IFS2008_Controls;
-using SERVICE_UP_IFS;
 
 namespace KETOAN
 {

@@ -9,7 +9,6 @@ using System.Data;
 using WELTADOR.Util;
 using DANHMUC;
 using System.Media;
-using RdlDesigner;
 
 namespace KETOAN
 {

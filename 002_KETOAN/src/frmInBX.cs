@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using IFS2008_Controls;
-using IFS2008_DataAccess.core;
 using IFS2008_Util;
 
 namespace KETOAN

@@ -5,7 +5,6 @@ using Microsoft.Reporting.WinForms;
 using CrystalDecisions.CrystalReports.Engine;
 using IFS2008_Util;
 using IFS2008_Controls;
-using KETOAN.CryRpt.FormThuChi;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports;
 namespace KETOAN

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using IFS2008_Controls;
 using IFS2008_Util;
 using WELTADOR;
-using DTC.Dao.Import.Excel;
-using DTC;
-using DTC.Dto;
 
 namespace KETOAN
 {

@@ -3,7 +3,6 @@ using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using Npgsql;
 using IFS2008_Controls;
-using IFS2008_DataAccess.Controls;
 using IFS2008_Util;
 
 namespace KETOAN

@@ -5,13 +5,13 @@ using System.Data;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
 using System.Collections;
-using ReportDesigner;
 using System.Linq;
 using System.Drawing.Printing;
 namespace KETOAN
 {
     public partial class frmPhieu:frmCNCT_KT_Parent
     {
+#if REPEAT // built copy: frmPhieu.cs (fields)
         private UCGiaydutoan_Ngansach ucDutoanNganSach;
         private UCGiaydutoan_Ngansach_KiemChuyenKhoan ucDutoanNganSachKiemChuyenKhoan;
         private ucInBX_GiayRutVonDauTu ucGiayRutVonDauTu;
@@ -33,6 +33,7 @@ namespace KETOAN
 
         private SortedList m_stlKhoBac = null;
         private System.Data.DataTable ma_tbDUAN;
+#endif
         /// <summary>
         /// Looks up a treasury code in m_stlKhoBac and writes the treasury's name and account
         /// number onto the user control of the current voucher type. An unknown code clears those

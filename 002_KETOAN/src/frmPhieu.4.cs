@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using IFS2008_DataAccess;
 using WELTADOR;
-using IFS.ExCode;
 using System.Collections;
 using DANHMUC;
 using System.Diagnostics;
-using IFS.Misc;
-using IFS.Win;
-using IFS.ListViewMatch;
-using IFS.Reports;
-using IFS.Zip;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
@@ -25,6 +19,7 @@ namespace KETOAN
     public partial class frmPhieu : frmCNCT_KT_Parent
     {
         #region variable
+#if REPEAT // built copy: frmPhieu.16.cs
         public enum typePhieu
         {
             PhieuThu,
@@ -47,6 +42,7 @@ namespace KETOAN
 
 
         };
+#endif
         #endregion
         /// <summary>
         /// Writes one PHIEUIN row per print, recording the voucher, the user, the print time and

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 using Npgsql;
-using IFS2008_DataAccess.Authority;
-using IFS2008_Core;
 using IFS2008_Controls;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using IFS2008_Util;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
-using KETOAN.Booking.ReportKT;
-using KETOAN.Booking.ReportKT.Report;
 
 namespace KETOAN
 {

@@ -1,6 +1,6 @@
 namespace KETOAN
 {
-	public partial class frmPhieu : IFS2008_Controls.frmCNCT_KT_Parent
+	public partial class frmPhieu : KETOAN.frmCNCT_KT_Parent
 	{
 		#region support
 

@@ -37,6 +37,7 @@ namespace KETOAN
         private BangkeChungTu m_BangkeChungTu;
 
         // Xac dinh loai phieu can nhan
+#if REPEAT // built copy: frmPhieu.16.cs
         public enum typePhieu
         {
             DutoanngansachKiemChuyenkhoan = 101,
@@ -47,6 +48,7 @@ namespace KETOAN
             Rutvondautu = 501,
             UyNhiemChi = 701
         }
+#endif
         public typePhieu m_typePhieu;
         public DataTable m_tbPrint;
         public Hashtable htbParam;
@@ -74,6 +76,7 @@ namespace KETOAN
         }
         public bool m_blSuDungPhieuMoi = false;
 
+#if REPEAT // built copy: frmPhieu.16.cs (class StructMaPhieu)
         /// <summary>
         /// These fields hold one voucher number for each form kind and payment mode. The struct is
         /// recreated on every load, so all of them start at zero.
@@ -94,6 +97,7 @@ namespace KETOAN
             //Băng kê
 			public int m_nSoDUNSCK;
         }
+#endif
 
         private StructMaPhieu m_StructMaPhieu;
 

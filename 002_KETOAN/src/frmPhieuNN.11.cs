@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DANHMUC;
-using GIAODIEN;
 using IFS2008_Controls;
 namespace KETOAN
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WELTADOR;
-using IFS.Exception;
 using IFS2008_Controls;
 using IFS2008_Util;
 

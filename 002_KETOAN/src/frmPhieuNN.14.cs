@@ -1,17 +1,8 @@
 using System;
 using System.Windows.Forms;
-using NORRODOR.KT;
-using Norrodor;
-using NORRODOR;
-using NORRODOR.KTNHAPPTTT;
-using IFS2008_AdminEBCC;
 using KETOAN;
-using NORRODOR.BaocaoKT;
-using DataAccess;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using IFS2008_DataAccess.DataAccess;
-using IFS2008_DataAccess.BusinessRule;
 
 
 namespace KETOAN

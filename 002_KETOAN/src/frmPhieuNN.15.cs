@@ -8,6 +8,7 @@ namespace KETOAN
 {
     public partial class frmPhieuNN : frmCNCT_KT_Parent
     {
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         UCGiaydutoan_Ngansach ucDutoanNganSach;
         UCGiaydutoan_Ngansach_KiemChuyenKhoan ucDutoanNganSachKiemChuyenKhoan;
         UCBienLaiThuTien ucBienLaiThu;
@@ -20,6 +21,7 @@ namespace KETOAN
         public Hashtable htbTIENMATCHUYENKHOAN;
         public bool m_blSuDungPhieuMoi = false;
         public bool m_blSuDungPhieuCoTYGIA = false;
+#endif
         #region Parameter
         /// <summary>
         /// Fills objParama with print data for the two receipt kinds. It is left unchanged when
@@ -422,6 +424,8 @@ namespace KETOAN
             objParama = objThongTinIn; ;
         }
         #endregion
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         IFS2008_RadioButton rdoPrint;
+#endif
     }
 }

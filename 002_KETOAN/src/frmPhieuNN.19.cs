@@ -1,17 +1,11 @@
 using System;
 using System.Collections;
 using System.Data;
-using IFS.DataAccess;
 using System.Windows.Forms;
-using IFS.Utility;
-using IFS.Controls;
 using IFS2008_Controls;
-using DataController;
 using System.Security.Cryptography;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions;
-using KETOAN.ucInBX;
-using DM_BANGKE;
 using Microsoft.Reporting.WinForms;
 using DANHMUC;
 

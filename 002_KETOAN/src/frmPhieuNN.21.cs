@@ -1,8 +1,4 @@
 using System;
-using NORRODOR.Helper;
-using NORRODOR.Utils;
-using NORRODOR.Objects;
-using NORRODOR.SoKeToan;
 using System.Windows.Forms;
 using IFS2008_DataAccess;
 using ICSharpCode.SharpZipLib.Zip;

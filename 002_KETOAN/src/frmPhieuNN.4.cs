@@ -13,6 +13,7 @@ namespace KETOAN
 {
     public partial class frmPhieuNN : frmCNCT_KT_Parent
     {
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         private UCGiaydutoan_Ngansach ucDutoanNganSach;
         private UCGiaydutoan_Ngansach_KiemChuyenKhoan ucDutoanNganSachKiemChuyenKhoan;
         private ucInBX_GiayRutVonDauTu ucGiayRutVonDauTu;
@@ -29,6 +30,7 @@ namespace KETOAN
         /// of them.
         /// </summary>
         public static bool blbieucothueNS = false;
+#endif
         /// <summary>
         /// Fixed 1970-01-01 stands in for "no date", so report parameters always receive a DateTime
         /// rather than null.
@@ -37,6 +39,7 @@ namespace KETOAN
         {
             return new DateTime(1970, 1, 1);
         }
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         /// <summary>
         /// Selects which branch of loadXemChungTu builds the report.
         /// </summary>
@@ -64,6 +67,7 @@ namespace KETOAN
 
         public int DINGDANG_VND = 0;
         public int DINGDANG_NTE = 0;
+#endif
 
         #region • Initialize events •
         /// <summary>
@@ -774,6 +778,7 @@ namespace KETOAN
             return null;
 
         }
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         public DataTable m_tbPrint { get; set; }
 
         private IFS2008_CheckBox cbCapNhatChucDanh;
@@ -788,6 +793,7 @@ namespace KETOAN
         private DataTable m_tbPrintTheoLoaiPhieu;
 
         private bool isGiayRutDuToanThuong;
+#endif
 
 
     }

@@ -16,6 +16,7 @@ namespace KETOAN
 {
     public partial class frmPhieuNN : frmCNCT_KT_Parent
     {
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         private UCPhieuThuChi ucPhieuThu;
         private UCPhieuThuChi ucPhieuChi;
         private UCBienLaiThuTien ucBienLaiThu;
@@ -59,6 +60,7 @@ namespace KETOAN
         private string FileName = "";
 
         #endregion
+#endif
         #region Funtion Event Handler
 
         private void rdoPhieuthu_CheckedChanged(object sender, EventArgs e)
@@ -630,6 +632,7 @@ namespace KETOAN
         #endregion
         #region fill datset lên form
 
+#if REPEAT // built copy: frmPhieuNN.cs (fields)
         /// <summary>
         /// These lookup lists map typed codes to stored values. A null list means the data is not
         /// loaded, and for most fields a code typed while its list is null skips the membership
@@ -643,6 +646,7 @@ namespace KETOAN
         private DataTable m_tbPrintTheoLoaiPhieu;
         private SortedList m_stListCTMT = null;
         private SortedList m_stListTCNKP = null;
+#endif
         #endregion
     }
 }

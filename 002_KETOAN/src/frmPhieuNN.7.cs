@@ -1,12 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IFS2008.DataAccess;
-using ConfigDataName;
-using IFSUtility;
-using IFS2008.Report;
-using IFS2008;
-using IFS2008.Utility;
-using IFS2008.Controls;
 using DANHMUC;
 
 namespace KETOAN

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using IFSControl;
 
 namespace KETOAN
 {

@@ -5,12 +5,10 @@ using WELTADOR.Data;
 using System.Collections;
 using IFS2008_Controls;
 using System.IO;
-using DTGeneralLedgerToExcel;
 using Npgsql;
 using NpgsqlTypes;
 using System.Threading;
 using System.Linq;
-using DanhMuc;
 
 namespace KETOAN
 {

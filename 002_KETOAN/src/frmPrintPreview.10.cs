@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
+using Excel = Microsoft.Office.Interop.Excel;
 using IFS2008_Controls;
 using System.Collections;
 using System.Threading;

@@ -9,8 +9,6 @@ using IFS2008_DataAccess;
 using System.Data.SqlTypes;
 using IFS2008_Util;
 using CrystalDecisions.Windows.Forms;
-using IFS2008.XLV.IFS2008;
-using IFS2008.XLV.DanhMuc;
 
 #endregion
 

@@ -323,11 +323,13 @@ namespace KETOAN
             crystalReportViewer1.ParameterFieldInfo = paramFields;
             visibleTabMain();
         }
+#if REPEAT // built copy: frmPrintPreview.14.cs
         public enum TypeReportOther
         {
             All,
             KhongKy
         }
+#endif
         /// <summary>
         /// Same as the DataSet overload, but binds one table and records which variant is shown in
         /// _TypeReportOther. Demo display is also turned off.

@@ -4,10 +4,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
-using IFSGlobal = IFS2008_Controls.VariableGlobal;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using IFSDALNET;
 using IFS2008_Controls;
 using System.Collections;
 namespace KETOAN

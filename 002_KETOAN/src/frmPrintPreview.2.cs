@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DA;
 using IFS2008_Controls;
 using System.Collections;
 using System.Windows.Forms;

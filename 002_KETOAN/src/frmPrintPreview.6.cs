@@ -5,11 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using IFS2008_Controls;
 using IFS2008_Util;
-using IFS2008_Controls.Gridex;
 using IFS2008_DataAccess;
 
 using System.Xml.Serialization;
-using NBD;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

@@ -7,9 +7,7 @@ using DANHMUC;
 using IFS2008_DataAccess;
 using IFS2008_Controls;
 using IFS2008_Util;
-using RdlDesigner;
 
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 
 using CrystalDecisions.CrystalReports.Engine;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-using DataAccess;
 using IFS2008_Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 

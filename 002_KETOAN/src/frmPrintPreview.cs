@@ -8,6 +8,7 @@ using IFS2008_DataAccess;
 using IFS2008_Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {
@@ -63,7 +64,9 @@ namespace KETOAN
         bool blCheckTAMUNG, blCheckTHUCCHI, blCheckTIENMAT, blCheckCHUYENKHOAN;
         private System.ComponentModel.IContainer components;
         public IFS2008_Controls.IFS2008_CrystalReportViewer crystalReportViewer1;
+#if REPEAT // built copy: frmPrintPreview.14.cs
         public static bool ischendvt = false;
+#endif
         public frmPrintPreview()
         {
             InitializeComponent();

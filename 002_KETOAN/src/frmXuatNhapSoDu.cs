@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Constants;
 using System.IO;
 using Npgsql;
 using NpgsqlTypes;
@@ -16,7 +15,6 @@ using System.Collections;
 using WELTADOR;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Threading;
-using Internal;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
 using IFS2008_Util;
@@ -77,6 +75,7 @@ namespace KETOAN
         public frmXuatNhapSoDu()
         {
             InitializeComponent();
+            if (YearJob == "") YearJob = frmParent.m_strNamBC;
             cbbChucNang.SelectedIndex = 0;
             strLink = txtpath.Text;
             open = this.openFileDialog;
@@ -326,6 +325,8 @@ namespace KETOAN
         private void cbbChucNang_SelectedIndexChanged(object sender, EventArgs e)
         {
             intchucnang = cbbChucNang.SelectedIndex;
+            checkChucNang = intchucnang == 0;
+            checkNhanSODU = intchucnang == 1;
             this.chucNang = cbbChucNang.GetItemText(cbbChucNang.SelectedItem);
             if (cbbChucNang.Enabled)
             {
@@ -338,11 +339,15 @@ namespace KETOAN
         }
         public void btnThucHien_Click(object sender, EventArgs e)
         {
+            YearJob = nudYear.Value.ToString();
+            Form1_Load(sender, e);
             if (checkChucNang)
             {
                 MethodInvoker showWait = showImagesWait;
                 this.Invoke(showWait);
             }
+            NhanDuLieu();
+            HideImagesWait();
         }
         public void NhanDuLieu()
         {

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELTADOR;
 using WELTADOR.Data;
-using IFS.Resource.ResourceUtilities;
 using WELTADOR.Util;
 using IFS2008_Controls;
-using IFS2008_Controls.Base;
 namespace KETOAN
 {
     public partial class frmsodu :  frmCNCT_KT_Parent

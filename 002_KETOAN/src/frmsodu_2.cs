@@ -47,7 +47,7 @@ namespace KETOAN
         char chSepaNumber = System.Convert.ToChar(IFS2008_Controls.frmParent.m_strSepaNumber);
         string strDecimal = IFS2008_Controls.frmParent.m_strDecimal;
         private int m_iCurrentIndex = -1;
-        private enum TypyToolbarClick { ADD, EDIT, SAVE, DELETE, IMPORT_EXCEL, EXPORT_EXCEL, REFRESH, PRINT, EXIT }
+        private enum TypyToolbarClick { Default, Add, copy, Update, IMPORT, ADD, EDIT, SAVE, DELETE, IMPORT_EXCEL, EXPORT_EXCEL, REFRESH, PRINT, EXIT }
         TypyToolbarClick m_TypyToolbarClick;
         DataTable dtSourceSDDK;
 

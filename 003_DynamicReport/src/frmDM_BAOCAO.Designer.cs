@@ -252,7 +252,7 @@ namespace DynamicReport
             // 
             // imageListTreeView
             // 
-            this.imageListTreeView.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListTreeView.ImageStream")));
+            this.imageListTreeView.Images.AddRange(new System.Drawing.Image[] { global::DynamicReport.Properties.Resources.Folder2, global::DynamicReport.Properties.Resources._checked, global::DynamicReport.Properties.Resources.hoso, global::DynamicReport.Properties.Resources.header, global::DynamicReport.Properties.Resources.Security, global::DynamicReport.Properties.Resources.HoadonNhap, global::DynamicReport.Properties.Resources.Danhmuc });
             this.imageListTreeView.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListTreeView.Images.SetKeyName(0, "Folder2.ico");
             this.imageListTreeView.Images.SetKeyName(1, "checked.ico");

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
 using DynamicReport;
-using QueryADataset;
 using IFS2008_Controls;
 using WELTADOR;
 using IFS2008_DataAccess;
@@ -926,7 +925,7 @@ namespace DynamicReport
             try
             {
                 //Lay ve  posgroup_id cua nhomnguoidung tương ứng
-                ArrayList arPosgroup = m_getData.GetColAsArrayList("select \"POSGROUP_ID\" from \"USER_POSGROUP\" where \"USER_ID\" = '2'");
+                ArrayList arPosgroup = m_getData.GetColAsArrayList("select \"POSGROUP_ID\" from \"USER_POSGROUP\" where \"USER_ID\" = '" + UserID.Replace("'", "''") + "'");
 
                 // Builds an IN list such as "(3,7)". With no groups it stays "(", but then the
                 // delete below is skipped.

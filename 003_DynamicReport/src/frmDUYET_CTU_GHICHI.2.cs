@@ -468,11 +468,11 @@ namespace DynamicReport
                     {
                         if (Equals(dtDuyet.Rows[i]["THU_CHI"], true))
                         {
-                            dgr.Rows[i].Cells[1].Value = false;
+                            dgr.Rows[i].Cells[1].Value = true;
                         }
                         else
                         {
-                            dgr.Rows[i].Cells[1].Value = true;
+                            dgr.Rows[i].Cells[1].Value = false;
                         }
                     }
                     catch (Exception ex)

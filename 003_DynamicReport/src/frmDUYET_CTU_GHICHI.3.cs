@@ -6,8 +6,6 @@ using IFS2008_DataAccess;
 using WELTADOR.Util;
 using System.Collections;
 using System.Data;
-using IFS.KETOAN;
-using IFS.DANH_MUC;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using Aspose.Words;

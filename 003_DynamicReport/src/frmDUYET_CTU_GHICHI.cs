@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using IFS2008_Controls;
 using WELTADOR;
+using KETOAN;
 
 namespace DynamicReport
 {

@@ -3,12 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
-using WELTADOR2008_DataAccess;
+using IFS2008_DataAccess;
 using NpgsqlTypes;
 using WELTADOR;
 using WELTADOR.Data;
 using WELTADOR.Util;
-using WELTADOR2008_Controls;
+using IFS2008_Controls;
 
 namespace TelveLor
 {
@@ -19,7 +19,7 @@ namespace TelveLor
         NpgsqlConnection connection = null;
         NpgsqlTransaction transaction = null;
 
-        GetDataWELTADOR getDataWELTADOR = null;
+        GetDataIFS getDataWELTADOR = null;
         Dictionary<string, string> _cotSoTienDinhKhoan = null;
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace TelveLor
         {
             m_getData = new CGetData(frmParent.m_strCon);
             m_updateData = new CUpdateData(frmParent.m_strCon);
-            getDataWELTADOR = new GetDataWELTADOR(m_getData, m_updateData);
+            getDataWELTADOR = new GetDataIFS(m_getData, m_updateData);
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace TelveLor
             UtilVTHH.AddValueToHashtable(htb, "SO_CTU", row["NAM"], "");
             // Wear is posted once a year, so both dates fall on 31 December of NAM, whatever
             // period the row has.
-            UtilVTHH.AddValueToHashtable(htb, "NGAY_CTU", new DateTime(ConvertWELTADOR.ToInt32(row["NAM"]), 12, 31), DateTime.Now, NpgsqlDbType.TimestampTZ);
-            UtilVTHH.AddValueToHashtable(htb, "NGAY_HT", new DateTime(ConvertWELTADOR.ToInt32(row["NAM"]), 12, 31), DateTime.Now, NpgsqlDbType.TimestampTZ);
+            UtilVTHH.AddValueToHashtable(htb, "NGAY_CTU", new DateTime(ConvertIFS.ToInt32(row["NAM"]), 12, 31), DateTime.Now, NpgsqlDbType.TimestampTZ);
+            UtilVTHH.AddValueToHashtable(htb, "NGAY_HT", new DateTime(ConvertIFS.ToInt32(row["NAM"]), 12, 31), DateTime.Now, NpgsqlDbType.TimestampTZ);
             UtilVTHH.AddValueToHashtable(htb, "DIEN_GIAI", "Tính hao mòn tài sản cố định năm " + row["NAM"], "");
             String NOCOCTU = "N";
             try
@@ -238,8 +238,8 @@ namespace TelveLor
             // NGAY_CTU is the last day of period KY in year NAM. For example, KY 2 and NAM 2024
             // give 29 Feb 2024, and KY 4 gives 30 Apr. KY outside 1 to 12 makes the DateTime
             // constructor throw.
-            UtilVTHH.AddValueToHashtable(htb, "NGAY_CTU", new DateTime(ConvertWELTADOR.ToInt32(row["NAM"]), ConvertWELTADOR.ToInt32(row["KY"]), DateTime.DaysInMonth(ConvertWELTADOR.ToInt32(row["NAM"]), ConvertWELTADOR.ToInt32(row["KY"]))), DateTime.Now, NpgsqlDbType.TimestampTZ);
-            UtilVTHH.AddValueToHashtable(htb, "NGAY_HT", new DateTime(ConvertWELTADOR.ToInt32(row["NAM"]), ConvertWELTADOR.ToInt32(row["KY"]), DateTime.DaysInMonth(ConvertWELTADOR.ToInt32(row["NAM"]), ConvertWELTADOR.ToInt32(row["KY"]))), DateTime.Now, NpgsqlDbType.TimestampTZ);
+            UtilVTHH.AddValueToHashtable(htb, "NGAY_CTU", new DateTime(ConvertIFS.ToInt32(row["NAM"]), ConvertIFS.ToInt32(row["KY"]), DateTime.DaysInMonth(ConvertIFS.ToInt32(row["NAM"]), ConvertIFS.ToInt32(row["KY"]))), DateTime.Now, NpgsqlDbType.TimestampTZ);
+            UtilVTHH.AddValueToHashtable(htb, "NGAY_HT", new DateTime(ConvertIFS.ToInt32(row["NAM"]), ConvertIFS.ToInt32(row["KY"]), DateTime.DaysInMonth(ConvertIFS.ToInt32(row["NAM"]), ConvertIFS.ToInt32(row["KY"]))), DateTime.Now, NpgsqlDbType.TimestampTZ);
             UtilVTHH.AddValueToHashtable(htb, "DIEN_GIAI", "Tính khấu hao tài sản cố định " + row["KY"] + "-" + row["NAM"], "");
             String NOCOCTU = "N";
             try
@@ -387,7 +387,7 @@ namespace TelveLor
             if (value == null || value == DBNull.Value)
                 htb.Add(key, defaultValue);
             else
-                htb.Add(key, ConvertWELTADOR.ToDecimal(CUtil.removeSepaNumber(value.ToString())));
+                htb.Add(key, ConvertIFS.ToDecimal(CUtil.removeSepaNumber(value.ToString())));
         }
     }
 }

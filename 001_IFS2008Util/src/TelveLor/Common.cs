@@ -1,7 +1,7 @@
 using System;
-using WELTADOR2008_Controls;
+using IFS2008_Controls;
 
-namespace TelveLor
+namespace IFS2008_Util
 {
     public class Common
     {

@@ -894,7 +894,7 @@ namespace WELTADOR.Data
             dt = m_getData.GetDataTableBySql(sql);
             ArrayList colTemp = new ArrayList();
             colTemp.Add("DON_GIA1"); colTemp.Add("SL_TON");
-            dt = new IFS2008_Controls.IFS2008_DataGridView().PhanTachSo(dt, colTemp);
+            dt = new IFS2008_Controls.IFS2008_DataGridView().formatCols_ToString(dt, colTemp);
             return dt;
         }
 
@@ -1065,7 +1065,7 @@ namespace WELTADOR.Data
             }
             catch (Exception ex)
             {
-                IFS2008_Controls.ExceptionHandler.Process(ex);
+                WELTADOR.ExceptionHandler.Process(ex);
             }
 
             return lastCTU;
@@ -1167,7 +1167,7 @@ namespace WELTADOR.Data
             }
             catch (Exception ex)
             {
-                IFS2008_Controls.ExceptionHandler.Process(ex);
+                WELTADOR.ExceptionHandler.Process(ex);
             }
 
             return lastCTU;
@@ -1192,7 +1192,7 @@ namespace WELTADOR.Data
             }
             catch (Exception ex)
             {
-                IFS2008_Controls.ExceptionHandler.Process(ex);
+                WELTADOR.ExceptionHandler.Process(ex);
             }
 
             return ret;

@@ -302,6 +302,18 @@ namespace WELTADOR.Util
             }
         }
 
+        /// <summary>A text value: a missing or blank one is stored as a typed (Varchar) null.</summary>
+        public static void AddValueToHashtable(Hashtable htb, string key, object value)
+        {
+            AddValueToHashtable(htb, key, value, null, NpgsqlDbType.Varchar);
+        }
+
+        /// <summary>A text value with the default that stands for a missing one.</summary>
+        public static void AddValueToHashtable(Hashtable htb, string key, object value, object defaultValue)
+        {
+            AddValueToHashtable(htb, key, value, defaultValue, NpgsqlDbType.Varchar);
+        }
+
         /// <summary>
         /// Gathers, for each requested column, the distinct trimmed string values in dtSource.
         /// Duplicate names get one list, and names that are not columns keep an empty list. Null

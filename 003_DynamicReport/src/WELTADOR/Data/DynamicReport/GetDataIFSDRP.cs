@@ -9,7 +9,7 @@ namespace WELTADOR.Data.DynamicReport
         /// m_getData is null when the parameterless constructor is used. Of the methods here, only
         /// DM_BAOCAO_GetNhomChaBy_PARENT reads it.
         /// </summary>
-        WELTADOR2008_DataAccess.CGetData m_getData;
+        IFS2008_DataAccess.CGetData m_getData;
 
         /// <summary>
         /// An instance built this way can serve every list except the DM_BAOCAO tree, which needs
@@ -20,7 +20,7 @@ namespace WELTADOR.Data.DynamicReport
 
         }
 
-        public GetDataIFSDRP(WELTADOR2008_DataAccess.CGetData getData)
+        public GetDataIFSDRP(IFS2008_DataAccess.CGetData getData)
         {
             this.m_getData = getData;
         }
@@ -942,7 +942,7 @@ namespace WELTADOR.Data.DynamicReport
             // than using m_getData, so this method also works on an instance built with the
             // parameterless constructor.
             string sql = "SELECT \"ID\", \"PHANHE_KT\", \"FORMNAME\", \"MA_CTU\", \"DM_LQUAN\", \"MA_MENU\", \"MA_LQUAN\", \"TEN_MA\", \"TEN_GOI\", \"GIA_TRI\", \"NO_CO\", \"PHU_DINH\", \"INCLUDE\", \"INPUT\", \"OUTPUT\", \"IN_BIEU\" FROM \"DM_CTLQ\" where \"FORMNAME\" = '" + (formName ?? String.Empty).Replace("'", "''") + "'";
-            return new WELTADOR2008_DataAccess.CGetData(WELTADOR2008_Controls.frmParent.m_strCon).GetDataTableBySql(sql);
+            return new IFS2008_DataAccess.CGetData(IFS2008_Controls.frmParent.m_strCon).GetDataTableBySql(sql);
         }
 
         /// <summary>

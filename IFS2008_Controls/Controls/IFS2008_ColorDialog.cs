@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace IFS2008_Controls
+{
+    public class IFS2008_ColorDialog : ColorDialog
+    {
+    }
+}

@@ -1,0 +1,619 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace IFS2008_Controls
+{
+    /// <summary>
+    /// The program's grid. Amount columns hold text with frmParent's separators ("1,500,000"): dataBinding and
+    /// formatCols_ToString turn the numbers of a table into such text, addDecimalCol makes a column one of
+    /// these (typed in a number box) and setDecimalCol writes its cells again in that form. With booKeepFootRow
+    /// the last row of the table is the totals row (intFootRowIndex). A catalogue box (addComboboxListview)
+    /// edits a code column. The statics objOpent and Setvalue tell an open catalogue form which control gets
+    /// the code picked there.
+    /// </summary>
+    public class IFS2008_DataGridView : DataGridView
+    {
+        public delegate void DlgSetValue(object sender, string ma);
+        public delegate void GetHelp(string column, string id, string name);
+        public delegate void cbbEndEditHandle(IFS2008_cbbListview sender, DataGridViewCellEventArgs e);
+        public delegate object XuLyDuLieuTruocKhiGanXuongCell(IFS2008_DataGridView sender, object value);
+
+        /// <summary>The control that the catalogue form opened from a grid or box sends its code to.</summary>
+        public static object objOpent;
+        /// <summary>What the catalogue form calls with objOpent and the code picked.</summary>
+        public static DlgSetValue Setvalue;
+        /// <summary>The catalogue form may close itself after the pick.</summary>
+        public static bool booAlowCloseForm = true;
+
+        private readonly Dictionary<int, IFS2008_cbbListview> m_cbbCols = new Dictionary<int, IFS2008_cbbListview>();
+        private readonly List<string> m_decimalCols = new List<string>();
+        private IFS2008_cbbListview m_cbbEditing;
+        private int m_cbbRow = -1, m_cbbCol = -1;
+        private DataRow m_footRow;
+        private bool m_keepFootRow;
+        private bool m_changed;
+
+        /// <summary>Raised when the current cell changes: its column header, its code and the name of the code.</summary>
+        public event GetHelp GetHelpEventArgs;
+        /// <summary>Raised when a catalogue box has written its code into a cell.</summary>
+        public event cbbEndEditHandle cbbEndEdit;
+        /// <summary>Changes a value before a catalogue box writes it into a cell.</summary>
+        public XuLyDuLieuTruocKhiGanXuongCell xuLyDuLieuTruocKhiGanXuongCell;
+
+        public IFS2008_DataGridView()
+        {
+            TypeDecimal = frmParent.m_strDecimal;
+        }
+
+        /// <summary>The table that the grid shows, as loaded.</summary>
+        public DataTable dtGoc;
+        public int intPKColumnIndex;
+        public string strSortBy;
+        /// <summary>The column of the last sort and its order ("ASC"/"DESC"), applied again by sortDgr.</summary>
+        public string strColSorted = "";
+        public string strSortOrder = "";
+
+        public bool booHandeCellValueChange { get; set; }
+        public bool booHandeCellLeave { get; set; }
+        public bool booHandleOnCellEnter { get; set; }
+        public bool booHandeOnRowsAdded { get; set; }
+        public bool booHandeOnRowsRemoved { get; set; }
+        public bool booHandeUpdate { get; set; }
+        public bool isBeginEdit { get; set; }
+        public bool booEnableSaveWidthColumn { get; set; }
+        public bool AcceptLostfocus { get; set; } = true;
+        /// <summary>Rows whose column of this name is true are read-only.</summary>
+        public string ColReadonlyName { get; set; } = "READONLY";
+        /// <summary>Rows whose column of this name is true are group rows (shown bold).</summary>
+        public string ColSplitsName { get; set; } = "SPLITS";
+        public bool booAllowSelectNextCellWhenReadonly { get; set; } = true;
+        public bool IsChildDGV { get; set; }
+        /// <summary>Insert adds a row.</summary>
+        public bool booAllowAddRowByHotKey { get; set; } = true;
+        /// <summary>Enter in the last cell of the last row adds a row.</summary>
+        public bool booAllowAutoAddRows { get; set; } = true;
+        public bool booAllowAddRows { get; set; }
+        /// <summary>Delete empties the current cell.</summary>
+        public bool booAllowDeleteValueOnCell { get; set; } = true;
+        public bool booFootRow__Readonly { get; set; }
+        public string colNameSoSanh { get; set; }
+        public string colNameBieuThuc { get; set; }
+        public bool ClearNumberFormatCols { get; set; }
+        /// <summary>The decimal mark of the amounts.</summary>
+        public string TypeDecimal { get; set; }
+        public ArrayList arrColNotSetHeader { get; set; } = new ArrayList();
+        public ArrayList arrColNotSetVisible { get; set; } = new ArrayList();
+        public ArrayList NumberColumnsName { get; set; }
+        public bool SetViSiBleColumnOnResource { get; set; }
+        public bool _setDecimalCol { get; set; }
+        public bool option { get; set; }
+        public Dictionary<string, Dictionary<string, Dictionary<string, string>>> AllHeader { get; set; }
+        public Dictionary<string, bool> ColumnStatus { get; set; }
+
+        /// <summary>Cells go into edit mode as soon as they are entered.</summary>
+        public bool isAlwaysEdit
+        {
+            get { return EditMode == DataGridViewEditMode.EditOnEnter; }
+            set { EditMode = value ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2; }
+        }
+
+        /// <summary>Keeps a totals row as the table's last row.</summary>
+        public bool booKeepFootRow
+        {
+            get { return m_keepFootRow; }
+            set
+            {
+                m_keepFootRow = value;
+                if (value) EnsureFootRow();
+            }
+        }
+
+        /// <summary>The index of the totals row; -1 when there is none.</summary>
+        public int intFootRowIndex
+        {
+            get
+            {
+                if (!m_keepFootRow || m_footRow == null || m_footRow.RowState == DataRowState.Detached || m_footRow.RowState == DataRowState.Deleted)
+                    return -1;
+                for (int i = RowCount - 1; i >= 0; i--)
+                {
+                    DataRowView v = Rows[i].DataBoundItem as DataRowView;
+                    if (v != null && v.Row == m_footRow) return i;
+                }
+                return -1;
+            }
+        }
+
+        /// <summary>Shows dt; the columns named in numberCols hold their amounts as text with frmParent's separators.</summary>
+        public void dataBinding(DataTable dt)
+        {
+            dataBinding(dt, null);
+        }
+
+        public void dataBinding(DataTable dt, ArrayList numberCols)
+        {
+            DataTable shown = numberCols != null && dt != null ? formatCols_ToString(dt, numberCols) : dt;
+            dtGoc = shown;
+            m_footRow = null;
+            DataSource = shown;
+            if (numberCols != null)
+                foreach (object c in numberCols)
+                    if (Columns.Contains(c.ToString())) addDecimalCol(Columns[c.ToString()].Index, 17, true);
+            if (m_keepFootRow) EnsureFootRow();
+        }
+
+        /// <summary>A copy of dt whose columns named in cols are text: the amounts with frmParent's separators.</summary>
+        public DataTable formatCols_ToString(DataTable dt, ArrayList cols)
+        {
+            if (dt == null) return null;
+            DataTable result = dt.Clone();
+            foreach (object c in cols)
+            {
+                string name = c.ToString();
+                if (result.Columns.Contains(name)) result.Columns[name].DataType = typeof(string);
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                DataRow r = result.NewRow();
+                for (int i = 0; i < dt.Columns.Count; i++)
+                {
+                    object v = row[i];
+                    if (cols.Contains(dt.Columns[i].ColumnName) && v != DBNull.Value) v = NumberFormat(v);
+                    r[i] = v;
+                }
+                result.Rows.Add(r);
+            }
+            result.AcceptChanges();
+            return result;
+        }
+
+        /// <summary>An amount as text with frmParent's separators ("" for none).</summary>
+        public string NumberFormat(object o)
+        {
+            if (o == null || o == DBNull.Value) return "";
+            string s = o as string;
+            if (s != null && s.Trim().Length == 0) return "";
+            decimal v = s != null ? IFS2008_TextBoxNumber.ToDecimalText(s) : Convert.ToDecimal(o, CultureInfo.CurrentCulture);
+            return IFS2008_TextBoxNumber.FormatNumber(v, 6, true, true);
+        }
+
+        /// <summary>The same as NumberFormat for a number in text.</summary>
+        public string setNumberValue(string value)
+        {
+            return NumberFormat(value);
+        }
+
+        /// <summary>Makes the column an amount column: right-aligned, typed in a number box of maxLength digits.</summary>
+        public void addDecimalCol(int colIndex, int maxLength)
+        {
+            addDecimalCol(colIndex, maxLength, false);
+        }
+
+        public void addDecimalCol(int colIndex, int maxLength, bool allowNegative)
+        {
+            if (colIndex < 0 || colIndex >= Columns.Count) return;
+            DataGridViewColumn col = Columns[colIndex];
+            if (!(col.CellTemplate is DataGridViewTextboxNumberCell))
+            {
+                DataGridViewTextBoxNumberColumn number = new DataGridViewTextBoxNumberColumn();
+                number.Name = col.Name;
+                number.DataPropertyName = col.DataPropertyName;
+                number.HeaderText = col.HeaderText;
+                number.Width = col.Width;
+                number.Visible = col.Visible;
+                number.ReadOnly = col.ReadOnly;
+                number.SortMode = col.SortMode;
+                number.DisplayIndex = col.DisplayIndex;
+                Columns.RemoveAt(colIndex);
+                Columns.Insert(colIndex, number);
+                col = number;
+            }
+            DataGridViewTextBoxNumberEditingControl ctr = ((DataGridViewTextboxNumberCell)col.CellTemplate).m_ctr;
+            ctr.MaxLengthInteger = Math.Min(Math.Max(1, maxLength), 27);
+            ctr.AllowSoAm = allowNegative;
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            if (!m_decimalCols.Contains(col.Name)) m_decimalCols.Add(col.Name);
+        }
+
+        /// <summary>Writes the cells of the amount columns again as text with frmParent's separators.</summary>
+        public void setDecimalCol()
+        {
+            foreach (string name in m_decimalCols)
+            {
+                if (!Columns.Contains(name)) continue;
+                int c = Columns[name].Index;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    if (row.IsNewRow) continue;
+                    object v = row.Cells[c].Value;
+                    if (v == null || v == DBNull.Value) continue;
+                    string text = NumberFormat(v);
+                    if (!text.Equals(v)) row.Cells[c].Value = text;
+                }
+            }
+        }
+
+        public void SetAlignInColumn(int colIndex, DataGridViewContentAlignment align)
+        {
+            if (colIndex >= 0 && colIndex < Columns.Count) Columns[colIndex].DefaultCellStyle.Alignment = align;
+        }
+
+        /// <summary>Shows the column's numbers grouped by sepa (with the decimals when showDecimal).</summary>
+        public void setNumberFormat(int colIndex, bool grouped, bool showDecimal, char sepa)
+        {
+            if (colIndex < 0 || colIndex >= Columns.Count) return;
+            NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.InvariantCulture.NumberFormat.Clone();
+            nfi.NumberGroupSeparator = sepa.ToString();
+            nfi.NumberDecimalSeparator = string.IsNullOrEmpty(TypeDecimal) ? "." : TypeDecimal;
+            Columns[colIndex].DefaultCellStyle.FormatProvider = nfi;
+            Columns[colIndex].DefaultCellStyle.Format = grouped ? (showDecimal ? "#,##0.##" : "#,##0") : (showDecimal ? "0.##" : "0");
+        }
+
+        /// <summary>A catalogue box edits the codes of the column.</summary>
+        public void addComboboxListview(int colIndex, IFS2008_cbbListview cbb)
+        {
+            if (colIndex < 0 || cbb == null) return;
+            m_cbbCols[colIndex] = cbb;
+            cbb.Visible = false;
+            if (cbb.Parent != this) Controls.Add(cbb);
+        }
+
+        /// <summary>Puts a combo-box column in place of the column.</summary>
+        public void addComboboxListview(int colIndex, DataGridViewComboBoxColumn column)
+        {
+            if (colIndex < 0 || colIndex >= Columns.Count || column == null) return;
+            DataGridViewColumn old = Columns[colIndex];
+            column.Name = old.Name;
+            column.DataPropertyName = old.DataPropertyName;
+            column.HeaderText = old.HeaderText;
+            column.Width = old.Width;
+            Columns.RemoveAt(colIndex);
+            Columns.Insert(colIndex, column);
+        }
+
+        /// <summary>Makes the cell (column, row) current, the next one along when it is read-only.</summary>
+        public void selectNextCell(int colIndex, int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= RowCount || colIndex < 0 || colIndex >= ColumnCount) return;
+            int c = colIndex;
+            while (c < ColumnCount && (!Columns[c].Visible || (Rows[rowIndex].Cells[c].ReadOnly && booAllowSelectNextCellWhenReadonly && c != colIndex)))
+                c++;
+            if (c >= ColumnCount || !Columns[c].Visible) c = colIndex;
+            if (!Columns[c].Visible) return;
+            CurrentCell = Rows[rowIndex].Cells[c];
+        }
+
+        public int GetColumnIndexByName(string name)
+        {
+            return Columns.Contains(name) ? Columns[name].Index : -1;
+        }
+
+        /// <summary>Commits the cell being edited.</summary>
+        public void endEdit()
+        {
+            CommitCbb();
+            if (IsCurrentCellInEditMode) EndEdit();
+            BindingContext bc = BindingContext;
+            if (DataSource != null && bc != null)
+            {
+                CurrencyManager cm = bc[DataSource, DataMember] as CurrencyManager;
+                if (cm != null) cm.EndCurrentEdit();
+            }
+        }
+
+        /// <summary>Adds an empty row (before the totals row) and makes its first visible cell current.</summary>
+        public void addNewRow()
+        {
+            endEdit();
+            DataTable table = BoundTable();
+            int index;
+            if (table != null)
+            {
+                DataRow row = table.NewRow();
+                int foot = m_footRow != null ? table.Rows.IndexOf(m_footRow) : -1;
+                if (foot >= 0) table.Rows.InsertAt(row, foot);
+                else table.Rows.Add(row);
+                index = -1;
+                for (int i = 0; i < RowCount; i++)
+                {
+                    DataRowView v = Rows[i].DataBoundItem as DataRowView;
+                    if (v != null && v.Row == row) index = i;
+                }
+            }
+            else if (DataSource == null)
+                index = Rows.Add();
+            else
+                return;
+            if (index < 0) return;
+            foreach (DataGridViewColumn col in Columns)
+                if (col.Visible)
+                {
+                    CurrentCell = Rows[index].Cells[col.Index];
+                    break;
+                }
+        }
+
+        /// <summary>The indexes of the rows selected (or of the current row when none is).</summary>
+        public ArrayList getSelectedRowIndex()
+        {
+            ArrayList list = new ArrayList();
+            foreach (DataGridViewRow row in SelectedRows) list.Add(row.Index);
+            if (list.Count == 0)
+                foreach (DataGridViewCell cell in SelectedCells)
+                    if (!list.Contains(cell.RowIndex)) list.Add(cell.RowIndex);
+            if (list.Count == 0 && CurrentRow != null) list.Add(CurrentRow.Index);
+            list.Sort();
+            return list;
+        }
+
+        /// <summary>Sorts again by the column and order of the last sort.</summary>
+        public void sortDgr()
+        {
+            if (string.IsNullOrEmpty(strColSorted) || !Columns.Contains(strColSorted)) return;
+            Sort(Columns[strColSorted], "DESC".Equals(strSortOrder, StringComparison.OrdinalIgnoreCase) ? ListSortDirection.Descending : ListSortDirection.Ascending);
+        }
+
+        /// <summary>The totals row in bold.</summary>
+        public void VeFontDongTong(int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= RowCount) return;
+            Rows[rowIndex].DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
+        }
+
+        /// <summary>The column widths saved for the form (none are kept here).</summary>
+        public void ReadResourceWidthColumn(string formName)
+        {
+        }
+
+        /// <summary>A comparison: =, &lt;, &gt;, &lt;=, &gt;=, &lt;&gt; or == followed by a number ("" passes).</summary>
+        public bool KiemTraBieuThucSoSanh(string bieuThuc)
+        {
+            string s = (bieuThuc ?? "").Replace(" ", "");
+            if (s.Length == 0) return true;
+            int i = 0;
+            while (i < s.Length && i < 2 && "=<>".IndexOf(s[i]) >= 0) i++;
+            if (i == 0) return false;
+            decimal d;
+            return decimal.TryParse(s.Substring(i), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out d);
+        }
+
+        /// <summary>A formula over the columns C01..C30 and numbers with + - * / and brackets ("" passes).</summary>
+        public bool KiemTraBieuThuc(string bieuThuc)
+        {
+            string s = (bieuThuc ?? "").Replace(" ", "");
+            if (s.Length == 0) return true;
+            int depth = 0;
+            bool wantOperand = true;
+            int i = 0;
+            while (i < s.Length)
+            {
+                char ch = s[i];
+                if (ch == '(')
+                {
+                    if (!wantOperand) return false;
+                    depth++;
+                    i++;
+                }
+                else if (ch == ')')
+                {
+                    if (wantOperand || --depth < 0) return false;
+                    i++;
+                }
+                else if ("+-*/".IndexOf(ch) >= 0)
+                {
+                    if (wantOperand) return false;
+                    wantOperand = true;
+                    i++;
+                }
+                else
+                {
+                    if (!wantOperand) return false;
+                    int j = i;
+                    while (j < s.Length && "+-*/()".IndexOf(s[j]) < 0) j++;
+                    string item = s.Substring(i, j - i);
+                    decimal d;
+                    int n;
+                    bool ok = char.IsDigit(item[0])
+                        ? decimal.TryParse(item, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out d)
+                        : item.Length == 3 && int.TryParse(item.Substring(1), out n) && n >= 1 && n <= 30;
+                    if (!ok) return false;
+                    wantOperand = false;
+                    i = j;
+                }
+            }
+            return depth == 0 && !wantOperand;
+        }
+
+        /// <summary>True when the user changed a cell since the last call.</summary>
+        public bool isChangeValue()
+        {
+            bool changed = m_changed;
+            m_changed = false;
+            return changed;
+        }
+
+        private DataTable BoundTable()
+        {
+            DataTable t = DataSource as DataTable;
+            if (t != null) return t;
+            DataView v = DataSource as DataView;
+            if (v != null) return v.Table;
+            BindingSource b = DataSource as BindingSource;
+            if (b != null) return b.DataSource as DataTable ?? (b.List is DataView ? ((DataView)b.List).Table : null);
+            return null;
+        }
+
+        private void EnsureFootRow()
+        {
+            DataTable table = BoundTable();
+            if (table == null) return;
+            if (m_footRow != null && m_footRow.Table == table && m_footRow.RowState != DataRowState.Detached && m_footRow.RowState != DataRowState.Deleted)
+                return;
+            m_footRow = table.NewRow();
+            table.Rows.Add(m_footRow);
+            int foot = intFootRowIndex;
+            if (foot >= 0 && booFootRow__Readonly) Rows[foot].ReadOnly = true;
+        }
+
+        private static bool IsTrue(object v)
+        {
+            if (v == null || v == DBNull.Value) return false;
+            if (v is bool) return (bool)v;
+            string s = v.ToString().Trim();
+            return s.Equals("true", StringComparison.OrdinalIgnoreCase) || s == "1";
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.IsNewRow) continue;
+                DataRowView v = row.DataBoundItem as DataRowView;
+                if (v == null) continue;
+                if (!string.IsNullOrEmpty(ColReadonlyName) && v.Row.Table.Columns.Contains(ColReadonlyName) && IsTrue(v.Row[ColReadonlyName]))
+                    row.ReadOnly = true;
+                if (!string.IsNullOrEmpty(ColSplitsName) && v.Row.Table.Columns.Contains(ColSplitsName) && IsTrue(v.Row[ColSplitsName]))
+                    row.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
+            }
+        }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            if (SortedColumn != null)
+            {
+                strColSorted = SortedColumn.Name;
+                strSortOrder = SortOrder == SortOrder.Descending ? "DESC" : "ASC";
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (Focused || IsCurrentCellInEditMode || (m_cbbEditing != null && m_cbbEditing.Focused)) m_changed = true;
+            base.OnCellValueChanged(e);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (GetHelpEventArgs == null || CurrentCell == null) return;
+            int c = CurrentCell.ColumnIndex;
+            object v = CurrentCell.Value;
+            string id = v == null || v == DBNull.Value ? "" : v.ToString();
+            string name = "";
+            IFS2008_cbbListview cbb;
+            if (m_cbbCols.TryGetValue(c, out cbb) && cbb.dataTable != null)
+            {
+                int i = cbb.FindRow(id);
+                if (i >= 0 && cbb.dataTable.Columns.Count > 1) name = cbb.dataTable.Rows[i][1].ToString();
+            }
+            GetHelpEventArgs(Columns[c].HeaderText, id, name);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            IFS2008_cbbListview cbb;
+            if (e.Cancel || !m_cbbCols.TryGetValue(e.ColumnIndex, out cbb)) return;
+            e.Cancel = true;
+            CommitCbb();
+            m_cbbEditing = cbb;
+            m_cbbRow = e.RowIndex;
+            m_cbbCol = e.ColumnIndex;
+            Rectangle r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+            object v = this[e.ColumnIndex, e.RowIndex].Value;
+            cbb.Text = v == null || v == DBNull.Value ? "" : v.ToString();
+            cbb.SetBounds(r.X, r.Y, r.Width, r.Height);
+            cbb.Visible = true;
+            cbb.BringToFront();
+            cbb.Focus();
+            cbb.SelectAll();
+            cbb.Leave -= Cbb_Leave;
+            cbb.Leave += Cbb_Leave;
+        }
+
+        private void Cbb_Leave(object sender, EventArgs e)
+        {
+            CommitCbb();
+        }
+
+        /// <summary>Enter in the catalogue box: its code goes into the cell and the next cell becomes current.</summary>
+        internal void CbbEnter()
+        {
+            CommitCbb();
+            Focus();
+            ProcessTabKey(Keys.Tab);
+        }
+
+        /// <summary>Writes the code of the catalogue box being used into its cell and hides the box.</summary>
+        private void CommitCbb()
+        {
+            IFS2008_cbbListview cbb = m_cbbEditing;
+            if (cbb == null) return;
+            m_cbbEditing = null;
+            cbb.Visible = false;
+            if (m_cbbRow < 0 || m_cbbRow >= RowCount || m_cbbCol >= ColumnCount) return;
+            object value = cbb.Text;
+            if (xuLyDuLieuTruocKhiGanXuongCell != null) value = xuLyDuLieuTruocKhiGanXuongCell(this, value);
+            object old = this[m_cbbCol, m_cbbRow].Value;
+            if (!object.Equals(old == DBNull.Value ? "" : old, value)) this[m_cbbCol, m_cbbRow].Value = value;
+            if (cbbEndEdit != null) cbbEndEdit(cbb, new DataGridViewCellEventArgs(m_cbbCol, m_cbbRow));
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if (key == Keys.Enter && CurrentCell != null)
+            {
+                endEdit();
+                if (booAllowAutoAddRows && CurrentCell.RowIndex == LastDataRow() && IsLastVisibleColumn(CurrentCell.ColumnIndex) && !ReadOnly)
+                {
+                    addNewRow();
+                    return true;
+                }
+                return ProcessTabKey(Keys.Tab);
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Insert && booAllowAddRowByHotKey && !ReadOnly)
+            {
+                e.Handled = true;
+                addNewRow();
+                return;
+            }
+            if (e.KeyCode == Keys.Delete && booAllowDeleteValueOnCell && CurrentCell != null && !CurrentCell.ReadOnly && !ReadOnly && !IsCurrentCellInEditMode)
+            {
+                e.Handled = true;
+                CurrentCell.Value = CurrentCell.ValueType == typeof(string) || CurrentCell.ValueType == null ? (object)"" : DBNull.Value;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        private int LastDataRow()
+        {
+            int last = RowCount - 1;
+            if (AllowUserToAddRows) last--;
+            int foot = intFootRowIndex;
+            if (foot >= 0 && foot == last) last--;
+            return last;
+        }
+
+        private bool IsLastVisibleColumn(int colIndex)
+        {
+            for (int c = ColumnCount - 1; c >= 0; c--)
+                if (Columns[c].Visible && !Columns[c].ReadOnly) return c <= colIndex;
+            return true;
+        }
+    }
+}

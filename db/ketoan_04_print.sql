@@ -1,0 +1,104 @@
+-- Voucher printing (P1-P14): frmPhieu, frmPhieuNN, frmPrintPreview, frmPhieuDaIn.
+
+-- The extra details of a printed voucher, one row per voucher (MA_CTU: CTKT/CTKT_NN key) and form
+-- (MA_LOAI_CTU: the form's code, 1 receipt, 2 payment, ...). Saved by the print forms' OK.
+CREATE TABLE "CTKT_BX" (
+    "MA_CTU" character varying(50),
+    "MA_LOAI_CTU" character varying(10),
+    "HO_TEN" character varying(255),
+    "HO_TEN_K" character varying(255),
+    "DIA_CHI" character varying(500),
+    "DIA_CHI_K" character varying(500),
+    "DIA_CHI_DV" character varying(500),
+    "DIA_CHI_DV_K" character varying(500),
+    "CHUNGTUGOC" character varying(255),
+    "CHUNGTUGOC_K" character varying(255),
+    "KEM_THEO" character varying(255),
+    "KEM_THEO_K" character varying(255),
+    "QUYEN_SO_K" character varying(50),
+    "MA_DTPN" character varying(50),
+    "MA_DTPN_K" character varying(50),
+    "TEN_DONVI" character varying(500),
+    "TEN_DONVI_K" character varying(500),
+    "MASO_DV_SDNS" character varying(50),
+    "MASO_DV_SDNS_K" character varying(50),
+    "MA_DIABAN_HC" character varying(50),
+    "MA_DIABAN_HC_K" character varying(50),
+    "MA_KHOBAC" character varying(50),
+    "MA_KHOBAC_K" character varying(50),
+    "TEN_KHOBAC" character varying(500),
+    "TEN_KHOBAC_K" character varying(500),
+    "TAI_KHOBAC" character varying(500),
+    "SO_TAIKHOAN" character varying(50),
+    "SO_TAIKHOAN_K" character varying(50),
+    "MA_CTMT" character varying(50),
+    "MA_CTMT_K" character varying(50),
+    "TEN_CTMT" character varying(500),
+    "TEN_CTMT_K" character varying(500),
+    "MA_TCNKP" character varying(50),
+    "TEN_TCNKP" character varying(500),
+    "SO_CMT" character varying(50),
+    "SO_CMT_K" character varying(50),
+    "NOICAP_CMT" character varying(255),
+    "NOICAP_CMT_K" character varying(255),
+    "NGAYCAP_CMT" date,
+    "NGAYCAP_CMT_K" date,
+    "NGAY_KY" date,
+    "NGANSACH" integer,
+    "MACAPNS" character varying(50),
+    "MACAPNSDVN" character varying(50),
+    "MACAPNSDVT" character varying(50),
+    "MA_DAN" character varying(50),
+    "TENDUAN" character varying(500),
+    "CHUDAUTU" character varying(500),
+    "KEHOACHNAM" character varying(50),
+    "TAIVANBANSO" character varying(255),
+    "NGAYHOPDONG" date,
+    "THUOCNGUONVONDAUTU" character varying(255),
+    "NGAYCANCUTAMUNG" date,
+    "SOHOPDCKC" character varying(255),
+    "SOHOPDGIAY" character varying(255),
+    "NGAYKY_HDG" date,
+    "GIATRIHDGIAY" numeric(28,6),
+    "SOTIENCKCNT" numeric(28,6),
+    "SO_CTGS" character varying(50),
+    "HINHTHUCTT" character varying(255),
+    "NOPTRAKINHPHI" character varying(255),
+    "TKNOPTRA" character varying(50),
+    "THEOYEUCAUCUA" character varying(500),
+    "MA_NGANHANG" character varying(50),
+    "TEN_NGANHANG" character varying(500),
+    "STK_NGANHANG" character varying(50)
+);
+
+-- The printed-voucher log that frmPhieuDaIn lists (LOAI_PHIEU: 1 receipt ... 7 payment order).
+CREATE TABLE "PHIEUIN" (
+    "ID" integer PRIMARY KEY,
+    "MA_CTU" character varying(50),
+    "LOAI_PHIEU" integer,
+    "CTKT_ID" integer,
+    "NGAY_CTU" timestamp,
+    "NGAY_IN" timestamp,
+    "USERNAME" character varying(50),
+    "FILEPATH" character varying(500),
+    "MA_CTMT" character varying(50),
+    "TEN_CTMT" character varying(500),
+    "MA_DTPN" character varying(50)
+);
+
+-- Funding-source natures (TCNKP) that the withdrawal slips print.
+CREATE TABLE "DM_TCNKP" (
+    "MA_TCNKP" character varying(50) PRIMARY KEY,
+    "TEN_TCNKP" character varying(500),
+    "NAME" character varying(500),
+    "PARENT" character varying(50),
+    "SPLITS" boolean DEFAULT false,
+    "READONLY" boolean DEFAULT false
+);
+
+-- The project details that the investment-capital slips fill from DM_DUAN.
+ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "DV_CHUDUAN" character varying(500);
+ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "MASO_DVSDNS" character varying(50);
+ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "MA_DIABAN" character varying(50);
+ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "TK_KBNN" character varying(50);
+ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "TEN_KBNN" character varying(500);
