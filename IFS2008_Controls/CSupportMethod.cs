@@ -183,6 +183,31 @@ namespace IFS2008_Util
             return checkRowHasData(row, null);
         }
 
+        /// <summary>With blOnlyCols, true when a cell of the given column indexes holds a value.</summary>
+        public static bool checkRowHasData(DataGridViewRow row, ArrayList arrCols, bool blOnlyCols)
+        {
+            if (!blOnlyCols) return checkRowHasData(row, arrCols);
+            foreach (DataGridViewCell cell in row.Cells)
+            {
+                if (arrCols.Contains(cell.ColumnIndex) && cellHasData(cell)) return true;
+            }
+            return false;
+        }
+
+        /// <summary>True when a column of the data row outside the given column indexes holds a value.</summary>
+        public static bool checkRowHasData(DataRow row, ArrayList arrColNotSearch)
+        {
+            if (row.RowState == DataRowState.Deleted) return false;
+            for (int i = 0; i < row.Table.Columns.Count; i++)
+            {
+                if (arrColNotSearch != null && arrColNotSearch.Contains(i)) continue;
+                object value = row[i];
+                if (value != null && value != DBNull.Value && value.ToString().Trim().Length > 0) return true;
+            }
+            return false;
+        }
+
+
         /// <summary>True when a row of the grid holds a value outside the given column indexes.</summary>
         public static bool checkDgrHasData2(DataGridView dgr, ArrayList arrColNotSearch)
         {
@@ -280,17 +305,10 @@ namespace IFS2008_Util
             }
         }
 
-        /// <summary>A date box holds no date or a valid one (dd/MM/yyyy).</summary>
+        /// <summary>The date box's own check (a valid date, empty only where allowed, the report year where required).</summary>
         public static bool checkDateValiedate(IFS2008_DateTextBox txtDate)
         {
-            string text = txtDate.Text.Trim();
-            bool hasDigit = false;
-            foreach (char c in text) if (char.IsDigit(c)) hasDigit = true;
-            if (!hasDigit) return true;
-            DateTime d;
-            if (DateTime.TryParseExact(text, new string[] { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yy", "d/M/yy" },
-                CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                return true;
+            if (txtDate.checkDateValidate()) return true;
             txtDate.Focus();
             return false;
         }
@@ -298,13 +316,13 @@ namespace IFS2008_Util
         /// <summary>The credit and the debit account of a line are both chosen from the catalogue.</summary>
         public static bool CheckLogic(ref IFS2008_cbbListview_Label cbbTKCO, ref IFS2008_cbbListview_Label cbbTKNO)
         {
-            if (cbbTKNO.Text.Trim().Length == 0)
+            if (cbbTKNO.Text.Trim().Length == 0 || !cbbTKNO.IsValidate)
             {
                 alert.showDialog("Bạn hãy chọn tài khoản Nợ.", alertStyle.Warning);
                 cbbTKNO.Focus();
                 return false;
             }
-            if (cbbTKCO.Text.Trim().Length == 0)
+            if (cbbTKCO.Text.Trim().Length == 0 || !cbbTKCO.IsValidate)
             {
                 alert.showDialog("Bạn hãy chọn tài khoản Có.", alertStyle.Warning);
                 cbbTKCO.Focus();

@@ -1,10 +1,12 @@
 // Stands in for QueryADataSet.DsCommand: runs a SQL query over the tables of a DataSet. Here the tables are
 // copied into temporary tables of the accounting database (frmParent.m_strCon), under their name and its
-// lower-case form (a name left unquoted in the SQL), and the query runs there.
+// lower-case form (a name left unquoted in the SQL), and the query runs there. ExecuteNonQuery runs DELETE
+// statements on one DataTable in memory.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Text.RegularExpressions;
 using IFS2008_Controls;
 using Npgsql;
 
@@ -66,6 +68,45 @@ namespace QueryADataSet
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Runs "delete from &lt;table&gt; where &lt;condition&gt;" statements, separated by ";", on the rows
+        /// of the table given; the condition is read as a DataTable filter. Returns the rows deleted.
+        /// </summary>
+        public static int ExecuteNonQuery(string strSql, DataTable dtable)
+        {
+            int count = 0;
+            foreach (string statement in splitStatements(strSql))
+            {
+                Match m = Regex.Match(statement, @"^\s*delete\s+from\s+\S+\s+where\s+(.+)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (!m.Success) continue;
+                foreach (DataRow row in dtable.Select(m.Groups[1].Value))
+                {
+                    dtable.Rows.Remove(row);
+                    count++;
+                }
+            }
+            return count;
+        }
+
+        private static List<string> splitStatements(string strSql)
+        {
+            List<string> list = new List<string>();
+            StringBuilder sb = new StringBuilder();
+            bool inText = false;
+            foreach (char c in strSql)
+            {
+                if (c == '\'') inText = !inText;
+                if (c == ';' && !inText)
+                {
+                    list.Add(sb.ToString());
+                    sb.Length = 0;
+                }
+                else sb.Append(c);
+            }
+            list.Add(sb.ToString());
+            return list;
         }
     }
 }

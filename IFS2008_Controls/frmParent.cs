@@ -64,6 +64,20 @@ namespace IFS2008_Controls
         public CGetData m_getData;
         public CUpdateData m_updateData;
 
+        /// <summary>False keeps the window at its size: no maximize box, fixed border.</summary>
+        public bool AllowReSizeForm
+        {
+            get { return MaximizeBox; }
+            set
+            {
+                MaximizeBox = value;
+                if (!value && FormBorderStyle == FormBorderStyle.Sizable)
+                    FormBorderStyle = FormBorderStyle.FixedSingle;
+            }
+        }
+        /// <summary>Set by the print-preview windows.</summary>
+        public bool IsShowPreview { get; set; }
+
         public frmParent()
         {
             m_getData = new CGetData(m_strCon);

@@ -40,7 +40,7 @@ CREATE TABLE "CTKT" (
     "MA_LQ4" character varying(50),
     "MA_LQ5" character varying(50),
     "GHIDONGTHOI" boolean DEFAULT false,
-    "NN_1N" character varying(10),
+    "NN_1N" integer,
     "DA_DUYET" boolean DEFAULT false,
     "USER_NAME" character varying(50)
 );
@@ -273,7 +273,9 @@ INSERT INTO "DM_TK" ("MA_TK", "TEN_TK", "NAME", "PARENT", "LOAI_TK", "DANG_SODU"
     ('3331', 'Thuế GTGT phải nộp', 'VAT payable', '', '3', 'C', false, 1),
     ('5111', 'Doanh thu bán hàng hóa', 'Sales of goods', '', '5', 'C', false, 1),
     ('6422', 'Chi phí quản lý doanh nghiệp', 'Administrative expenses', '', '6', 'N', false, 1),
-    ('008', 'Dự toán chi hoạt động', 'Operating budget estimate', '', '0', 'N', false, 1);
+    ('008', 'Dự toán chi hoạt động', 'Operating budget estimate', '', '0', 'N', true, 1),
+    ('0081', 'Dự toán chi thường xuyên', 'Recurrent expenditure estimate', '008', '0', 'N', false, 2),
+    ('0082', 'Dự toán chi không thường xuyên', 'Non-recurrent expenditure estimate', '008', '0', 'N', false, 2);
 
 INSERT INTO "DM_TTE" ("MA_NTE", "TEN_NTE", "TYGIA_HT", "NAME") VALUES ('USD', 'Đô la Mỹ', 25000, 'US dollar');
 

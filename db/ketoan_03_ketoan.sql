@@ -140,3 +140,6 @@ INSERT INTO "DM_THUE" ("MA_THUE", "TEN_THUE", "THUE_XUAT", "VAT_DAUVAO") VALUES
     ('VK3', 'Thuế suất 10%', 10, true),
     ('VK7', 'Không phải tổng hợp trên tờ khai 01/GTGT', NULL, true)
     ON CONFLICT ("MA_THUE") DO NOTHING;
+
+-- K13 (UcLocCTKT.search) compares CTKT."NN_1N" with the numbers 1 and 2; K2 writes it as a number.
+ALTER TABLE "CTKT" ALTER COLUMN "NN_1N" TYPE integer USING "NN_1N"::text::integer;

@@ -102,3 +102,30 @@ ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "MASO_DVSDNS" character varying(5
 ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "MA_DIABAN" character varying(50);
 ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "TK_KBNN" character varying(50);
 ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "TEN_KBNN" character varying(500);
+
+-- LOAIPHIEU_NN in the numbering that the print code reads (Phieu_Util.GetItemForHashTableReprt, the 008/009
+-- rewrites of frmCNCT_KT_NN's print, the slots of m_htbPHIEULAYTHEO_N_C): the codes of LOAIPHIEU, then
+-- 15 cash deposit, 16 commitment request, 17/18 the receipts of BL1/BL2. TK_NO/TK_CO: the line's debit and
+-- credit account prefixes, "(NOT)x" excludes; MUC: the side (N/C) whose codes the form prints.
+UPDATE "LOAIPHIEU_NN" SET "TEN_PHIEU" = v.ten, "TK_NO" = v.no, "TK_CO" = v.co, "MUC" = v.muc
+FROM (VALUES
+    (1, 'Phiếu thu', '111', '(NOT)111', 'C'),
+    (2, 'Phiếu chi', '(NOT)111', '111', 'N'),
+    (3, 'Giấy rút dự toán ngân sách kiêm chuyển khoản', '(NOT)111', '008', 'N'),
+    (4, 'Giấy rút dự toán ngân sách kiêm lĩnh tiền mặt', '111', '008', 'N'),
+    (5, 'Phiếu kế toán', '(NOT)111,(NOT)112', '(NOT)111,(NOT)112', 'N'),
+    (6, 'Ủy nhiệm chi', '(NOT)112', '112', 'N'),
+    (7, 'Giấy rút vốn đầu tư kiêm lĩnh tiền mặt', '111', '009', 'N'),
+    (8, 'Giấy rút tiền mặt', '111', '112', 'N'),
+    (9, 'Giấy nộp trả kinh phí bằng tiền mặt', '3371,461,511', '111', 'N'),
+    (10, 'Giấy nộp trả kinh phí bằng chuyển khoản', '3371,461,511', '112', 'N'),
+    (11, 'Giấy rút vốn đầu tư kiêm chuyển khoản', '(NOT)111', '009', 'N'),
+    (12, 'Giấy nộp trả vốn đầu tư bằng tiền mặt', '3664,441', '111', 'N'),
+    (13, 'Giấy nộp trả vốn đầu tư bằng chuyển khoản', '3664,441', '112', 'N'),
+    (14, 'Bảng kê chứng từ thanh toán', '(NOT)111', '008,009', 'N'),
+    (15, 'Giấy nộp tiền mặt vào tài khoản', '112', '111', 'C'),
+    (16, 'Giấy đề nghị cam kết chi NSNN', '(NOT)111', '0081,0082', 'N'),
+    (17, 'Biên lai thu tiền', '', '', 'C'),
+    (18, 'Biên lai thu phí, lệ phí', '', '', 'C')
+) AS v (ma, ten, no, co, muc)
+WHERE "LOAIPHIEU_NN"."MA_PHIEU" = v.ma;

@@ -3,11 +3,6 @@
 -- and the report definition tables that a copy (R3) carries over: FD_FLD (columns), FD_1 (lines), FD_2
 -- (their conditions), DM_CTLQ (linked catalogues), TK_TUDONG (automatic contra accounts).
 
--- Permission groups (POS_GROUP, USER_POSGROUP: ketoan_01). The catalogue compares and writes their group ids as
--- numbers (addPosViewByUser lists them unquoted: "POSGROUP_ID" in (1,2)), so the id is an integer here.
-ALTER TABLE "USER_POSGROUP" ALTER COLUMN "POSGROUP_ID" TYPE integer USING "POSGROUP_ID"::integer;
-ALTER TABLE "POS_GROUP" ALTER COLUMN "POSGROUP_ID" TYPE integer USING "POSGROUP_ID"::integer;
-
 -- The tree: LEVEL 0 rows are the groups of the left tree; a row with an empty MA_BIEU is a folder,
 -- one with a MA_BIEU a report. KEY is the report's code (Mabieu) everywhere else.
 CREATE TABLE "DM_BAOCAO" (
@@ -187,3 +182,10 @@ VALUES ('B01_H', 'BC_HCSN', 1, 'B01_H', 1, 'Bảng cân đối tài khoản', 'B
     'KTCB', 4, 'BC_HCSN');
 
 INSERT INTO "POS_ON_REPORT" ("MA_BIEU", "POSGROUP_ID", "POS_VIEW") VALUES ('B01_H', 1, 1);
+
+-- R14 marks vouchers "ghi thu ghi chi": CTKT.THU_CHI, and SLGOC.THU_CHI with MA_NVU on their postings.
+ALTER TABLE "CTKT" ADD COLUMN IF NOT EXISTS "THU_CHI" boolean DEFAULT false;
+ALTER TABLE "SLGOC" ADD COLUMN IF NOT EXISTS "THU_CHI" boolean DEFAULT false;
+-- R15 sums each tool voucher's postings into a column it names "TONGTIEN" beside SLGOC's own columns: SLGOC itself
+-- must not have one (nothing reads or writes SLGOC.TONGTIEN), or the name is ambiguous.
+ALTER TABLE "SLGOC" DROP COLUMN IF EXISTS "TONGTIEN";

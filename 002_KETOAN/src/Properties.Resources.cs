@@ -34,5 +34,19 @@ namespace KETOAN.Properties
         internal static Bitmap print { get { return Image("print"); } }
         internal static Bitmap printpreview { get { return Image("printpreview"); } }
         internal static Bitmap save { get { return Image("save"); } }
+
+        // The VAT-list templates of frmExportThueToExcel, embedded from 002_KETOAN/Resources.
+        internal static byte[] Bangkebanra { get { return File("Bangkebanra.xls"); } }
+        internal static byte[] Bangkemuavao { get { return File("Bangkemuavao.xls"); } }
+
+        private static byte[] File(string name)
+        {
+            using (System.IO.Stream s = typeof(Resources).Assembly.GetManifestResourceStream("KETOAN.Resources." + name))
+            using (System.IO.MemoryStream m = new System.IO.MemoryStream())
+            {
+                s.CopyTo(m);
+                return m.ToArray();
+            }
+        }
     }
 }

@@ -309,7 +309,7 @@ namespace KETOAN
             strValue = this.txtSLGOC__MA_NVU.Text.Trim();
             if (!"".Equals(strValue))
             {
-                this.createSbQuery(sbQuery, strValue, "MA_NVU", false, false);
+                this.createSbQuery(sbQuery, strValue, "MA_NVU", false, true);
             }
 
             strValue = this.txtDM_CHUONG__MA_CHUONG.Text.Trim();

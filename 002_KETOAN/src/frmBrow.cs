@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IFS2008_Controls;
-using WELTADOR.Controls;
+
 
 namespace KETOAN
 {

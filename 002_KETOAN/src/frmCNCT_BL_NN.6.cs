@@ -104,7 +104,7 @@ namespace KETOAN
 
             // Tax rows are reloaded only when a toolbar action is in progress and it is not Copy,
             // so a copied voucher starts without the source voucher's tax rows.
-            if (action != ToolbarClick.Null && action != ToolbarClick.Copy)
+            if (action != ToolbarClick.Default && action != ToolbarClick.Copy)
             {
                 binGridThueData(key);
             }

@@ -18,11 +18,11 @@ namespace KETOAN
             {
                 frmParent frm = (frmParent)sender;
 
-                if (frm.objOpen != null)
+                if (IFS2008_Controls.frmParent.objOpen != null)
                 {
-                    if (frm.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
+                    if (IFS2008_Controls.frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
                     {
-                        IFS2008_cbbListview_Label cbb = (IFS2008_cbbListview_Label)frm.objOpen;
+                        IFS2008_cbbListview_Label cbb = (IFS2008_cbbListview_Label)IFS2008_Controls.frmParent.objOpen;
                         DataView dataView = new DataView(dtTable);
                         // The sort key is "MA_" plus the part of FormName after the first
                         // underscore; with no underscore IndexOf gives -1, so the whole FormName
@@ -112,9 +112,9 @@ namespace KETOAN
                         }
                     }
 
-                    if (frm.objOpen.GetType() == typeof(IFS2008_cbbListview))
+                    if (IFS2008_Controls.frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview))
                     {
-                        IFS2008_cbbListview cbb = (IFS2008_cbbListview)frm.objOpen;
+                        IFS2008_cbbListview cbb = (IFS2008_cbbListview)IFS2008_Controls.frmParent.objOpen;
                         DataView dataView = new DataView(dtTable);
                         // The catalogue code column is derived from FormName, and the goods
                         // catalogue stores its code as MA_VTU, so "HANGHOA" is mapped before
@@ -576,7 +576,7 @@ namespace KETOAN
                     btnKeKhaiThue.Text = "<< Bảng kê";
                     // Printing the declaration is offered only for a voucher that has saved lines
                     // and is not being inserted.
-                    if (dgrLeft.RowCount > 0 && action != ToolbarClick.Insert)
+                    if (dgrLeft.RowCount > 0 && action != ToolbarClick.Add)
                     {
                         btnInKeKhaiThue.Visible = true;
                     }

@@ -15,7 +15,6 @@ using KETOAN;
 using System.Data;
 using System.Globalization;
 using NpgsqlTypes;
-using WELTADOR.Controls;
 
 namespace KETOAN
 {

@@ -415,7 +415,7 @@ namespace KETOAN
                     dgrLeft.Columns[1].DefaultCellStyle.Format = "dd/MM";
                     dgrLeft.Columns["PR_KEY"].Visible = false;
                     dgrLeft.Columns["USER_NAME"].Visible = false;
-                    ((IFS2008_TextBoxNumber)((DataGridViewTextboxNumberCell)dgrLeft.Columns["TONGCONG"].CellTemplate).m_ctr)._MaxLength = 15;
+                    ((IFS2008_TextBoxNumber)((DataGridViewTextboxNumberCell)dgrLeft.Columns["TONGCONG"].CellTemplate).m_ctr)._MaxLength = (OverDecimal)15;
                 }
             }
             catch (Exception ex)
@@ -463,7 +463,7 @@ namespace KETOAN
                     setConfigTextBoxNumberOnDgrDetail(strCol);
                 }
                 IFS2008_TextBoxNumber txtNumber =(IFS2008_TextBoxNumber)((DataGridViewTextboxNumberCell)dgrDetail.Columns["SO_TIEN"].CellTemplate).m_ctr;
-                txtNumber._MaxLength = 15;
+                txtNumber._MaxLength = (OverDecimal)15;
                 txtNumber.AllowSoAm = true;
                 // The bold font and gray background apply only when there is a data row besides
                 // the foot row. SO_TIEN shares the foot row's font.
@@ -486,7 +486,7 @@ namespace KETOAN
             IFS2008_TextBoxNumber txtNumber = (IFS2008_TextBoxNumber)((DataGridViewTextboxNumberCell)dgrDetail.Columns[columnName].CellTemplate).m_ctr;
             // Month and quarter cells take up to 13 characters, while SO_TIEN and TONGCONG take up
             // to 15. Negative values are allowed.
-            txtNumber._MaxLength = 13;
+            txtNumber._MaxLength = (OverDecimal)13;
             txtNumber.AllowSoAm = true;
         }
         #endregion

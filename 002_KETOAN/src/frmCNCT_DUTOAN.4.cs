@@ -1,5 +1,6 @@
 using DANHMUC;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 using Npgsql;

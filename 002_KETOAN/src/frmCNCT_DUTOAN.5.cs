@@ -930,7 +930,7 @@ namespace KETOAN
         /// The feature is on by default. Only a SUDUNG_CLK setting that reads "false", in any
         /// letter case, turns it off.
         /// </summary>
-        private static bool checkSuDungCKL()
+        private bool checkSuDungCKL()
         {
             bool kq = true;
             if (frmParent.m_htBienht.Contains("SUDUNG_CLK") && frmParent.m_htBienht["SUDUNG_CLK"] != null && "false".Equals(frmParent.m_htBienht["SUDUNG_CLK"].ToString().ToLower()))

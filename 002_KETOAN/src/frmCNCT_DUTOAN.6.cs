@@ -146,11 +146,11 @@ namespace KETOAN
             try
             {
                 frmParent objOpenMother = (frmParent)sender;
-                if (objOpenMother.objOpen != null)
+                if (frmParent.objOpen != null)
                 {
-                    if (objOpenMother.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview_Label))
+                    if (frmParent.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview_Label))
                     {
-                        IFS2008_Controls.IFS2008_cbbListview_Label objOpen = (IFS2008_Controls.IFS2008_cbbListview_Label)objOpenMother.objOpen;
+                        IFS2008_Controls.IFS2008_cbbListview_Label objOpen = (IFS2008_Controls.IFS2008_cbbListview_Label)frmParent.objOpen;
                         System.Data.DataView dv;
 
                         string FormName = "";
@@ -163,9 +163,9 @@ namespace KETOAN
 
                         objOpen.BindDataIFS();
                     }
-                    else if (objOpenMother.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview))
+                    else if (frmParent.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview))
                     {
-                        IFS2008_Controls.IFS2008_cbbListview objOpen = (IFS2008_Controls.IFS2008_cbbListview)objOpenMother.objOpen;
+                        IFS2008_Controls.IFS2008_cbbListview objOpen = (IFS2008_Controls.IFS2008_cbbListview)frmParent.objOpen;
                         System.Data.DataView dv = new DataView(dtTable);
                         // For example, "frmDM_HANGHOA" gives "HANGHOA", which is mapped to "VTU",
                         // so the sort is "MA_VTU".

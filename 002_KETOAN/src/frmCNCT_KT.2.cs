@@ -60,12 +60,12 @@ namespace KETOAN
             try
             {
                 IFS2008_Controls.frmParent frm = (IFS2008_Controls.frmParent)sender;
-                if (frm.objOpen != null)
+                if (IFS2008_Controls.frmParent.objOpen != null)
                 {
-                    if (frm.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview))
+                    if (IFS2008_Controls.frmParent.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview))
                     {
 
-                        IFS2008_Controls.IFS2008_cbbListview cbb = (IFS2008_Controls.IFS2008_cbbListview)frm.objOpen;
+                        IFS2008_Controls.IFS2008_cbbListview cbb = (IFS2008_Controls.IFS2008_cbbListview)IFS2008_Controls.frmParent.objOpen;
                         string cbbName = cbb.Name;
                         switch (cbbName)
                         {
@@ -93,12 +93,12 @@ namespace KETOAN
                     }
                     else
                     {
-                        if (frm.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview_Label))
+                        if (IFS2008_Controls.frmParent.objOpen.GetType() == typeof(IFS2008_Controls.IFS2008_cbbListview_Label))
                         {
                             DataView dview;
                             DataTable distinctDTB;
 
-                            IFS2008_Controls.IFS2008_cbbListview_Label cbbLab = (IFS2008_Controls.IFS2008_cbbListview_Label)frm.objOpen;
+                            IFS2008_Controls.IFS2008_cbbListview_Label cbbLab = (IFS2008_Controls.IFS2008_cbbListview_Label)IFS2008_Controls.frmParent.objOpen;
                             // FormName is assumed to start with a three-character prefix, such as
                             // "frm", before the list name.
                             string cbbLabName = cbbLab.FormName.Substring(3);

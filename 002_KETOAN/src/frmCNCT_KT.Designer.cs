@@ -341,6 +341,7 @@ namespace KETOAN
             // 
             this.dgrDetail.Name = "dgrDetail";
             this.dgrDetail.Dock = DockStyle.Fill;
+            this.dgrDetail.AllowUserToAddRows = false;
             this.dgrDetail.ContextMenuStrip = this.ctmDgrDetail;
             this.ctmDgrDetail.Name = "ctmDgrDetail";
             this.ctmDgrDetail.Items.AddRange(new ToolStripItem[] { this.smiThemDong, this.smiXoaDong });

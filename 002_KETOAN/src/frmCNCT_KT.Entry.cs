@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using IFS2008_Util;
 
 namespace KETOAN
@@ -139,6 +140,7 @@ namespace KETOAN
             arrlstNumberCol.Add("SO_TIEN");
             arrlstNumberCol.Add("NGOAI_TE");
             dgrDetail.dataBinding(dtSource, arrlstNumberCol);
+            dtSource = (DataTable)dgrDetail.DataSource;
             dgrDetail.booHandeCellValueChange = booOld;
 
             if (!booControlIsAdded)

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using Npgsql;
 using IFS2008_DataAccess;
 using KETOAN;

@@ -24,11 +24,11 @@ namespace KETOAN
                 frmParent dgrTmp = (frmParent)sender;
 
                 //truong hop ie frmParent => Combobox editable
-                if (dgrTmp.objOpen != null)
+                if (frmParent.objOpen != null)
                 {
-                    if (dgrTmp.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
+                    if (frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
                     {
-                        IFS2008_cbbListview_Label cbbTemp = (IFS2008_cbbListview_Label)dgrTmp.objOpen;
+                        IFS2008_cbbListview_Label cbbTemp = (IFS2008_cbbListview_Label)frmParent.objOpen;
                         DataView dataview = new DataView(dtTable);
                         // The sort key is "MA_" plus whatever follows the first underscore of
                         // FormName, so a FormName of "frmDM_CHUONG" sorts by "MA_CHUONG". With no
@@ -117,9 +117,9 @@ namespace KETOAN
                                 break;
                         }
                     }
-                    else if (dgrTmp.objOpen.GetType() == typeof(IFS2008_cbbListview))
+                    else if (frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview))
                     {
-                        IFS2008_cbbListview cbbTemp = (IFS2008_cbbListview)dgrTmp.objOpen;
+                        IFS2008_cbbListview cbbTemp = (IFS2008_cbbListview)frmParent.objOpen;
                         DataView dataview = new DataView(dtTable);
                         string s1 = cbbTemp.FormName.Substring(cbbTemp.FormName.IndexOf('_') + 1);
                         // HANGHOA lists are keyed by MA_VTU, not MA_HANGHOA.
@@ -565,7 +565,7 @@ namespace KETOAN
 
                     // The print button appears only when the left grid has rows and a toolbar
                     // action is in progress.
-                    if (this.dgrLeft.RowCount > 0 && action != ToolbarClick.NoAction)
+                    if (this.dgrLeft.RowCount > 0 && action != ToolbarClick.Default)
                     {
                         btnInKeKhaiThue.Visible = true;
                     }

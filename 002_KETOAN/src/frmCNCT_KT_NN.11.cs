@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using IFS2008_Util;
 using Microsoft.Win32;
 

@@ -584,10 +584,10 @@ namespace KETOAN
         /// code), so there must be at least one line. That holds when it is called from the print
         /// button.
         /// </summary>
-        private WELTADOR.Controls.InHoaDonThue GetDataParamToPrint()
+        private InHoaDonThue GetDataParamToPrint()
         {
             //set danh muc dia phuong
-            WELTADOR.Controls.InHoaDonThue inHoaDon = new WELTADOR.Controls.InHoaDonThue();
+            InHoaDonThue inHoaDon = new InHoaDonThue();
             DataTable tDonVi = new DataTable();
             string strMaDVPhu = ((DataGridView)dgr_KKThue)["MA_DTPN", 0].Value.ToString();
             m_getSysData = new CGetData(frmParent.m_strCon);

@@ -522,7 +522,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR0' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -539,7 +539,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR4' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -554,7 +554,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR1' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -570,7 +570,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"THUE_XUAT\" = 5 ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -585,7 +585,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"THUE_XUAT\" = 10 ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -606,7 +606,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  = " + Month;
@@ -621,7 +621,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  = " + Month;
@@ -635,7 +635,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '02' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  = " + Month;
@@ -649,7 +649,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '03' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  = " + Month;
                     sqlGTGT_not += " and \"SOHD_KH\" is not null and \"SOHD_KH\" <> '' and \"NGAYHD_KH\" is not null ";
@@ -662,7 +662,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '04' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  = " + Month;
@@ -701,7 +701,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" = 'VR0' ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR0' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -715,7 +715,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" = 'VR4' ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR4' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -729,7 +729,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" = 'VR1'  ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" = 'VR1' ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -746,7 +746,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"THUE_XUAT\" = 5 ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"THUE_XUAT\" = 5 ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -761,7 +761,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"THUE_XUAT\" = 10 ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"THUE_XUAT\" = 10 ";
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
@@ -780,7 +780,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  >= " + MonthStart + " and date_part('month', \"NGAY_VAOSO\")  <= " + MonthEnd;
@@ -795,7 +795,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  >= " + MonthStart + " and date_part('month', \"NGAY_VAOSO\")  <= " + MonthEnd;
@@ -812,7 +812,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '02' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  >= " + MonthStart + " and date_part('month', \"NGAY_VAOSO\")  <= " + MonthEnd;
@@ -827,7 +827,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '03' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  >= " + MonthStart + " and date_part('month', \"NGAY_VAOSO\")  <= " + MonthEnd;
@@ -842,7 +842,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
 
 
-                    sqlGTGT_ano += "Union All";
+                    sqlGTGT_ano += " Union All";
 
                     sqlGTGT_not += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '04' ";
                     sqlGTGT_not += " and date_part('month', \"NGAY_VAOSO\")  >= " + MonthStart + " and date_part('month', \"NGAY_VAOSO\")  <= " + MonthEnd;

@@ -654,7 +654,7 @@ using System.Data;namespace KETOAN
             this.dgr.IsChildDGV = false;
             this.dgr.Location = new System.Drawing.Point(2, 98);
             this.dgr.Name = "dgr";
-            this.dgr.NumberColumnsName = ((System.Collections.ArrayList)(resources.GetObject("dgr.NumberColumnsName")));
+            this.dgr.NumberColumnsName = new System.Collections.ArrayList();
             this.dgr.RowHeadersVisible = false;
             this.dgr.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgr.SetViSiBleColumnOnResource = false;

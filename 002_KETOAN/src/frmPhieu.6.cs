@@ -23,7 +23,7 @@ namespace KETOAN
             // m_MaPhieu and dtCTKT are set on every call, before the cache check, so the voucher
             // code always matches the sheet now shown, even when the control is reused.
             m_MaPhieu = m_StructMaPhieu.RutvondautuCK;
-            dtCTKT = GetCTKT(this.frmCNCT_KT.CTKT_ID.ToString());
+            dtCTKT = GetCTKT(frmCNCT_KT.CTKT_ID.ToString());
 
             // The sheet is built, wired and filled only on the first call; later calls just re-add
             // the cached control, so the text already in it is kept. A dtCTKT loaded on a later
@@ -138,7 +138,7 @@ namespace KETOAN
         {
             showDiengiai(false);
             m_MaPhieu = m_StructMaPhieu.RutvondautuTM;
-            dtCTKT = GetCTKT(this.frmCNCT_KT.CTKT_ID.ToString());
+            dtCTKT = GetCTKT(frmCNCT_KT.CTKT_ID.ToString());
 
             // Same caching rule as the transfer sheet: wiring and filling happen only when the
             // control is first created.
@@ -254,7 +254,7 @@ namespace KETOAN
             showDiengiai(false);
 
             m_MaPhieu = m_StructMaPhieu.UyNhiemChi;
-            dtCTKT = GetCTKT(this.frmCNCT_KT.CTKT_ID.ToString());
+            dtCTKT = GetCTKT(frmCNCT_KT.CTKT_ID.ToString());
 
             // Same caching rule: everything inside this block runs only when the sheet is first
             // created.
@@ -357,7 +357,7 @@ namespace KETOAN
             showDiengiai(false);
 
             m_MaPhieu = m_StructMaPhieu.UyNhiemChi;
-            dtCTKT = GetCTKT(this.frmCNCT_KT.CTKT_ID.ToString());
+            dtCTKT = GetCTKT(frmCNCT_KT.CTKT_ID.ToString());
 
             // Same caching rule: wiring and filling happen only on first creation.
             if (ucUyNhiemChi == null)

@@ -69,7 +69,7 @@ namespace KETOAN
                     // for these two fields.
                     string ten = this.htbParam["TEN_DONVI"].ToString();
                     string maso = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref maso, ref ten);
+                    GetDonViMaSo(ref maso, ref ten);
 
                     this.ucRutTienMat.txtTEN_DONVI.Text = ten;
                     this.ucRutTienMat.txtMASO_DV_SDNS.Text = maso;
@@ -118,7 +118,7 @@ namespace KETOAN
                 {
                     string ten = this.htbParam["TEN_DONVI"].ToString();
                     string maso = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref maso, ref ten);
+                    GetDonViMaSo(ref maso, ref ten);
 
                     this.ucRutTienMat.txtTEN_DONVI.Text = ten;
                     this.ucRutTienMat.txtMASO_DV_SDNS.Text = maso;

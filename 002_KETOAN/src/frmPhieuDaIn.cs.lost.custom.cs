@@ -291,14 +291,14 @@ namespace KETOAN
             DataTable dt = m_getData.GetDataTableBySql(sql);
             DataView dv = new DataView(dt);  
 
-            dgrPhieu.DataSource = dv;
-            // The display column is added after binding, and each row is filled from the
+            // The display column is added before binding, and each row is filled from the
             // LOAI_PHIEU code. It is then moved to the second column position.
             dt.Columns.Add("TenLoaiPhieu");
             foreach (DataRow dr in dt.Rows)
             {
                 dr["TenLoaiPhieu"] = GetLoaiPhieu(dr["LOAI_PHIEU"].ToString()); 
             } 
+            dgrPhieu.DataSource = dv;
             dgrPhieu.Columns["TenLoaiPhieu"].DisplayIndex = 1;  
              
             DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();

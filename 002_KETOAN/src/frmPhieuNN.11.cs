@@ -46,7 +46,7 @@ namespace KETOAN
 					// boxes.
 					string tEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
 					string text = this.htbParam["MASO_DV_SDNS"].ToString();
-					this.GetDonViMaSo(ref text, ref tEN_DONVI);
+					GetDonViMaSo(ref text, ref tEN_DONVI);
 					this.ucRutTienMat.txtTEN_DONVI.Text = tEN_DONVI;
 					this.ucRutTienMat.txtMASO_DV_SDNS.Text = text;
 					this.ucRutTienMat.txtMA_DIABAN_HC.Text = this.dtCTKT.Rows[0]["MA_DIABAN_HC"].ToString();
@@ -100,7 +100,7 @@ namespace KETOAN
 				{
 					string tEN_DONVI2 = this.htbParam["TEN_DONVI"].ToString();
 					string text2 = this.htbParam["MASO_DV_SDNS"].ToString();
-					this.GetDonViMaSo(ref text2, ref tEN_DONVI2);
+					GetDonViMaSo(ref text2, ref tEN_DONVI2);
 					this.ucRutTienMat.txtTEN_DONVI.Text = tEN_DONVI2;
 					this.ucRutTienMat.txtMASO_DV_SDNS.Text = text2;
 					this.ucRutTienMat.txtMA_DIABAN_HC.Text = this.htbParam["MA_DIABAN_HC"].ToString();
@@ -164,7 +164,7 @@ namespace KETOAN
 				{
 					string tEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
 					string text = this.htbParam["MASO_DV_SDNS"].ToString();
-					this.GetDonViMaSo(ref text, ref tEN_DONVI);
+					GetDonViMaSo(ref text, ref tEN_DONVI);
 					this.ucNopTienMatVaoTK.txtTEN_DONVI.Text = tEN_DONVI;
 					this.ucNopTienMatVaoTK.txtMASO_DV_SDNS.Text = text;
 					this.ucNopTienMatVaoTK.txtMA_DIABAN_HC.Text = this.dtCTKT.Rows[0]["MA_DIABAN_HC"].ToString();
@@ -214,7 +214,7 @@ namespace KETOAN
 				{
 					string tEN_DONVI2 = this.htbParam["TEN_DONVI"].ToString();
 					string text2 = this.htbParam["MASO_DV_SDNS"].ToString();
-					this.GetDonViMaSo(ref text2, ref tEN_DONVI2);
+					GetDonViMaSo(ref text2, ref tEN_DONVI2);
 					this.ucNopTienMatVaoTK.txtTEN_DONVI.Text = tEN_DONVI2;
 					this.ucNopTienMatVaoTK.txtMASO_DV_SDNS.Text = text2;
 					this.ucNopTienMatVaoTK.txtMA_DIABAN_HC.Text = this.htbParam["MA_DIABAN_HC"].ToString();

@@ -298,7 +298,7 @@ namespace KETOAN
             {
                 BKchungTu BkKetoandtaobj = new BKchungTu();
                 //Cho tinh tong Theo Tieu muc thi loi, sua chung
-                BkKetoandtaobj.Cut4kiTuDau(ref tbResult, "MA_KMCP");
+                BkKetoandtaobj.Cut4kiTuDau(ref tbResult, new string[] { "MA_KMCP" });
                 if (!tbResult.Columns.Contains("SODUTAMUNG"))
                 {
                     // Added as an empty string column so the report can bind it even when no data

@@ -149,7 +149,7 @@ namespace KETOAN
                     // are shown.
                     string strMASO_DV_SDNS = this.htbParam["MASO_DV_SDNS"].ToString();
                     string strTEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
-                    this.GetDonViMaSo(ref strMASO_DV_SDNS, ref strTEN_DONVI);
+                    GetDonViMaSo(ref strMASO_DV_SDNS, ref strTEN_DONVI);
 
                     this.ucDutoanNganSachKiemLTM_Moi.txtTEN_DONVI.Text = strTEN_DONVI;
                     this.ucDutoanNganSachKiemLTM_Moi.txtMASO_DV_SDNS.Text = strMASO_DV_SDNS;
@@ -202,7 +202,7 @@ namespace KETOAN
                 {
                     string strMASO_DV_SDNS = this.htbParam["MASO_DV_SDNS"].ToString();
                     string strTEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
-                    this.GetDonViMaSo(ref strMASO_DV_SDNS, ref strTEN_DONVI);
+                    GetDonViMaSo(ref strMASO_DV_SDNS, ref strTEN_DONVI);
 
                     this.ucDutoanNganSachKiemLTM_Moi.txtTEN_DONVI.Text = strTEN_DONVI;
                     this.ucDutoanNganSachKiemLTM_Moi.txtMASO_DV_SDNS.Text = strMASO_DV_SDNS;

@@ -74,7 +74,7 @@ namespace KETOAN
                     // before they are shown.
                     string TEN_DONVI_ = this.htbParam["TEN_DONVI"].ToString();
                     string MASO_DV_SDNS_ = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref MASO_DV_SDNS_, ref TEN_DONVI_);
+                    GetDonViMaSo(ref MASO_DV_SDNS_, ref TEN_DONVI_);
                     this.ucDutoanNganSachKiemChuyenKhoan.txtTEN_DONVI.Text = TEN_DONVI_;
                     this.ucDutoanNganSachKiemChuyenKhoan.txMASO_DV_SDNS.Text = MASO_DV_SDNS_;
                     this.SetNganSach(this.ucDutoanNganSachKiemChuyenKhoan.rdoNGANSACH_TrungUong, this.ucDutoanNganSachKiemChuyenKhoan.rdoNGANSACH_TinhThanhPho, this.ucDutoanNganSachKiemChuyenKhoan.rdoNGANSACH_QuanHuyen, ngaschTem);
@@ -104,7 +104,7 @@ namespace KETOAN
                     // layout has no treasury-code field filled here; txtMAKHOBAC is left empty.
                     string TEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
                     string MASO_DV_SDNS = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
+                    GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
                     this.ucDutoanNganSachKiemChuyenKhoan.txtTEN_DONVI.Text = TEN_DONVI;
                     this.ucDutoanNganSachKiemChuyenKhoan.txMASO_DV_SDNS.Text = MASO_DV_SDNS;
                     this.ucDutoanNganSachKiemChuyenKhoan.txtMA_DIABAN_HC.Text = this.htbParam["MA_DIABAN_HC"].ToString();
@@ -207,7 +207,7 @@ namespace KETOAN
                     // the saved row.
                     string TEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
                     string MASO_DV_SDNS = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
+                    GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtTEN_DONVI.Text = TEN_DONVI;
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtMASO_DV_SDNS.Text = MASO_DV_SDNS;
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtMA_DIABAN_HC.Text = this.dtCTKT.Rows[0]["MA_DIABAN_HC"].ToString();
@@ -254,7 +254,7 @@ namespace KETOAN
                 {
                     string TEN_DONVI = this.htbParam["TEN_DONVI"].ToString();
                     string MASO_DV_SDNS = this.htbParam["MASO_DV_SDNS"].ToString();
-                    this.GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
+                    GetDonViMaSo(ref MASO_DV_SDNS, ref TEN_DONVI);
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtTEN_DONVI.Text = TEN_DONVI;
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtMASO_DV_SDNS.Text = MASO_DV_SDNS;
                     this.ucDutoanNganSachKiemCK_CT_Moi.txtMA_DIABAN_HC.Text = this.htbParam["MA_DIABAN_HC"].ToString();

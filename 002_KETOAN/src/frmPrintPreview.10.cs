@@ -770,7 +770,7 @@ namespace KETOAN
         /// displayed text is trimmed and newValue is appended after a space. Otherwise the result
         /// is a space followed by newValue. On any COM error it returns "".
         /// </summary>
-        private string SETVALUECELL(Excel._Worksheet worksheet, string columNAME, int rowIndex, string newValue, bool isAddOldValue)
+        private string SETVALUECELL(Excel._Worksheet worksheet, string columNAME, int rowIndex, string newValue, bool isAddOldValue = true)
         {
             string gtriMoi = "";
             try

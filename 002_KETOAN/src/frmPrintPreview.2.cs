@@ -4,6 +4,7 @@ using IFS2008_Controls;
 using System.Collections;
 using System.Windows.Forms;
 using IFS2008_Util;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {

@@ -9,6 +9,7 @@ using IFS2008_DataAccess;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Linq;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {

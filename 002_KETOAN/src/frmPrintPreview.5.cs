@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using IFS2008_Controls;
 using System.Collections;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {

@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {

@@ -13,6 +13,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace KETOAN

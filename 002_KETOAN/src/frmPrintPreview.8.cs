@@ -8,6 +8,7 @@ using System.Data;
 using DANHMUC;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace KETOAN
 {

@@ -9,6 +9,7 @@ using IFS2008_Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Excel = Microsoft.Office.Interop.Excel;
+using Office = Microsoft.Office.Core;
 
 namespace KETOAN
 {

@@ -10,10 +10,10 @@ using NpgsqlTypes;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Security.Cryptography;
-using System.Reflection.Emit;
 using System.Collections;
 using WELTADOR;
 using ICSharpCode.SharpZipLib.Zip;
+using TelveLor;
 using System.Threading;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
@@ -106,7 +106,7 @@ namespace KETOAN
         private void Form1_Load(object sender, EventArgs e)
         {
             nudYear.Text = YearJob;
-            string filename = frmParent.m_strBaobieuPath.Replace("\\Baobieu", "").ToString() + "XML\\Config.xml";//lay vi tri cua file config xml   
+            string filename = (frmParent.m_strBaobieuPath.Replace("\\Baobieu", "").ToString() + "XML\\Config.xml").Replace('\\', Path.DirectorySeparatorChar);//lay vi tri cua file config xml   
             DecryptFile(filename.Replace(".xml", ".ifs"), filename, "98198920");
             XmlTextReader tr = new XmlTextReader(filename);
             string strServerName = "";
@@ -413,7 +413,7 @@ namespace KETOAN
             tables.Add("TON_CCDCPBAN");
             tables.Add("SODU_DKY");
 
-            string file = frmParent.m_strBaobieuPath.Replace("\\Baobieu", "") + "SoDuDauNam\\" + "SoDu_" + (ConvertIFS.ToInt32(YearJob) + 1) + ".zip";
+            string file = (frmParent.m_strBaobieuPath.Replace("\\Baobieu", "") + "SoDuDauNam\\" + "SoDu_" + (ConvertIFS.ToInt32(YearJob) + 1) + ".zip").Replace('\\', Path.DirectorySeparatorChar);
             if (checkChucNang) // XUẤT DỮ LIỆU
             {
                 NpgsqlConnection cnn_TH = new NpgsqlConnection(frmParent.m_strCon);
@@ -476,7 +476,7 @@ namespace KETOAN
                             {
                                 System.IO.Directory.CreateDirectory(folder);
                             }
-                            CSupportMethod.GenXMLfromDataTable(folder + "\\" + file_save, table);
+                            CSupportMethod.GenXMLfromDataTable(folder + Path.DirectorySeparatorChar + file_save, table);
                         }
                     }
                     CSupportMethod.ZipDirectory(folder, file);
@@ -516,7 +516,7 @@ namespace KETOAN
                 Hashtable hs3 = hstable(dtableMa_KMCP, "MA_KMCP", "TEN_KMCP");
                 //GHI RỒI UNZIP FILE
                 new clsZipFile().extractZipFiles(file.Replace("SoDu_" + (ConvertIFS.ToInt32(YearJob) + 1), "SoDu_" + YearJob));
-                string folder = file.Replace("SoDu_" + (ConvertIFS.ToInt32(YearJob) + 1), "SoDu_" + YearJob).Replace(".zip", "\\");
+                string folder = file.Replace("SoDu_" + (ConvertIFS.ToInt32(YearJob) + 1), "SoDu_" + YearJob).Replace(".zip", Path.DirectorySeparatorChar.ToString());
                 CGetData getdta = new CGetData(strconnection2);
                 NpgsqlConnection cnn_TH = new NpgsqlConnection(strconnection2);
                 cnn_TH.Open();
@@ -1386,7 +1386,7 @@ namespace KETOAN
         private bool loadData(string _stable)
         {
             dtGoc = new DataTable();
-            strDirPath = strFilePath + "\\UpdateData\\ExcelFiles\\CapNhatDanhMuc\\" + "2018" + "\\";
+            strDirPath = (strFilePath + "\\UpdateData\\ExcelFiles\\CapNhatDanhMuc\\" + "2018" + "\\").Replace('\\', Path.DirectorySeparatorChar);
             string fileExcel = strDirPath + _stable + ".xls";
             if (!File.Exists(fileExcel))
             {

@@ -263,7 +263,7 @@ namespace KETOAN
             string strXoaMutilZoom = "Bạn muốn xóa bỏ những bản ghi này ?";
             // The plural confirmation text is used only when more than one distinct key is
             // selected.
-            if ((int)DialogResult.Yes == IFS2008_Controls.alert.showDialog((hsNumUniqueID.Count > 1) ? strXoaMutilZoom : strXoa, IFS2008_Controls.alertStyle.confirm))
+            if ((int)DialogResult.Yes == (int)IFS2008_Controls.alert.showDialog((hsNumUniqueID.Count > 1) ? strXoaMutilZoom : strXoa, IFS2008_Controls.alertStyle.confirm))
             {
                 // blImport stays true while rows are removed from the bound table. It is cleared
                 // again after the removal, and once more at the end even if the user declines or

@@ -75,7 +75,7 @@ namespace KETOAN
         {
             cbb.kpFunc = cbbTopf3;
             cbb.gotFocusDelegate += HienLabelGoiY;
-            cbb.openForm = new Delegates.openFormHandle(OpenFormDM);
+            cbb.openForm = new IFS2008_Controls.Delegates.openFormHandle(OpenFormDM);
         }
 
         private void OpenFormDM(object sender, string formName)

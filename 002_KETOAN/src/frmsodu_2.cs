@@ -234,11 +234,11 @@ namespace KETOAN
             try
             {
                 frmParent frm = (frmParent)sender;
-                if (frm.objOpen != null)
+                if (frmParent.objOpen != null)
                 {
-                    if (frm.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
+                    if (frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview_Label))
                     {
-                        IFS2008_cbbListview_Label cbbTemp = (IFS2008_cbbListview_Label)frm.objOpen;
+                        IFS2008_cbbListview_Label cbbTemp = (IFS2008_cbbListview_Label)frmParent.objOpen;
                         DataView dtv = new DataView(dtTable);
                         // The sort column is built from the part of FormName after the first
                         // underscore. With no underscore, IndexOf returns -1 and the whole name is
@@ -247,9 +247,9 @@ namespace KETOAN
                         dtv.Sort = "MA_" + cbbTemp.FormName.Substring(cbbTemp.FormName.IndexOf('_') + 1);
                         cbbTemp.BindDataIFS();
                     }
-                    if (frm.objOpen.GetType() == typeof(IFS2008_cbbListview))
+                    if (frmParent.objOpen.GetType() == typeof(IFS2008_cbbListview))
                     {
-                        IFS2008_cbbListview cbb = (IFS2008_cbbListview)frm.objOpen;
+                        IFS2008_cbbListview cbb = (IFS2008_cbbListview)frmParent.objOpen;
                         DataView dtv = new DataView(dtTable);
                         string s = cbb.FormName.Substring(cbb.FormName.IndexOf('_') + 1);
                         // Within this mapping, the HANGHOA list is keyed by MA_VTU rather than

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using WELTADOR.Data;
 
 namespace KETOAN
@@ -25,30 +26,16 @@ namespace KETOAN
         public event cbb_TimKiem_GotFocusDelegate cbb_TimKiem_GotFocus;
         public event cbb_TimKiem_LostFocusDelegate cbb_TimKiem_LostFocus;
 
-        /// <summary>A catalogue list box that can reload its own catalogue.</summary>
-        public class cbbDanhMuc : IFS2008_cbbListview_Label
-        {
-            internal Func<DataTable> loader;
-
-            public void BindDataIFS()
-            {
-                if (loader != null)
-                {
-                    dataTable = loader();
-                }
-            }
-        }
-
         public IFS2008_DataAccess.CGetData m_getData;
         public GetDataIFS getData;
 
         /// <summary>The list boxes by catalogue, "DM_DTPN", "DM_KMCP", ...</summary>
-        public Dictionary<string, cbbDanhMuc> _arrCbb = new Dictionary<string, cbbDanhMuc>();
+        public Dictionary<string, IFS2008_cbbListview_Label> _arrCbb = new Dictionary<string, IFS2008_cbbListview_Label>();
         private readonly Dictionary<string, IFS2008_Label> _arrLbl = new Dictionary<string, IFS2008_Label>();
         private readonly Dictionary<string, bool> _arrCan = new Dictionary<string, bool>();
         private bool _readOnly = true;
 
-        public cbbDanhMuc cbbDTPN, cbbKMCP, cbbDTTH, cbbNVON, cbbDUAN, cbbHMDA, cbbHMGN, cbbHMCT, cbbCPXD, cbbHDKT, cbbCTMT, cbbLQ2;
+        public IFS2008_cbbListview_Label cbbDTPN, cbbKMCP, cbbDTTH, cbbNVON, cbbDUAN, cbbHMDA, cbbHMGN, cbbHMCT, cbbCPXD, cbbHDKT, cbbCTMT, cbbLQ2;
         public IFS2008_Label lblCTMT;
 
         private static readonly string[][] danhMuc =
@@ -69,13 +56,13 @@ namespace KETOAN
                 lbl.Name = "lbl" + dm[0];
                 lbl.Text = dm[1];
                 lbl.Size = new Size(90, 18);
-                cbbDanhMuc cbb = new cbbDanhMuc();
+                IFS2008_cbbListview_Label cbb = new IFS2008_cbbListview_Label();
                 cbb.Name = "cbb" + dm[0];
                 cbb.FormName = "frmDM_" + dm[0];
                 cbb.keyHotLsv = "F9";
                 cbb.Size = new Size(200, 22);
-                cbb.gotFocusDelegate += new Delegates.gotFocusHandler(cbbDanhMuc_GotFocus);
-                cbb.lostFocusDelegate += new Delegates.gotFocusHandler(cbbDanhMuc_LostFocus);
+                cbb.gotFocusDelegate += new Delegates.gotFocusHandler(IFS2008_cbbListview_Label_GotFocus);
+                cbb.lostFocusDelegate += new Delegates.gotFocusHandler(IFS2008_cbbListview_Label_LostFocus);
                 Controls.Add(lbl);
                 Controls.Add(cbb);
                 _arrLbl["DM_" + dm[0]] = lbl;
@@ -90,12 +77,12 @@ namespace KETOAN
             layoutRows();
         }
 
-        private void cbbDanhMuc_GotFocus(object sender)
+        private void IFS2008_cbbListview_Label_GotFocus(object sender)
         {
             if (cbb_GotFocus != null) cbb_GotFocus(sender);
         }
 
-        private void cbbDanhMuc_LostFocus(object sender)
+        private void IFS2008_cbbListview_Label_LostFocus(object sender)
         {
             if (cbb_LostFocus != null) cbb_LostFocus(sender);
         }
@@ -103,19 +90,19 @@ namespace KETOAN
         /// <summary>Loads each catalogue into its list box (getData must be set).</summary>
         public void BindControl()
         {
-            cbbDTPN.loader = getData.GetDTPhapNhan;
-            cbbKMCP.loader = getData.GetDM_KMCP;
-            cbbDTTH.loader = getData.GetDM_DTTH;
-            cbbNVON.loader = getData.GetDM_NVON;
-            cbbDUAN.loader = getData.GetDM_DUAN;
-            cbbHMDA.loader = getData.GetDM_HMDA;
-            cbbHMGN.loader = getData.GetDM_HMGN;
-            cbbHMCT.loader = getData.GetDM_HMCT;
-            cbbCPXD.loader = getData.GetDM_CPXD;
-            cbbHDKT.loader = getData.GetDM_HDKT;
-            cbbCTMT.loader = getData.GetDM_CTMT;
-            cbbLQ2.loader = getData.GetDM_LQ2;
-            foreach (cbbDanhMuc cbb in _arrCbb.Values)
+            cbbDTPN.GetDataTable += getData.GetDTPhapNhan;
+            cbbKMCP.GetDataTable += getData.GetDM_KMCP;
+            cbbDTTH.GetDataTable += getData.GetDM_DTTH;
+            cbbNVON.GetDataTable += getData.GetDM_NVON;
+            cbbDUAN.GetDataTable += getData.GetDM_DUAN;
+            cbbHMDA.GetDataTable += getData.GetDM_HMDA;
+            cbbHMGN.GetDataTable += getData.GetDM_HMGN;
+            cbbHMCT.GetDataTable += getData.GetDM_HMCT;
+            cbbCPXD.GetDataTable += getData.GetDM_CPXD;
+            cbbHDKT.GetDataTable += getData.GetDM_HDKT;
+            cbbCTMT.GetDataTable += getData.GetDM_CTMT;
+            cbbLQ2.GetDataTable += getData.GetDM_LQ2;
+            foreach (IFS2008_cbbListview_Label cbb in _arrCbb.Values)
             {
                 cbb.BindDataIFS();
             }
@@ -179,7 +166,7 @@ namespace KETOAN
         {
             foreach (string key in _arrCbb.Keys)
             {
-                cbbDanhMuc cbb = _arrCbb[key];
+                IFS2008_cbbListview_Label cbb = _arrCbb[key];
                 if (!_arrCan[key] || !cbb.Visible)
                 {
                     continue;

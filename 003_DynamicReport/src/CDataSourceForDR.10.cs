@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using System.Data;
-using FCUtil;
 using DynamicReport;
 using IFS2008_DataAccess;
 using IFS2008_Controls;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using IFS2008_Controls;
-using DataAccess;
 using IFS2008_Util;
 
 namespace DynamicReport    

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using QueryADataset;
 using IFS2008_Controls;
 using WELTADOR;
 using Aspose.Cells;

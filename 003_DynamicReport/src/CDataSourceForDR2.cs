@@ -1,6 +1,5 @@
 namespace DynamicReport
 {
-    using QueryADataset;
     using System;
     using System.Data;
     using System.Runtime.CompilerServices;

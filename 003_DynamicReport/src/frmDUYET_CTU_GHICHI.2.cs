@@ -542,6 +542,8 @@ namespace DynamicReport
             strfr_key = "FR_KEY";
             DataRelation relation = new DataRelation(strRelation, dtTemp.Tables[0].Columns[strpr_key], dtTemp.Tables[1].Columns[strfr_key]);
             dtTemp.Relations.Add(relation);
+            dgr.DataSource = null;
+            detailsBindingSource.DataSource = null;
             masterBindingSource.DataSource = dtTemp;
             masterBindingSource.DataMember = tblParent;
             detailsBindingSource.DataSource = masterBindingSource;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using IFS2008_Controls;
 using System.Windows.Forms;
-using QueryADataset;
 
 namespace DynamicReport
 {

@@ -8,7 +8,6 @@ using System.Security.Principal;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Printing;
 using System.Linq;
-using WELTADOR.Data.Util;
 
 namespace DynamicReport
 {
@@ -487,7 +486,7 @@ namespace DynamicReport
         /// index is read back elsewhere. Sorted is turned off before the inserts so the indexes
         /// hold.
         /// </summary>
-        private void BindCboKieuChu(WELTADOR2008_Controls.WELTADOR2008_ComboBox cbo)
+        private void BindCboKieuChu(IFS2008_Controls.IFS2008_ComboBox cbo)
         {
             cbo.Sorted = false;
             cbo.Items.Insert(0, "Regular");

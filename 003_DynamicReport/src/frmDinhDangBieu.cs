@@ -25,8 +25,6 @@ namespace DynamicReport
     
     using DANHMUC;
     using KETOAN;
-    using VTHH;
-    using CCDC;
     
     #endregion [ <Using> ]
 

@@ -842,6 +842,7 @@ namespace DynamicReport
                 dt.Tables.Add(getDtChild(dtParent)); // dữ liệu child
                 DataRelation d = new DataRelation(strRelation, dt.Tables[0].Columns["CTNXCCDC_ID"], dt.Tables[1].Columns["CTNXCCDC_ID"]);
                 dt.Relations.Add(d);
+                this.detailsBindingSource.DataSource = null;
                 this.masterBindingSource.DataSource = dt;
                 this.masterBindingSource.DataMember = tblParent;
                 this.detailsBindingSource.DataSource = this.masterBindingSource;

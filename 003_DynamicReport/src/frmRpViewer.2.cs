@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using CDTDatabase;
 using System.Data;
-using RDLDesigner;
 using System.Threading;
-using WELTADOR2008_Controls;
-using WELTADOR2008_DataAccess;
+using IFS2008_Controls;
+using IFS2008_DataAccess;
 using DevExpress.XtraCharts;
-using WELTADOR.CDatabaseExt;
 using System.IO;
 
 namespace DynamicReport

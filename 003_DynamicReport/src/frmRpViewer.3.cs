@@ -8,18 +8,16 @@ using System.Collections;
 
 using Microsoft.Reporting.WinForms;
 
-using WELTADOR2008_DataAccess;
+using IFS2008_DataAccess;
 using KETOAN;
 using DevExpress.XtraCharts;
 
-using WELTADOR2008_Controls;
-using VTHH;
-using CCDC;
-using QueryADataset;
+using IFS2008_Controls;
 namespace DynamicReport
 {
     public partial class frmRpViewer : frmDReport_Parent
     {
+#if REPEAT_PIECE // repeats fields of frmRpViewer.cs and frmRpViewer.6.cs; those copies are built
         /// <summary>
         /// Both flags are public so the caller can set them before Show; the B01_H drill-down sets
         /// velaiBC to true and blXemBieuDo to false on the detail viewer it opens.
@@ -88,6 +86,7 @@ namespace DynamicReport
         #region Su dung cho tao TEMP
         public static System.Collections.Generic.Dictionary<string, string> _dictView_tempTbl = new System.Collections.Generic.Dictionary<string, string>();
         #endregion
+#endif
 
         /// <param name="strViewName"></param>
         /// <param name="strEnd"></param>

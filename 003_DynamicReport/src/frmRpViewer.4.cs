@@ -3,10 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using WELTADOR;
-using IFSControl;
-using IFSControl.Classes;
-using IFSControl.Dialog;
-using FA.Classes;
 
 using System.Collections;
 using DynamicReport;
@@ -14,7 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using IFS.PopupObject;
 namespace DynamicReport
 {
     public partial class frmRpViewer : frmDReport_Parent

@@ -11,9 +11,7 @@ using System.Runtime.InteropServices;
 using System.Drawing.Printing;
 using System.Resources;
 
-using QueryADataset;
 using KETOAN;
-using CCDC;
 using IFS2008_DataAccess;
 using IFS2008_Controls;
 using IFS2008_Util;

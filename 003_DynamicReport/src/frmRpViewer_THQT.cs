@@ -7,11 +7,7 @@ using IFS2008_Controls;
 using Microsoft.Reporting.WinForms;
 using IFS2008_DataAccess;
 using DANHMUC;
-using VTHH;
 using KETOAN;
-using CCDC;
-using aQuery;
-using IFS2008_Utility;
 using DevExpress.XtraCharts;
 namespace DynamicReport
 {

@@ -6,7 +6,6 @@ using Aspose.Words;
 using IFS2008_Controls;
 using IFS2008_DataAccess;
 using DynamicReport.Properties;
-using QueryADataset;
 
 namespace DynamicReport
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using QueryADataset;
 using System.Management;
 using IFS2008_Util;
 

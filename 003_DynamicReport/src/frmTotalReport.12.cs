@@ -6,13 +6,9 @@ using System.Runtime.InteropServices;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 using IFS2008_Controls;
-using QueryADataset;
 
 using DANHMUC;
 using KETOAN;
-using VTHH;
-using CCDC;
-using EXCEL;
 using System.Management;
 using System.Data.SqlClient;
 using Aspose.Cells;

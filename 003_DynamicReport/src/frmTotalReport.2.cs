@@ -8,7 +8,6 @@ using IFS2008_DataAccess;
 using IFS2008_Controls;
 using IFS2008_Util;
 using WELTADOR;
-using IFS.IFS_Resource;
 using DevExpress.XtraCharts;
 using System.Xml;
 using NpgsqlTypes;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using IFS2008_DataAccess;
 using IFS2008_Util;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;
-using DomainModel;
-using DomainModel.Controls;
 using IFS2008_Controls;
 using Aspose.Words;
 using Microsoft.Reporting.WinForms;

@@ -11,23 +11,23 @@ namespace DynamicReport
     public partial class frmTotalReport : frmDReport_Parent
     {
         /// <summary>
-        /// Fills the settings controls from base.Data. Module and key decide which panels show; the
+        /// Fills the settings controls from this.Data. Module and key decide which panels show; the
         /// loop writes every row, so with several rows the last row's values win. Row 0 must exist.
         /// </summary>
         private void loadData()
         {
-            if (base.Data.Rows[0]["PHANHE_KT"].ToString().Equals("TSCD"))
+            if (this.Data.Rows[0]["PHANHE_KT"].ToString().Equals("TSCD"))
             {
                 this.pn_TSCD.Visible = true;
                 // The TSCD panel is moved into the slot used by the CTGS panel so it appears in
                 // the same place.
                 this.pn_TSCD.Location = this.pn_CTGS.Location;
             }
-            else if (base.Data.Rows[0]["PHANHE_KT"].ToString().Equals("KTCB"))
+            else if (this.Data.Rows[0]["PHANHE_KT"].ToString().Equals("KTCB"))
             {
                 this.ck_DM_BAOCAO__CHIAPHAN_TUDONG.Visible = true;
             }
-            string str = base.Data.Rows[0]["KEY"].ToString();
+            string str = this.Data.Rows[0]["KEY"].ToString();
             switch (str)
             {
                 case "F02_2AH":
@@ -55,14 +55,14 @@ namespace DynamicReport
             }
             // The DKPS filter panel needs both the report flag and one of the four modules; a null
             // LOCTHEO_DKPS converts to false.
-            if (Convert.ToBoolean(base.Data.Rows[0]["LOCTHEO_DKPS"]) && (((base.PHANHE_KT.Equals("KTCB") || base.PHANHE_KT.Equals("VTHH")) || base.PHANHE_KT.Equals("CCDC")) || base.PHANHE_KT.Equals("LUONG")))
+            if (Convert.ToBoolean(this.Data.Rows[0]["LOCTHEO_DKPS"]) && (((this.PHANHE_KT.Equals("KTCB") || this.PHANHE_KT.Equals("VTHH")) || this.PHANHE_KT.Equals("CCDC")) || this.PHANHE_KT.Equals("LUONG")))
             {
                 this.pnLOCTHEO_DKPS.Visible = true;
                 this.cbb_DM_BAOCAO__LOCTHEO_DKPS.Sorted = false;
                 // The PHANHE_KT value is quoted by doubling single quotes. Rows come back with
                 // IS_DEFAULT rows first, and Sorted is turned off just before binding so the combo
                 // keeps that database order.
-                DataTable dataTableBySql = base.supportDR.m_getData.GetDataTableBySql(" select * from \"DM_DKPS\" where \"MA_PH\" = '" + base.PHANHE_KT.Replace("'", "''") + "' order by \"IS_DEFAULT\" desc ");
+                DataTable dataTableBySql = this.supportDR.m_getData.GetDataTableBySql(" select * from \"DM_DKPS\" where \"MA_PH\" = '" + this.PHANHE_KT.Replace("'", "''") + "' order by \"IS_DEFAULT\" desc ");
                 this.cbb_DM_BAOCAO__LOCTHEO_DKPS.DataSource = dataTableBySql;
                 this.cbb_DM_BAOCAO__LOCTHEO_DKPS.DisplayMember = "TEN_DKPS";
                 this.cbb_DM_BAOCAO__LOCTHEO_DKPS.ValueMember = "MA_DKPS";
@@ -76,30 +76,30 @@ namespace DynamicReport
             }
             // Toolbar buttons are hidden if any row has REPORTTYPE "0", never shown again within
             // this loop.
-            foreach (DataRow row in base.Data.Rows)
+            foreach (DataRow row in this.Data.Rows)
             {
                 if (row["REPORTTYPE"].ToString().Equals("0"))
                 {
-                    base.mainToolbar.Items["btnDinhDangbieu"].Visible = false;
-                    base.mainToolbar.Items["toolStripSeparator9"].Visible = false;
+                    this.mainToolbar.Items["btnDinhDangbieu"].Visible = false;
+                    this.mainToolbar.Items["toolStripSeparator9"].Visible = false;
                 }
                 // An empty column leaves the base date null, so a later report run has no stored
                 // start date to fall back on.
                 if (!row["NGAY_DAU"].ToString().Equals(""))
                 {
-                    base.DateFirstFromDateBase = new DateTime?(Convert.ToDateTime(row["NGAY_DAU"]));
+                    this.DateFirstFromDateBase = new DateTime?(Convert.ToDateTime(row["NGAY_DAU"]));
                 }
                 else
                 {
-                    base.DateFirstFromDateBase = null;
+                    this.DateFirstFromDateBase = null;
                 }
                 if (!row["NGAY_CUOI"].ToString().Equals(""))
                 {
-                    base.DateLastFromDateBase = new DateTime?(Convert.ToDateTime(row["NGAY_CUOI"]));
+                    this.DateLastFromDateBase = new DateTime?(Convert.ToDateTime(row["NGAY_CUOI"]));
                 }
                 else
                 {
-                    base.DateLastFromDateBase = null;
+                    this.DateLastFromDateBase = null;
                 }
                 if (!row["NGAY_KDAU"].ToString().Equals(""))
                 {
@@ -272,7 +272,7 @@ namespace DynamicReport
                     this.cbb_DM_BAOCAO__LOCTHEO_DKPS.SelectedValue = row["MA_DKPS"];
                 }
             }
-            if (base.Data.Rows[0]["MA_BIEU"].ToString().Equals("CNO_AUTO"))
+            if (this.Data.Rows[0]["MA_BIEU"].ToString().Equals("CNO_AUTO"))
             {
                 this.temCbb_NHOM_CN_AUTO = new List<string>();
                 WELTADOR.Data.DynamicReport.GetDataIFSDRP ifsdrp = new WELTADOR.Data.DynamicReport.GetDataIFSDRP();
@@ -309,9 +309,9 @@ namespace DynamicReport
                 sqlStr = sqlStr + "from \"FD_FLD\" where \"FIELD_ID\" in ('NHOM1','NHOM2','NHOM3','NHOM4','NHOM5')";
                 // Single quotes in the report code are doubled before being embedded in the SQL
                 // literal; concatenating with "" turns a null code into an empty string.
-                sqlStr = sqlStr + "and \"MA_BIEU\" = '" + (base.MA_DM_BAOCAO + "").Replace("'", "''") + "'";
+                sqlStr = sqlStr + "and \"MA_BIEU\" = '" + (this.MA_DM_BAOCAO + "").Replace("'", "''") + "'";
                 sqlStr = sqlStr + "order by \"FIELD_ID\"";
-                DataTable tableNhomFields = base.supportDR.m_getData.GetDataTableBySql(sqlStr);
+                DataTable tableNhomFields = this.supportDR.m_getData.GetDataTableBySql(sqlStr);
                 DataRow[] rowArray2 = tableNhomFields.Select(" FIELD_ID = 'NHOM1' ");
                 this.ck_FD_FLD__FIELD_ID_NHOM1_CHON.Checked = (bool) rowArray2[0]["CHON"];
                 this.cbb_FD_FLD__FIELD_ID_NHOM1.Text = this.asginMUC_va_KHOAN("display", rowArray2[0]["NAMEGROUP"].ToString());

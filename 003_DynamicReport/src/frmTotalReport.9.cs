@@ -10,18 +10,13 @@ using System.Collections.Generic;
 
 using IFS2008_Util;
 
-using QueryADataset;
 
 using System.Data;
 
 using System.Diagnostics;
 
-using ReportViewerForWinForms;
 using System.Drawing;
 
-using IFS2008_Controls.DataMaster;
-using IFS2008_DataAccess.DataMaster.DataMasterSql;
-using DanhMuc;
 using DynamicReport;
 namespace DynamicReport
 {

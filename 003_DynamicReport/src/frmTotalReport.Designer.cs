@@ -1,4 +1,3 @@
-using EVBELIO_Controls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,60 +8,60 @@ namespace DynamicReport
         private void InitializeComponentPart3()
         {
 
-            this.pnGrid.Controls.Add(this.evbeLio_Button13);
+            this.pnGrid.Controls.Add(this.ifS2008_Button13);
             this.pnGrid.Controls.Add(this.pn_AnHeader);
             this.pnGrid.Controls.Add(this.pn_InDongChiTiet);
             
             this.pnGrid.Controls.Add(this.pn_XacNhanKhoBac);
-            this.pnGrid.Controls.Add(this.evbeLio_Button11);
-            this.pnGrid.Controls.Add(this.evbeLio_Button12);
+            this.pnGrid.Controls.Add(this.ifS2008_Button11);
+            this.pnGrid.Controls.Add(this.ifS2008_Button12);
             this.pnGrid.Controls.Add(this.pn_MauSo);
-            this.pnGrid.Controls.Add(this.evbeLio_Button10);
-            this.pnGrid.Controls.Add(this.evbeLio_Button1);
+            this.pnGrid.Controls.Add(this.ifS2008_Button10);
+            this.pnGrid.Controls.Add(this.ifS2008_Button1);
             this.pnGrid.Controls.Add(this.pn_NguoiAnKy);
-            this.pnGrid.Controls.Add(this.evbeLio_Button9);
-            this.pnGrid.Controls.Add(this.evbeLio_Button6);
+            this.pnGrid.Controls.Add(this.ifS2008_Button9);
+            this.pnGrid.Controls.Add(this.ifS2008_Button6);
             this.pnGrid.Controls.Add(this.pn_CoQuanBH);
-            this.pnGrid.Controls.Add(this.evbeLio_Button8);
+            this.pnGrid.Controls.Add(this.ifS2008_Button8);
             this.pnGrid.Controls.Add(this.pn_BangCanDoi);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel13);
-            this.pnGrid.Controls.Add(this.evbeLio_Button7);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel13);
+            this.pnGrid.Controls.Add(this.ifS2008_Button7);
             this.pnGrid.Controls.Add(this.pn_NgayIn);
             this.pnGrid.Controls.Add(this.btnDM_BAOCAO__TITLE5);
             this.pnGrid.Controls.Add(this.cbbDM_BAOCAO__TITLE5);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel45);
-            this.pnGrid.Controls.Add(this.evbeLio_Button5);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel45);
+            this.pnGrid.Controls.Add(this.ifS2008_Button5);
             this.pnGrid.Controls.Add(this.ckDM_BAOCAO__NOIBANHANH);
             this.pnGrid.Controls.Add(this.btnDM_BAOCAO__TITLE4);
-            this.pnGrid.Controls.Add(this.evbeLio_Button4);
+            this.pnGrid.Controls.Add(this.ifS2008_Button4);
             this.pnGrid.Controls.Add(this.btnDM_BAOCAO__TITLE3);
             this.pnGrid.Controls.Add(this.btnDM_BAOCAO__TITLE2);
-            this.pnGrid.Controls.Add(this.evbeLio_Button3);
+            this.pnGrid.Controls.Add(this.ifS2008_Button3);
             this.pnGrid.Controls.Add(this.btnDM_BAOCAO__TITLE1);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel6);
-            this.pnGrid.Controls.Add(this.evbeLio_Button2);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel39);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel28);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel6);
+            this.pnGrid.Controls.Add(this.ifS2008_Button2);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel39);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel28);
             this.pnGrid.Controls.Add(this.pn_tieuDe_ck);
-            this.pnGrid.Controls.Add(this.evbeLio_CheckBox5);
-            this.pnGrid.Controls.Add(this.evbeLio_CheckBox4);
+            this.pnGrid.Controls.Add(this.ifS2008_CheckBox5);
+            this.pnGrid.Controls.Add(this.ifS2008_CheckBox4);
 
             this.pnGrid.Controls.Add(this.ck_KiBaoCao);
-            this.pnGrid.Controls.Add(this.evbeLio_CheckBox1);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel15);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel11);
+            this.pnGrid.Controls.Add(this.ifS2008_CheckBox1);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel15);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel11);
             this.pnGrid.Controls.Add(this.cbbDM_BAOCAO__TITLE4);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel10);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel10);
             this.pnGrid.Controls.Add(this.cbbDM_BAOCAO__TITLE3);
             this.pnGrid.Controls.Add(this.cbbDM_BAOCAO__TITLE2);
             this.pnGrid.Controls.Add(this.cbbDM_BAOCAO__TITLE1);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel14);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel9);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel8);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel7);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel5);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel4);
-            this.pnGrid.Controls.Add(this.evbeLio_Panel3);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel14);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel9);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel8);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel7);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel5);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel4);
+            this.pnGrid.Controls.Add(this.ifS2008_Panel3);
 
             this.pnGrid.Location = new System.Drawing.Point(8, 7);
             this.pnGrid.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -73,26 +72,26 @@ namespace DynamicReport
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblHienMa);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.pn_nhom5);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblHiddenCol);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Button21);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Button21);
             
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblDorong);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.pn_nhom4);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblDodai);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Button20);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel31);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Button20);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel31);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.pn_nhom3);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel30);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Button19);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel29);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel30);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Button19);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel29);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.pn_nhom2);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel27);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Button18);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel26);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel27);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Button18);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel26);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.pn_nhom1);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel46);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel25);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Button17);
-            this.pn_BIEU_CNO_AUTO.Controls.Add(this.evbeLio_Panel24);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel46);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel25);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Button17);
+            this.pn_BIEU_CNO_AUTO.Controls.Add(this.ifS2008_Panel24);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblChon);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblDoituong);
             this.pn_BIEU_CNO_AUTO.Controls.Add(this.lblTieuDeCot);
@@ -126,15 +125,15 @@ namespace DynamicReport
             this.pn_nhom5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pn_nhom5.Controls.Add(this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG);
             this.pn_nhom5.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM5_SHOWGROUP_VALUE);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel54);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel54);
             this.pn_nhom5.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM5_CHON);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel84);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel83);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel84);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel83);
             this.pn_nhom5.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM5_HIDDENCOL);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel79);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel82);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel80);
-            this.pn_nhom5.Controls.Add(this.evbeLio_Panel81);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel79);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel82);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel80);
+            this.pn_nhom5.Controls.Add(this.ifS2008_Panel81);
             this.pn_nhom5.Controls.Add(this.cbb_FD_FLD__FIELD_ID_NHOM5);
             this.pn_nhom5.Controls.Add(this.nud_FD_FLD__FIELD_ID_NHOM5_VITRI);
             this.pn_nhom5.Controls.Add(this.txt_FD_FLD__FIELD_ID_NHOM5_TIEUDECOT);
@@ -151,9 +150,9 @@ namespace DynamicReport
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._AllowCelling = false;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._DecimalSeperate = '.';
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._GroupSeperate = ' ';
-            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._MaxLength = EVBELIO_Controls.OverDecimal.lk17So;
-            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._NumOfAfterDigitDecimal = EVBELIO_Controls.ApterDecimal.lk0So;
-            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._NumOfGroup = EVBELIO_Controls.NumofGroup.lk_3So;
+            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._MaxLength = IFS2008_Controls.OverDecimal.lk17So;
+            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._NumOfAfterDigitDecimal = IFS2008_Controls.ApterDecimal.lk0So;
+            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._NumOfGroup = IFS2008_Controls.NumofGroup.lk_3So;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG._SetPathFileConfig = "confnb.resx";
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.AllowSoAm = false;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.app1 = null;
@@ -185,7 +184,7 @@ namespace DynamicReport
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.strToolTip = null;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.TabIndex = 68;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.TypeTextBoxNumBer = EVBELIO_Controls.TypeTextBox.Integer;
+            this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.TypeTextBoxNumBer = IFS2008_Controls.TypeTextBox.Integer;
             this.txt_FD_FLD__FIELD_ID_NHOM5_DORONG.Value = new decimal(new int[] {
             0,
             0,
@@ -204,14 +203,14 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM5_SHOWGROUP_VALUE.TabIndex = 70;
             this.ck_FD_FLD__FIELD_ID_NHOM5_SHOWGROUP_VALUE.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel54
+            // ifS2008_Panel54
             // 
-            this.evbeLio_Panel54.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel54.Location = new System.Drawing.Point(64, 0);
-            this.evbeLio_Panel54.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel54.Name = "evbeLio_Panel54";
-            this.evbeLio_Panel54.Size = new System.Drawing.Size(1, 62);
-            this.evbeLio_Panel54.TabIndex = 123;
+            this.ifS2008_Panel54.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel54.Location = new System.Drawing.Point(64, 0);
+            this.ifS2008_Panel54.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel54.Name = "ifS2008_Panel54";
+            this.ifS2008_Panel54.Size = new System.Drawing.Size(1, 62);
+            this.ifS2008_Panel54.TabIndex = 123;
             // 
             // ck_FD_FLD__FIELD_ID_NHOM5_CHON
             // 
@@ -225,23 +224,23 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM5_CHON.TabIndex = 63;
             this.ck_FD_FLD__FIELD_ID_NHOM5_CHON.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel84
+            // ifS2008_Panel84
             // 
-            this.evbeLio_Panel84.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel84.Location = new System.Drawing.Point(539, -1);
-            this.evbeLio_Panel84.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel84.Name = "evbeLio_Panel84";
-            this.evbeLio_Panel84.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel84.TabIndex = 130;
+            this.ifS2008_Panel84.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel84.Location = new System.Drawing.Point(539, -1);
+            this.ifS2008_Panel84.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel84.Name = "ifS2008_Panel84";
+            this.ifS2008_Panel84.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel84.TabIndex = 130;
             // 
-            // evbeLio_Panel83
+            // ifS2008_Panel83
             // 
-            this.evbeLio_Panel83.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel83.Location = new System.Drawing.Point(171, 0);
-            this.evbeLio_Panel83.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel83.Name = "evbeLio_Panel83";
-            this.evbeLio_Panel83.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel83.TabIndex = 130;
+            this.ifS2008_Panel83.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel83.Location = new System.Drawing.Point(171, 0);
+            this.ifS2008_Panel83.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel83.Name = "ifS2008_Panel83";
+            this.ifS2008_Panel83.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel83.TabIndex = 130;
             // 
             // ck_FD_FLD__FIELD_ID_NHOM5_HIDDENCOL
             // 
@@ -255,41 +254,41 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM5_HIDDENCOL.TabIndex = 69;
             this.ck_FD_FLD__FIELD_ID_NHOM5_HIDDENCOL.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel79
+            // ifS2008_Panel79
             // 
-            this.evbeLio_Panel79.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel79.Location = new System.Drawing.Point(471, 0);
-            this.evbeLio_Panel79.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel79.Name = "evbeLio_Panel79";
-            this.evbeLio_Panel79.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel79.TabIndex = 130;
+            this.ifS2008_Panel79.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel79.Location = new System.Drawing.Point(471, 0);
+            this.ifS2008_Panel79.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel79.Name = "ifS2008_Panel79";
+            this.ifS2008_Panel79.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel79.TabIndex = 130;
             // 
-            // evbeLio_Panel82
+            // ifS2008_Panel82
             // 
-            this.evbeLio_Panel82.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel82.Location = new System.Drawing.Point(267, 0);
-            this.evbeLio_Panel82.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel82.Name = "evbeLio_Panel82";
-            this.evbeLio_Panel82.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel82.TabIndex = 130;
+            this.ifS2008_Panel82.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel82.Location = new System.Drawing.Point(267, 0);
+            this.ifS2008_Panel82.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel82.Name = "ifS2008_Panel82";
+            this.ifS2008_Panel82.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel82.TabIndex = 130;
             // 
-            // evbeLio_Panel80
+            // ifS2008_Panel80
             // 
-            this.evbeLio_Panel80.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel80.Location = new System.Drawing.Point(403, 0);
-            this.evbeLio_Panel80.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel80.Name = "evbeLio_Panel80";
-            this.evbeLio_Panel80.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel80.TabIndex = 130;
+            this.ifS2008_Panel80.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel80.Location = new System.Drawing.Point(403, 0);
+            this.ifS2008_Panel80.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel80.Name = "ifS2008_Panel80";
+            this.ifS2008_Panel80.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel80.TabIndex = 130;
             // 
-            // evbeLio_Panel81
+            // ifS2008_Panel81
             // 
-            this.evbeLio_Panel81.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel81.Location = new System.Drawing.Point(336, 0);
-            this.evbeLio_Panel81.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel81.Name = "evbeLio_Panel81";
-            this.evbeLio_Panel81.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel81.TabIndex = 130;
+            this.ifS2008_Panel81.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel81.Location = new System.Drawing.Point(336, 0);
+            this.ifS2008_Panel81.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel81.Name = "ifS2008_Panel81";
+            this.ifS2008_Panel81.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel81.TabIndex = 130;
             // 
             // cbb_FD_FLD__FIELD_ID_NHOM5
             // 
@@ -399,26 +398,26 @@ namespace DynamicReport
             this.lblHiddenCol.TabIndex = 132;
             this.lblHiddenCol.Text = "Ẩn cột";
             // 
-            // evbeLio_Button21
+            // ifS2008_Button21
             // 
-            this.evbeLio_Button21.app1 = null;
-            this.evbeLio_Button21.currHeight = 0;
-            this.evbeLio_Button21.currWidth = 0;
-            this.evbeLio_Button21.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.evbeLio_Button21.Image = global::DynamicReport.Properties.Resources.a39;
-            this.evbeLio_Button21.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.evbeLio_Button21.Location = new System.Drawing.Point(0, 149);
-            this.evbeLio_Button21.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Button21.Name = "evbeLio_Button21";
-            this.evbeLio_Button21.NewFont = null;
-            this.evbeLio_Button21.NewSize = 0F;
-            this.evbeLio_Button21.Size = new System.Drawing.Size(240, 33);
-            this.evbeLio_Button21.TabIndex = 162;
-            this.evbeLio_Button21.TabStop = false;
-            this.evbeLio_Button21.Text = "&Nhóm 5";
-            this.evbeLio_Button21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.evbeLio_Button21.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.evbeLio_Button21.UseVisualStyleBackColor = true;
+            this.ifS2008_Button21.app1 = null;
+            this.ifS2008_Button21.currHeight = 0;
+            this.ifS2008_Button21.currWidth = 0;
+            this.ifS2008_Button21.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Button21.Image = global::DynamicReport.Properties.Resources.a39;
+            this.ifS2008_Button21.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ifS2008_Button21.Location = new System.Drawing.Point(0, 149);
+            this.ifS2008_Button21.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Button21.Name = "ifS2008_Button21";
+            this.ifS2008_Button21.NewFont = null;
+            this.ifS2008_Button21.NewSize = 0F;
+            this.ifS2008_Button21.Size = new System.Drawing.Size(240, 33);
+            this.ifS2008_Button21.TabIndex = 162;
+            this.ifS2008_Button21.TabStop = false;
+            this.ifS2008_Button21.Text = "&Nhóm 5";
+            this.ifS2008_Button21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ifS2008_Button21.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.ifS2008_Button21.UseVisualStyleBackColor = true;
             // 
             // lblDorong
             // 
@@ -443,15 +442,15 @@ namespace DynamicReport
             this.pn_nhom4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pn_nhom4.Controls.Add(this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG);
             this.pn_nhom4.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM4_SHOWGROUP_VALUE);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel52);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel52);
             this.pn_nhom4.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM4_CHON);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel78);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel78);
             this.pn_nhom4.Controls.Add(this.ck_FD_FLD__FIELD_ID_NHOM4_HIDDENCOL);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel77);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel73);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel76);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel74);
-            this.pn_nhom4.Controls.Add(this.evbeLio_Panel75);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel77);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel73);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel76);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel74);
+            this.pn_nhom4.Controls.Add(this.ifS2008_Panel75);
             this.pn_nhom4.Controls.Add(this.cbb_FD_FLD__FIELD_ID_NHOM4);
             this.pn_nhom4.Controls.Add(this.nud_FD_FLD__FIELD_ID_NHOM4_DODAI);
             this.pn_nhom4.Controls.Add(this.txt_FD_FLD_FIELD_ID_NHOM4__TIEUDECOT);
@@ -468,9 +467,9 @@ namespace DynamicReport
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._AllowCelling = false;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._DecimalSeperate = '.';
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._GroupSeperate = ' ';
-            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._MaxLength = EVBELIO_Controls.OverDecimal.lk17So;
-            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._NumOfAfterDigitDecimal = EVBELIO_Controls.ApterDecimal.lk0So;
-            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._NumOfGroup = EVBELIO_Controls.NumofGroup.lk_3So;
+            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._MaxLength = IFS2008_Controls.OverDecimal.lk17So;
+            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._NumOfAfterDigitDecimal = IFS2008_Controls.ApterDecimal.lk0So;
+            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._NumOfGroup = IFS2008_Controls.NumofGroup.lk_3So;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG._SetPathFileConfig = "confnb.resx";
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.AllowSoAm = false;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.app1 = null;
@@ -502,7 +501,7 @@ namespace DynamicReport
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.strToolTip = null;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.TabIndex = 60;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.TypeTextBoxNumBer = EVBELIO_Controls.TypeTextBox.Integer;
+            this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.TypeTextBoxNumBer = IFS2008_Controls.TypeTextBox.Integer;
             this.txt_FD_FLD__FIELD_ID_NHOM4_DORONG.Value = new decimal(new int[] {
             0,
             0,
@@ -521,14 +520,14 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM4_SHOWGROUP_VALUE.TabIndex = 62;
             this.ck_FD_FLD__FIELD_ID_NHOM4_SHOWGROUP_VALUE.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel52
+            // ifS2008_Panel52
             // 
-            this.evbeLio_Panel52.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel52.Location = new System.Drawing.Point(64, 0);
-            this.evbeLio_Panel52.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel52.Name = "evbeLio_Panel52";
-            this.evbeLio_Panel52.Size = new System.Drawing.Size(1, 62);
-            this.evbeLio_Panel52.TabIndex = 123;
+            this.ifS2008_Panel52.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel52.Location = new System.Drawing.Point(64, 0);
+            this.ifS2008_Panel52.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel52.Name = "ifS2008_Panel52";
+            this.ifS2008_Panel52.Size = new System.Drawing.Size(1, 62);
+            this.ifS2008_Panel52.TabIndex = 123;
             // 
             // ck_FD_FLD__FIELD_ID_NHOM4_CHON
             // 
@@ -542,14 +541,14 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM4_CHON.TabIndex = 55;
             this.ck_FD_FLD__FIELD_ID_NHOM4_CHON.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel78
+            // ifS2008_Panel78
             // 
-            this.evbeLio_Panel78.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel78.Location = new System.Drawing.Point(539, -1);
-            this.evbeLio_Panel78.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel78.Name = "evbeLio_Panel78";
-            this.evbeLio_Panel78.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel78.TabIndex = 130;
+            this.ifS2008_Panel78.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel78.Location = new System.Drawing.Point(539, -1);
+            this.ifS2008_Panel78.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel78.Name = "ifS2008_Panel78";
+            this.ifS2008_Panel78.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel78.TabIndex = 130;
             // 
             // ck_FD_FLD__FIELD_ID_NHOM4_HIDDENCOL
             // 
@@ -563,50 +562,50 @@ namespace DynamicReport
             this.ck_FD_FLD__FIELD_ID_NHOM4_HIDDENCOL.TabIndex = 61;
             this.ck_FD_FLD__FIELD_ID_NHOM4_HIDDENCOL.UseVisualStyleBackColor = true;
             // 
-            // evbeLio_Panel77
+            // ifS2008_Panel77
             // 
-            this.evbeLio_Panel77.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel77.Location = new System.Drawing.Point(171, 0);
-            this.evbeLio_Panel77.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel77.Name = "evbeLio_Panel77";
-            this.evbeLio_Panel77.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel77.TabIndex = 130;
+            this.ifS2008_Panel77.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel77.Location = new System.Drawing.Point(171, 0);
+            this.ifS2008_Panel77.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel77.Name = "ifS2008_Panel77";
+            this.ifS2008_Panel77.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel77.TabIndex = 130;
             // 
-            // evbeLio_Panel73
+            // ifS2008_Panel73
             // 
-            this.evbeLio_Panel73.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel73.Location = new System.Drawing.Point(267, 0);
-            this.evbeLio_Panel73.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel73.Name = "evbeLio_Panel73";
-            this.evbeLio_Panel73.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel73.TabIndex = 130;
+            this.ifS2008_Panel73.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel73.Location = new System.Drawing.Point(267, 0);
+            this.ifS2008_Panel73.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel73.Name = "ifS2008_Panel73";
+            this.ifS2008_Panel73.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel73.TabIndex = 130;
             // 
-            // evbeLio_Panel76
+            // ifS2008_Panel76
             // 
-            this.evbeLio_Panel76.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel76.Location = new System.Drawing.Point(336, 0);
-            this.evbeLio_Panel76.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel76.Name = "evbeLio_Panel76";
-            this.evbeLio_Panel76.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel76.TabIndex = 130;
+            this.ifS2008_Panel76.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel76.Location = new System.Drawing.Point(336, 0);
+            this.ifS2008_Panel76.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel76.Name = "ifS2008_Panel76";
+            this.ifS2008_Panel76.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel76.TabIndex = 130;
             // 
-            // evbeLio_Panel74
+            // ifS2008_Panel74
             // 
-            this.evbeLio_Panel74.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel74.Location = new System.Drawing.Point(403, 0);
-            this.evbeLio_Panel74.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel74.Name = "evbeLio_Panel74";
-            this.evbeLio_Panel74.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel74.TabIndex = 130;
+            this.ifS2008_Panel74.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel74.Location = new System.Drawing.Point(403, 0);
+            this.ifS2008_Panel74.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel74.Name = "ifS2008_Panel74";
+            this.ifS2008_Panel74.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel74.TabIndex = 130;
             // 
-            // evbeLio_Panel75
+            // ifS2008_Panel75
             // 
-            this.evbeLio_Panel75.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.evbeLio_Panel75.Location = new System.Drawing.Point(471, 0);
-            this.evbeLio_Panel75.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.evbeLio_Panel75.Name = "evbeLio_Panel75";
-            this.evbeLio_Panel75.Size = new System.Drawing.Size(1, 31);
-            this.evbeLio_Panel75.TabIndex = 130;
+            this.ifS2008_Panel75.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ifS2008_Panel75.Location = new System.Drawing.Point(471, 0);
+            this.ifS2008_Panel75.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ifS2008_Panel75.Name = "ifS2008_Panel75";
+            this.ifS2008_Panel75.Size = new System.Drawing.Size(1, 31);
+            this.ifS2008_Panel75.TabIndex = 130;
             // 
             // cbb_FD_FLD__FIELD_ID_NHOM4
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using IFS2008_Controls;
 using System.Data;
-using IFS2008;
 using Npgsql;
 using Microsoft.Reporting.WinForms;
 using System.Collections;

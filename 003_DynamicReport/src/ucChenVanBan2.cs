@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Npgsql;
 using System.Data;
 using WELTADOR;
-using WELTADOR.Data.DataAccess;
 using IFS2008_Controls;
 using WELTADOR.Data.DynamicReport;
 

@@ -10,9 +10,12 @@ namespace IFS2008_Controls
         /// <summary>Moves the focus to the next (or previous) control of the form, as Tab does.</summary>
         public static void SendTab(Control c, bool forward)
         {
-            Control host = c.Parent;
-            while (host != null && !(host is ContainerControl) && host.Parent != null) host = host.Parent;
-            if (host == null) return;
+            Control host = c.FindForm();
+            if (host == null)
+            {
+                host = c;
+                while (host.Parent != null) host = host.Parent;
+            }
             host.SelectNextControl(c, forward, true, true, true);
         }
 

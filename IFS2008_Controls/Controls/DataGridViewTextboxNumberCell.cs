@@ -137,4 +137,9 @@ namespace IFS2008_Controls
             }
         }
     }
+
+    /// <summary>A grid cell holding a date (frmCNCT_KT does not start editing such cells on entry).</summary>
+    public class DataGridViewDateTextBoxCell : DataGridViewTextBoxCell
+    {
+    }
 }

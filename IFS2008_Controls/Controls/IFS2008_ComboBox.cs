@@ -9,6 +9,8 @@ namespace IFS2008_Controls
         private bool m_changed;
 
         public bool keyPressActive { get; set; } = true;
+        /// <summary>While true the box raises no SelectedIndexChanged (the form sets the choice itself).</summary>
+        public bool HandleOnSelectedIndexChanged { get; set; }
 
         /// <summary>True when the user changed the choice since the last call.</summary>
         public bool isChangeValue()
@@ -21,6 +23,7 @@ namespace IFS2008_Controls
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             if (Focused) m_changed = true;
+            if (HandleOnSelectedIndexChanged) return;
             base.OnSelectedIndexChanged(e);
         }
 

@@ -494,6 +494,13 @@ namespace IFS2008_Controls
             }
         }
 
+        /// <summary>Mono tells RowsRemoved also when a rebinding clears a grid without rows; .NET does not.</summary>
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            if (e.RowCount == 0) return;
+            base.OnRowsRemoved(e);
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             if (Focused || IsCurrentCellInEditMode || (m_cbbEditing != null && m_cbbEditing.Focused)) m_changed = true;

@@ -18,11 +18,6 @@ namespace IFS2008_Controls
             UnderLine.Place(this, m_date);
         }
 
-        public IFS2008_DateTextBox DateText
-        {
-            get { return m_date; }
-        }
-
         public DateTime Date_DatabaseType
         {
             get { return m_date.Date_DatabaseType; }

@@ -12,7 +12,7 @@ namespace IFS2008_Controls
     /// </summary>
     public class IFS2008_DateTimePicker : MaskedTextBox
     {
-        public const string DatabaseFormat = "yyyy/MM/dd";
+        private const string DatabaseFormat = "yyyy/MM/dd";
 
         private bool m_displayDateDefault = true;
         private bool m_settingDefault;
@@ -150,7 +150,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>The date that dd/MM/yyyy (with or without its slashes) stands for.</summary>
-        public static DateTime? ParseDate(string text)
+        private static DateTime? ParseDate(string text)
         {
             string digits = "";
             foreach (char c in text ?? "") if (char.IsDigit(c)) digits += c;
@@ -161,7 +161,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>The date of a text yyyy/MM/dd, yyyy-MM-dd or dd/MM/yyyy.</summary>
-        public static DateTime? ParseDatabaseText(string text)
+        private static DateTime? ParseDatabaseText(string text)
         {
             if (text == null) return null;
             DateTime d;

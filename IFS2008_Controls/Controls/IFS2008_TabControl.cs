@@ -5,5 +5,6 @@ namespace IFS2008_Controls
 {
     public class IFS2008_TabControl : TabControl
     {
+        public bool keyPressActive { get; set; }
     }
 }

@@ -129,7 +129,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>The text of v as the box shows it.</summary>
-        public string Format(decimal v)
+        private string Format(decimal v)
         {
             return FormatNumber(v, Decimals, TypeTextBoxNumBer == TypeTextBox.Decimal, Grouped);
         }
@@ -138,7 +138,7 @@ namespace IFS2008_Controls
         /// v with frmParent.m_strSepaNumber between groups of three digits and frmParent.m_strDecimal before
         /// the decimals; trimZeros drops the decimals' trailing zeros.
         /// </summary>
-        public static string FormatNumber(decimal v, int decimals, bool trimZeros, bool grouped)
+        internal static string FormatNumber(decimal v, int decimals, bool trimZeros, bool grouped)
         {
             decimal abs = Math.Round(Math.Abs(v), decimals, MidpointRounding.AwayFromZero);
             string s = abs.ToString("F" + decimals, CultureInfo.InvariantCulture);
@@ -162,7 +162,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>The number that a text written with frmParent's separators stands for; 0 when it is none.</summary>
-        public static decimal ParseNumber(string text)
+        internal static decimal ParseNumber(string text)
         {
             if (text == null) return 0;
             string s = text.Trim();

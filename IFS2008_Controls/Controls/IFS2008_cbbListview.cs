@@ -23,7 +23,6 @@ namespace IFS2008_Controls
         private string m_lastText = "";
         private bool m_setting;
         private ListView m_list;
-        private ToolStripDropDown m_drop;
 
         public new Delegates.keyPressFunc kpFunc;
         public new Delegates.openFormHandle openForm;
@@ -152,7 +151,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>The row whose code is strMa (the same letters, any case); -1 for none.</summary>
-        public int FindRow(string strMa)
+        internal int FindRow(string strMa)
         {
             if (m_table == null || m_table.Columns.Count == 0 || strMa == null) return -1;
             string code = strMa.Trim();
@@ -168,7 +167,7 @@ namespace IFS2008_Controls
         }
 
         /// <summary>A row of the ParentName column set true: a group of the catalogue.</summary>
-        public bool IsParentRow(DataRow row)
+        internal bool IsParentRow(DataRow row)
         {
             if (string.IsNullOrEmpty(ParentName) || !row.Table.Columns.Contains(ParentName)) return false;
             object v = row[ParentName];
@@ -236,7 +235,8 @@ namespace IFS2008_Controls
 
         protected override void OnLeave(EventArgs e)
         {
-            HideList();
+            if (m_list != null && m_list.Visible && IsHandleCreated)
+                BeginInvoke((MethodInvoker)delegate { if (!Focused && !m_list.Focused) HideList(); });
             base.OnLeave(e);
             if (lostFocusDelegate != null) lostFocusDelegate(this);
         }
@@ -257,7 +257,7 @@ namespace IFS2008_Controls
                 OpenCatalogue();
                 return;
             }
-            bool listShown = m_drop != null && m_drop.Visible;
+            bool listShown = m_list != null && m_list.Visible;
             if (listShown && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up))
             {
                 e.Handled = true;
@@ -324,15 +324,10 @@ namespace IFS2008_Controls
                 m_list.HeaderStyle = ColumnHeaderStyle.None;
                 m_list.Columns.Add("", listviewColWidth1);
                 m_list.Columns.Add("", Math.Max(50, listviewWidth - listviewColWidth1 - 4));
+                m_list.TabStop = false;
+                m_list.Visible = false;
+                m_list.BorderStyle = BorderStyle.FixedSingle;
                 m_list.MouseClick += delegate { TakeFromList(); HideList(); Focus(); };
-                ToolStripControlHost host = new ToolStripControlHost(m_list);
-                host.Margin = Padding.Empty;
-                host.Padding = Padding.Empty;
-                host.AutoSize = false;
-                m_drop = new ToolStripDropDown();
-                m_drop.AutoClose = false;
-                m_drop.Padding = Padding.Empty;
-                m_drop.Items.Add(host);
             }
             string prefix = Text.Trim();
             m_list.BeginUpdate();
@@ -357,9 +352,13 @@ namespace IFS2008_Controls
             }
             m_list.Items[0].Selected = true;
             Size size = new Size(Math.Min(Math.Max(listviewWidth, Width), lsvWidthMax > 0 ? Math.Max(lsvWidthMax, Width) : int.MaxValue), listviewHeigh);
-            m_list.Size = size;
-            m_drop.Items[0].Size = size;
-            if (!m_drop.Visible) m_drop.Show(this, new Point(0, Height));
+            Control host = FindForm();
+            if (host == null) return;
+            if (m_list.Parent != host) host.Controls.Add(m_list);
+            Point at = host.PointToClient(PointToScreen(new Point(0, Height)));
+            m_list.SetBounds(at.X, at.Y, size.Width, size.Height);
+            m_list.BringToFront();
+            m_list.Visible = true;
         }
 
         private void MoveInList(int step)
@@ -381,12 +380,12 @@ namespace IFS2008_Controls
 
         private void HideList()
         {
-            if (m_drop != null && m_drop.Visible) m_drop.Close();
+            if (m_list != null && m_list.Visible) m_list.Visible = false;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && m_drop != null) m_drop.Dispose();
+            if (disposing && m_list != null) m_list.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -438,10 +438,16 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
         }
 
-        /// <summary>Prints the listing on PrintOptions.PrinterName (or the default printer).</summary>
+        /// <summary>Prints the listing on PrintOptions.PrinterName (or the default printer); with no printer installed
+        /// PrintDocument throws InvalidPrinterException.</summary>
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
         {
-            List<string> lines = Lines(null);
+            Print(nCopies, collated, null);
+        }
+
+        internal void Print(int nCopies, bool collated, ParameterFields extra)
+        {
+            List<string> lines = Lines(extra);
             int next = 0;
             using (PrintDocument pd = new PrintDocument())
             {

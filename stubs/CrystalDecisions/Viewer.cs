@@ -107,7 +107,7 @@ namespace CrystalDecisions.Windows.Forms
         public void PrintReport()
         {
             ReportDocument doc = reportSource as ReportDocument;
-            if (doc != null) doc.PrintToPrinter(1, true, 0, 0);
+            if (doc != null) doc.Print(1, true, parameterFieldInfo);
         }
     }
 }

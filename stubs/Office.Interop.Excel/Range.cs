@@ -490,6 +490,8 @@ namespace Microsoft.Office.Interop.Excel
 
         private void Set(object value)
         {
+            Range other = value as Range;
+            if (other != null) value = other.Value2;
             Array arr = value as Array;
             if (arr != null && arr.Rank == 2)
             {

@@ -44,7 +44,7 @@ namespace TelveLor
         }
         public void extractZipFiles(string zipFileName)
         {
-            string strOutputPath = Path.GetDirectoryName(zipFileName) + "\\" + Path.GetFileNameWithoutExtension(zipFileName);
+            string strOutputPath = Path.GetDirectoryName(zipFileName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(zipFileName);
             ZipInputStream s = new ZipInputStream(File.Open(zipFileName,FileMode.Open));
             if (!Directory.Exists(strOutputPath))
                 Directory.CreateDirectory(strOutputPath);
@@ -54,7 +54,7 @@ namespace TelveLor
               
                 string fileName = Path.GetFileName(theEntry.Name);
 
-                    FileStream streamWriter = File.Create(strOutputPath + "\\" + fileName);   
+                    FileStream streamWriter = File.Create(strOutputPath + Path.DirectorySeparatorChar + fileName);   
                     
                     int size = 1024;
                     byte[] data = new byte[1024];

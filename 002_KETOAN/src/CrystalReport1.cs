@@ -1,0 +1,8 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace KETOAN
+{
+    public class CrystalReport1 : ReportClass
+    {
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using IFS2008_Controls;
+using KETOAN;
+using Npgsql;
+using Xunit;
+
+namespace IFS2008.Tests
+{
+    /// <summary>002_KETOAN K6, K7, K9-K14: balances, year-end transfer, print-form types, VAT lists.</summary>
+    [Collection("db")]
+    public class KetoanTests : IDisposable
+    {
+        private readonly List<string> msgs = new List<string>();
+
+        public KetoanTests()
+        {
+            alert.TestAnswer = m => { msgs.Add(m); return DialogResult.Yes; };
+            if (!frmParent.m_strBaobieuPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                frmParent.m_strBaobieuPath += Path.DirectorySeparatorChar;
+        }
+
+        public void Dispose()
+        {
+            alert.TestAnswer = null;
+        }
+
+        private static object F(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static DataTable Sql(string con, string sql)
+        {
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection cn = new NpgsqlConnection(con))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                cn.Open();
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    dt.Load(dr);
+            }
+            return dt;
+        }
+
+        private static DataTable Sql(string sql)
+        {
+            return Sql(frmParent.m_strCon, sql);
+        }
+
+        private static string Rows(DataTable dt)
+        {
+            List<string> l = new List<string>();
+            foreach (DataRow r in dt.Rows)
+                l.Add(string.Join("|", r.ItemArray));
+            l.Sort();
+            return string.Join(";", l);
+        }
+
+        [Fact]
+        public void K7_ExportThenImportCarriesCataloguesAndBalances()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\") VALUES (1, 2026, '111', 10000000, NULL), (2, 2026, '3331', NULL, 250000), (3, 2025, '112', 5, NULL)");
+            string zip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SoDuDauNam", "SoDu_2026.zip");
+            if (File.Exists(zip)) File.Delete(zip);
+            using (frmXuatNhapSoDu f = new frmXuatNhapSoDu())
+            {
+                f.Show();
+                ((NumericUpDown)F(f, "nudYear")).Value = 2025;
+                ((ComboBox)F(f, "cbbChucNang")).SelectedIndex = 0;
+                f.btnThucHien_Click(null, EventArgs.Empty);
+                Assert.True(File.Exists(zip));
+                List<string> names = new List<string>();
+                using (ICSharpCode.SharpZipLib.Zip.ZipFile z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
+                    foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry e in z)
+                        names.Add(Path.GetFileName(e.Name));
+                Assert.Contains("DM_TK.xml", names);
+                Assert.Contains("SODU_DKY.xml", names);
+
+                ((ComboBox)F(f, "cbbChucNang")).SelectedIndex = 1;
+                ((NumericUpDown)F(f, "nudYear")).Value = 2026;
+                f.btnThucHien_Click(null, EventArgs.Empty);
+            }
+            Assert.Contains("Nhận dữ liệu thành công!", msgs);
+            string cols = "SELECT \"UNIQUEID\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\" FROM \"SODU_DKY\" WHERE \"NAM\" = 2026";
+            Assert.Equal(Rows(Sql(cols)), Rows(Sql(frmParent.m_strCon.Replace("ifs2008_ketoan", "IFS2026"), cols)));
+            Assert.Equal(2, Sql(frmParent.m_strCon.Replace("ifs2008_ketoan", "IFS2026"), cols).Rows.Count);
+        }
+
+        [Fact]
+        public void K9_ChangedTitleGoesBackToThePrintForm()
+        {
+            Hashtable ht = new Hashtable();
+            foreach (string k in new[] { "CHUCDANH_GD", "CHUCDANH_KTT", "CHUCDANH_NLB", "KETOAN_TRUONG", "TEN_GIAMDOC_TTDV", "NGUOILAPPHIEU", "TEN_THUKHO", "THU_QUY" })
+                ht[k] = "";
+            ht["CHUCDANH_KTT"] = "Kế toán trưởng";
+            using (frmCapNhatChucDanh f = new frmCapNhatChucDanh())
+            {
+                f.hstChucDanh = ht;
+                f.Show();
+                ((TextBox)F(f, "txtDM_DONVI__CHUCDANH_KTT")).Text = "Phụ trách kế toán";
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("Phụ trách kế toán", ht["CHUCDANH_KTT"]);
+            Assert.Equal("Kiểm soát", ht["KBNN__CHUCDANH_NKS"]);
+        }
+
+        [Fact]
+        public void K10_CopyDialogSetsMonthAndRows()
+        {
+            UCKhaiBaoButtoan uc = new UCKhaiBaoButtoan();
+            using (frmCopyThangBT f = new frmCopyThangBT())
+            {
+                f._UCKhaiBaoButtoan = uc;
+                f.Show();
+                ((NumericUpDown)F(f, "cbThang")).Value = 5;
+                ((RadioButton)F(f, "rdoCopyAll")).Checked = true;
+                Call(f, "btnCopy_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(TypeRowCopy.ALL, uc.CopyRowState);
+            Assert.Equal(5, uc.CopyToThang);
+            Assert.Equal(int.Parse(frmParent.m_strNamBC), uc.CopyToNam);
+            using (frmCopyThangBT f = new frmCopyThangBT())
+            {
+                f._UCKhaiBaoButtoan = uc;
+                Call(f, "btnCancel_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(TypeRowCopy.NONE, uc.CopyRowState);
+        }
+        [Fact]
+        public void K11_SalesListPutsA10PercentInvoiceUnder10Percent()
+        {
+            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"PR_KEY\" = 9901; DELETE FROM \"CTKT\" WHERE \"PR_KEY\" = 9901;"
+                + "INSERT INTO \"CTKT\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NGAY_HT\") VALUES (9901, 'PT', 'PT0001', '2026-03-15', '2026-03-15');"
+                + "INSERT INTO \"CTU_GTGT\" (\"PR_KEY\", \"FR_KEY\", \"SOHD_KH\", \"NGAYHD_KH\", \"MA_MAUHDON\", \"SERIE_VAT\", \"TEN_DTPN\", \"MASO_VAT\", \"MA_THUE\", \"TEN_HHDV\", \"THUE_XUAT\", \"TIEN_THUE\", \"DSOCHUAVAT\")"
+                + " VALUES (9901, 9901, '0000123', '2026-03-15', '01GTKT', 'AA/26E', 'Công ty A', '0101', 'VR3', 'Văn phòng phẩm', 10, 100000, 1000000)");
+            string output = Path.Combine(Path.GetTempPath(), "K11_banra.xls");
+            if (File.Exists(output)) File.Delete(output);
+            using (frmExportThueToExcel f = new frmExportThueToExcel())
+            {
+                f.Show();
+                // What the path button does before its save dialog: month 3, the five groups, the file name.
+                typeof(frmExportThueToExcel).GetField("Month", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 3);
+                string[] groups = { "tblGTGT", "tblGTGT_0", "tblGTGT_5", "tblGTGT_10", "tblGTGT_15" };
+                string[] keys = { "", "0%", "5%", "10%", "HHDV_KhongKhaiBanRa" };
+                for (int i = 0; i < 5; i++)
+                    typeof(frmExportThueToExcel).GetField(groups[i], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Call(f, "tblExportExcel", keys[i]));
+                ((SaveFileDialog)F(f, "saveFileExcel")).FileName = output;
+                ((TextBox)F(f, "txtPath_SaveExcel")).Text = output;
+                Call(f, "btnExportToExcel_Click", null, EventArgs.Empty);
+                System.Threading.Thread t = (System.Threading.Thread)F(f, "t");
+                while (t.IsAlive)
+                    Application.DoEvents();
+            }
+            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"PR_KEY\" = 9901; DELETE FROM \"CTKT\" WHERE \"PR_KEY\" = 9901;");
+            Assert.Contains("Kết xuất thành công", msgs);
+            using (FileStream fs = File.OpenRead(output))
+            {
+                NPOI.SS.UserModel.ISheet sh = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                // Group 4 (10%): title on row 26, its data row 27, its subtotal row 28.
+                Assert.StartsWith("4.", sh.GetRow(25).GetCell(1).StringCellValue);
+                Assert.Equal("0000123", sh.GetRow(26).GetCell(4).StringCellValue);
+                Assert.Equal(1000000, sh.GetRow(26).GetCell(9).NumericCellValue);
+                Assert.Equal(0.1, sh.GetRow(26).GetCell(10).NumericCellValue, 6);
+                Assert.Equal(100000, sh.GetRow(27).GetCell(11).NumericCellValue);
+                Assert.Null(sh.GetRow(23).GetCell(4));
+            }
+        }
+
+        [Fact]
+        public void K13_DateRangeSelectsOnlyThatMonthsVouchers()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"PR_KEY\" BETWEEN 9911 AND 9913;"
+                + "INSERT INTO \"CTKT\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NN_1N\") VALUES (9911, 'PT', 'F1', '2026-02-28 10:00', 1), (9912, 'PT', 'M1', '2026-03-31 17:30', 1), (9913, 'PT', 'A1', '2026-04-01', 1);"
+                + "INSERT INTO \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\", \"TK_NO\", \"TK_CO\", \"SO_TIEN\") VALUES (9911, 9911, '111', '5111', 1), (9912, 9912, '111', '5111', 1), (9913, 9913, '111', '5111', 1)");
+            UcLocCTKT uc = new UcLocCTKT();
+            uc.m_getData = new IFS2008_DataAccess.CGetData(frmParent.m_strCon);
+            uc.txtCTKT__NGAY_CTU_1.Date_DatabaseType = new DateTime(2026, 3, 1);
+            uc.txtCTKT__NGAY_CTU_2.Date_DatabaseType = new DateTime(2026, 3, 31);
+            DataTable keys = Sql(uc.search() + " AND \"FR_KEY\" BETWEEN 9911 AND 9913");
+            Sql("DELETE FROM \"CTKT\" WHERE \"PR_KEY\" BETWEEN 9911 AND 9913");
+            Assert.Single(keys.Rows);
+            Assert.Equal(9912, Convert.ToInt32(keys.Rows[0][0]));
+        }
+    }
+}

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DynamicReport;
+using IFS2008_Controls;
+using IFS2008_DataAccess;
+using Xunit;
+
+namespace IFS2008.Tests
+{
+    /// <summary>003_DynamicReport's catalogue and approvals: R1-R4, R9, R14, R15.</summary>
+    [Collection("db")]
+    public class ReportTests : IDisposable
+    {
+        private readonly List<string> said = new List<string>();
+
+        public ReportTests()
+        {
+            alert.TestAnswer = m => { said.Add(m); return DialogResult.Yes; };
+        }
+
+        public void Dispose()
+        {
+            alert.TestAnswer = null;
+        }
+
+        private static CGetData Db { get { return new CGetData(frmParent.m_strCon); } }
+
+        private static void Sql(string sql)
+        {
+            Assert.True(new CUpdateData(frmParent.m_strCon).UpdateBySql(sql));
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static DataTable Catalogue()
+        {
+            return Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\"");
+        }
+
+        private static void AddReport(string key, string parent)
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + key + "'; INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES ('" + key + "', '" + parent + "', 1, '" + key + "', 'Sổ " + key + "')");
+        }
+
+        [Fact]
+        public void R2_NewReportIsSavedWithItsDefaultColumns()
+        {
+            Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'; DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'");
+            using (frmDM_BAOCAO_ThemMoi frm = new frmDM_BAOCAO_ThemMoi())
+            {
+                frm.ParentBC = "BC_HCSN";
+                frm.dtDM_BAOCAO = Catalogue();
+                frm.Show();
+                Get<TextBox>(frm, "txtMaBieu").Text = "TEST01";
+                Get<TextBox>(frm, "txtTenBieu").Text = "Sổ thử";
+                Call(frm, "btnDongY_Click", null, EventArgs.Empty);
+                Assert.Equal("TEST01", frm.MaBieu);
+            }
+            Assert.Contains("Thành công", said);
+            Assert.Equal("BC_HCSN", Db.GetDataAsString("SELECT \"PARENT\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'"));
+            Assert.Equal(1, Db.GetDataAsInt("SELECT \"LEVEL\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'"));
+            Assert.Equal(51, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'"));
+        }
+
+        /// <summary>A report SRC_<paramref name="copy"/> with one row in each definition table (keys 9000xx), copied to <paramref name="copy"/>.</summary>
+        private void CopySample(string copy)
+        {
+            string src = "SRC_" + copy;
+            AddReport(src, "BC_HCSN");
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + copy + "'; DELETE FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + copy + "');"
+                + "DELETE FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + copy + "'; DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = '" + copy + "'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = '" + copy + "'; DELETE FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = '" + copy + "';"
+                + "INSERT INTO \"FD_FLD\" (\"UNIQUEID\", \"MA_BIEU\", \"FIELD_ID\", \"FIELD_NUMB\") VALUES (900101, '" + src + "', 'C01', 1), (900102, '" + src + "', 'C02', 2);"
+                + "INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\") VALUES (900101, '" + src + "', '01');"
+                + "INSERT INTO \"FD_2\" (\"UNIQUEID\", \"FR_KEY\", \"MA_TK\") VALUES (900101, 900101, '111');"
+                + "INSERT INTO \"TK_TUDONG\" (\"ID\", \"MA_BIEU\", \"MA_TK\", \"UNIQUEID_FD2\") VALUES (900101, '" + src + "', '111', '900101');"
+                + "INSERT INTO \"DM_CTLQ\" (\"ID\", \"MA_CTU\", \"DM_LQUAN\") VALUES (900101, '" + src + "', 'DM_TK')");
+            try
+            {
+                using (frmDM_BAOCAO_SaoChep frm = new frmDM_BAOCAO_SaoChep())
+                {
+                    frm.ParentBC = "BC_HCSN";
+                    frm.MA_BIEU = src;
+                    frm.dtDM_BAOCAO = Catalogue();
+                    frm.Show();
+                    Get<TextBox>(frm, "txtMaBieu").Text = copy;
+                    Get<TextBox>(frm, "txtTenBieu").Text = "Bản sao";
+                    Call(frm, "btnDongY_Click", null, EventArgs.Empty);
+                    Assert.Equal(copy, frm.MA_BIEU);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = '" + src + "'; DELETE FROM \"FD_1\" WHERE \"PR_KEY\" = 900101; DELETE FROM \"FD_2\" WHERE \"UNIQUEID\" = 900101;"
+                    + "DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = '" + src + "'; DELETE FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = '" + src + "'");
+            }
+        }
+
+        [Fact]
+        public void R3_CopyCarriesTheReportAndItsDefinition()
+        {
+            CopySample("CPY1");
+            Assert.Contains("Thành công", said);
+            Assert.Equal("Bản sao", Db.GetDataAsString("SELECT \"TEN_BIEU\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'CPY1' AND \"PARENT\" = 'BC_HCSN'"));
+            foreach (string table in new[] { "FD_FLD", "FD_1", "TK_TUDONG" })
+                Assert.NotEqual(0, Db.GetDataAsInt("SELECT count(*) FROM \"" + table + "\" WHERE \"MA_BIEU\" = 'CPY1'"));
+            Assert.Equal(2, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'CPY1'"));
+            Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = 'CPY1'"));
+        }
+
+        [Fact]
+        public void Rule_CopyTakesNewKeysAndRepointsItsConditions()
+        {
+            CopySample("CPY2");
+            Assert.Equal(0, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'CPY2' AND \"UNIQUEID\" IN (900101, 900102)"));
+            int fd1 = Db.GetDataAsInt("SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'CPY2'");
+            Assert.NotEqual(900101, fd1);
+            int fd2 = Db.GetDataAsInt("SELECT \"UNIQUEID\" FROM \"FD_2\" WHERE \"FR_KEY\" = " + fd1);
+            Assert.NotEqual(0, fd2);
+            Assert.NotEqual(900101, fd2);
+            Assert.Equal(fd2.ToString(), Db.GetDataAsString("SELECT \"UNIQUEID_FD2\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'CPY2'"));
+            Assert.NotEqual(900101, Db.GetDataAsInt("SELECT \"ID\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'CPY2'"));
+            Assert.NotEqual(900101, Db.GetDataAsInt("SELECT \"ID\" FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = 'CPY2'"));
+        }
+
+        [Fact]
+        public void R4_NewGroupIsATopLevelFolder()
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"TEN_BIEU\" = 'Nhóm thử'");
+            DataTable catalogue = Catalogue();
+            using (frmDM_BAOCAO_ThemNhom frm = new frmDM_BAOCAO_ThemNhom())
+            {
+                frm.dtDM_BAOCAO = catalogue;
+                frm.Show();
+                Get<TextBox>(frm, "txtTenBieu").Text = "Nhóm thử";
+                Call(frm, "btnDongY_Click", null, EventArgs.Empty);
+            }
+            DataTable dt = Db.GetDataTableBySql("SELECT \"KEY\", \"LEVEL\", \"MA_BIEU\" FROM \"DM_BAOCAO\" WHERE \"TEN_BIEU\" = 'Nhóm thử'");
+            Assert.Single(dt.Rows);
+            Assert.Equal(0, Convert.ToInt32(dt.Rows[0]["LEVEL"]));
+            Assert.Equal("", dt.Rows[0]["MA_BIEU"]);
+            Assert.Single(catalogue.Select("KEY = '" + dt.Rows[0]["KEY"] + "'"));
+        }
+
+        [Fact]
+        public void R9_SignatoryTitlesAreSavedOnTheReport()
+        {
+            AddReport("CD01", "BC_HCSN");
+            using (frmChucDanhBieu frm = new frmChucDanhBieu("CD01"))
+            {
+                frm.Show();
+                Get<TextBox>(frm, "txt_ChucVu_Vung1").Text = "Người lập biểu";
+                Get<TextBox>(frm, "txt_Ten_Vung1").Text = "Nguyễn Văn A";
+                Get<CheckBox>(frm, "cb_AnHien_Vung2").Checked = true;
+                Call(frm, "ifS2008_Button1_Click", null, EventArgs.Empty);
+                Assert.True(frm.isCapNhat);
+            }
+            DataTable dt = Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'CD01'");
+            Assert.Equal("Người lập biểu", dt.Rows[0]["CHUCDANH_VUNG1"]);
+            Assert.Equal("Nguyễn Văn A", dt.Rows[0]["TEN_VUNG1"]);
+            Assert.Equal("1,2,3,,5", dt.Rows[0]["AN_HIEN_VUNG"]);
+            Assert.Equal(true, dt.Rows[0]["CAPNHAT_CHUCDANH"]);
+        }
+
+        [Fact]
+        public void R14_TickedVoucherIsMarkedGhiThuGhiChi()
+        {
+            Sql("DELETE FROM \"SLGOC\" WHERE \"CTKT_ID\" = 880001; DELETE FROM \"CTKT\" WHERE \"PR_KEY\" = 880001;"
+                + "INSERT INTO \"CTKT\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\", \"THU_CHI\", \"NN_1N\", \"USER_NAME\", \"MA_DONVI\")"
+                + " VALUES (880001, 'PT', 'PT8801', '" + frmParent.m_strNamBC + "-03-10', 1000000, false, 1, 'admin', '" + frmParent.m_strMaDVthanhvien + "');"
+                + "INSERT INTO \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\", \"TK_NO\", \"TK_CO\", \"SO_TIEN\", \"MA_NVU\") VALUES (880001, 880001, '6422', '111', 1000000, 'KB5');"
+                + "INSERT INTO \"SLGOC\" (\"PR_KEY\", \"CTKT_ID\", \"MA_CTU\", \"SO_TIEN\", \"MA_NVU\") VALUES (880001, 880001, 'PT', 1000000, 'KB5')");
+            using (frmDUYET_CTU_GHICHI frm = new frmDUYET_CTU_GHICHI())
+            {
+                frm.Show();
+                DataGridView dgr = Get<DataGridView>(frm, "dgr");
+                DataGridViewRow row = null;
+                foreach (DataGridViewRow r in dgr.Rows)
+                    if (r.Cells["PR_KEY"].Value.ToString() == "880001")
+                        row = r;
+                Assert.True(row != null, dgr.Rows.Count + " rows; " + string.Join(" | ", said));
+                Assert.Equal(false, row.Cells["Thuchi"].Value);
+                row.Cells["Thuchi"].Value = true;
+                Call(frm, "btnOk_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("Đã ghi thu ghi chi thành công", said);
+            Assert.Equal("True", Db.GetDataAsString("SELECT \"THU_CHI\" FROM \"CTKT\" WHERE \"PR_KEY\" = 880001"));
+            Assert.Equal("true KB1", Db.GetDataAsString("SELECT \"THU_CHI\" || ' ' || \"MA_NVU\" FROM \"SLGOC\" WHERE \"CTKT_ID\" = 880001"));
+        }
+
+        [Fact]
+        public void R15_ApprovedToolVoucherIsMarkedInSlgoc()
+        {
+            Sql("DELETE FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" = 77001; INSERT INTO \"SLGOC\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NO_CO\", \"SO_TIEN\", \"CTNXCCDC_ID\", \"DA_DUYET\", \"MA_DONVI\")"
+                + " VALUES (990001, 'CC01', 'CC0001', '" + frmParent.m_strNamBC + "-03-05', 'N', 100000, 77001, false, '" + frmParent.m_strMaDVthanhvien + "')");
+            using (frmDuyetCTU_CCDC frm = new frmDuyetCTU_CCDC())
+            {
+                frm.Show();
+                Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
+                DataGridView dgr = Get<DataGridView>(frm, "dgrDetail");
+                DataGridViewRow row = null;
+                foreach (DataGridViewRow r in dgr.Rows)
+                    if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77001")
+                        row = r;
+                Assert.True(row != null, dgr.Rows.Count + " rows; " + string.Join(" | ", said));
+                row.Cells["DA_DUYET"].Value = true;
+                Call(frm, "btnOk_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("Dữ liệu đã được cập nhật thành công.", said);
+            Assert.Equal("True", Db.GetDataAsString("SELECT \"DA_DUYET\" FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" = 77001"));
+        }
+    }
+}
