@@ -7,8 +7,10 @@ namespace IFS2008
     {
         partial void AddMenuKETOAN()
         {
+            AddForm("Kế toán", "Số dư đầu kỳ", () => new frmsodu());
             AddForm("Kế toán", "Chuyển danh mục, số dư sang năm sau", () => new frmXuatNhapSoDu());
             AddForm("Kế toán", "Bảng kê thuế GTGT ra Excel", () => new frmExportThueToExcel());
+            AddForm("Kế toán", "Loại phiếu in", () => new frmLOAIPHIEU());
         }
     }
 }

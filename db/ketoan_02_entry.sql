@@ -229,6 +229,7 @@ CREATE TABLE "POSONFORM_CTU" (
 ALTER TABLE "SLGOC" ADD COLUMN IF NOT EXISTS "TERMS" character varying(1000);
 ALTER TABLE "SLGOC" ADD COLUMN IF NOT EXISTS "SO_TTDK" integer;
 ALTER TABLE "DM_TK" ADD COLUMN IF NOT EXISTS "DM_PHONGBAN" boolean DEFAULT false;
+ALTER TABLE "DM_NVU" ADD COLUMN IF NOT EXISTS "MA_CTU" character varying(50);
 
 -- After a voucher of type $1 is deleted: its last number (DM_CTUKT.LAST_CTU, and DONVI_LAST_CTU per unit)
 -- becomes the highest number still posted in SLGOC for that type, or NULL when none is left.

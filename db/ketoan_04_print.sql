@@ -129,3 +129,25 @@ FROM (VALUES
     (18, 'Biên lai thu phí, lệ phí', '', '', 'C')
 ) AS v (ma, ten, no, co, muc)
 WHERE "LOAIPHIEU_NN"."MA_PHIEU" = v.ma;
+
+-- The voucher-line columns that the payment list (GetDaTaSourceBangke of frmPhieu/frmPhieuNN) selects.
+ALTER TABLE "CTKT_NN" ADD COLUMN IF NOT EXISTS "NVTT_KBAC" character varying(50),
+    ADD COLUMN IF NOT EXISTS "SO_BKKB" character varying(50), ADD COLUMN IF NOT EXISTS "NGAY_BKKB" timestamp,
+    ADD COLUMN IF NOT EXISTS "CHUA_DUYET" boolean, ADD COLUMN IF NOT EXISTS "TKNO_TTKB" character varying(50),
+    ADD COLUMN IF NOT EXISTS "TKCO_TTKB" character varying(50), ADD COLUMN IF NOT EXISTS "CO_TKNB" boolean,
+    ADD COLUMN IF NOT EXISTS "VAYNO" boolean, ADD COLUMN IF NOT EXISTS "LAI_XUAT" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THOI_HAN" character varying(50), ADD COLUMN IF NOT EXISTS "HAN_TRA" timestamp,
+    ADD COLUMN IF NOT EXISTS "PAYMENT_ID" character varying(50), ADD COLUMN IF NOT EXISTS "PAYM_DATE" timestamp,
+    ADD COLUMN IF NOT EXISTS "PAYM_NUMB" character varying(50);
+ALTER TABLE "CTKT_CT" ADD COLUMN IF NOT EXISTS "NVTT_KBAC" character varying(50),
+    ADD COLUMN IF NOT EXISTS "SO_BKKB" character varying(50), ADD COLUMN IF NOT EXISTS "NGAY_BKKB" timestamp,
+    ADD COLUMN IF NOT EXISTS "CHUA_DUYET" boolean, ADD COLUMN IF NOT EXISTS "TKNO_TTKB" character varying(50),
+    ADD COLUMN IF NOT EXISTS "TKCO_TTKB" character varying(50), ADD COLUMN IF NOT EXISTS "CO_TKNB" boolean,
+    ADD COLUMN IF NOT EXISTS "VAYNO" boolean, ADD COLUMN IF NOT EXISTS "LAI_XUAT" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THOI_HAN" character varying(50), ADD COLUMN IF NOT EXISTS "HAN_TRA" timestamp,
+    ADD COLUMN IF NOT EXISTS "PAYMENT_ID" character varying(50), ADD COLUMN IF NOT EXISTS "PAYM_DATE" timestamp,
+    ADD COLUMN IF NOT EXISTS "PAYM_NUMB" character varying(50), ADD COLUMN IF NOT EXISTS "PARENT_KEY" integer,
+    ADD COLUMN IF NOT EXISTS "SO_LUONG" numeric(18,4), ADD COLUMN IF NOT EXISTS "DGIA_HANG" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "MA_NTN" character varying(50), ADD COLUMN IF NOT EXISTS "MA_HTCV" character varying(50),
+    ADD COLUMN IF NOT EXISTS "MA_KCHI" character varying(50), ADD COLUMN IF NOT EXISTS "MA_HMGN" character varying(50),
+    ADD COLUMN IF NOT EXISTS "MA_HMDA" character varying(50);

@@ -85,7 +85,7 @@ namespace KETOAN
             this.btnGoTo.Dock = DockStyle.Top;
             this.dgrLeft.Name = "dgrLeft";
             this.dgrLeft.Dock = DockStyle.Fill;
-            this.dgrLeft.ReadOnly = true;
+            this.dgrLeft.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.dgrLeft.AllowUserToAddRows = false;
             this.dgrLeft.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // 

@@ -357,6 +357,7 @@ namespace KETOAN
                 // failure on one row stops the loop, and rows already inserted stay in the
                 // database.
                 tblUpdateKKthue = frmKeKhaiThue.tbl_temp;
+                if (tblUpdateKKthue == null) return true;
 
                 foreach (DataRow row in tblUpdateKKthue.Rows)
                 {

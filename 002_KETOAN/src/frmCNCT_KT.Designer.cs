@@ -104,7 +104,7 @@ namespace KETOAN
             this.btnGoTo.Dock = DockStyle.Top;
             this.dgrleft.Name = "dgrleft";
             this.dgrleft.Dock = DockStyle.Fill;
-            this.dgrleft.ReadOnly = true;
+            this.dgrleft.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.dgrleft.AllowUserToAddRows = false;
             this.dgrleft.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // 

@@ -292,7 +292,7 @@ namespace KETOAN
         /// <summary>The code and amount columns follow the voucher's state; the keys stay read-only.</summary>
         private void changeStateColumnsInDgrDetail(bool booState)
         {
-            if (dgrDetail.DataSource == null)
+            if (dgrDetail.DataSource == null || !dgrDetail.Columns.Contains("NGOAI_TE"))
             {
                 return;
             }

@@ -146,7 +146,7 @@ namespace KETOAN
             this.btnGoTo.Dock = DockStyle.Top;
             this.dgrLeft.Name = "dgrLeft";
             this.dgrLeft.Dock = DockStyle.Fill;
-            this.dgrLeft.ReadOnly = true;
+            this.dgrLeft.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.dgrLeft.AllowUserToAddRows = false;
             this.dgrLeft.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgrLeft.RowEnter += new DataGridViewCellEventHandler(this.dgrLeft_RowEnter);
@@ -508,6 +508,7 @@ namespace KETOAN
             this.dgrChiTiet.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.dgrChiTiet_RowsRemoved);
             this.dgr_KKThue.Name = "dgr_KKThue";
             this.dgr_KKThue.Dock = DockStyle.Fill;
+            this.dgr_KKThue.AllowUserToAddRows = false;
             this.btnInKeKhaiThue.Name = "btnInKeKhaiThue";
             this.btnInKeKhaiThue.Text = "In hóa đơn";
             this.btnInKeKhaiThue.Dock = DockStyle.Bottom;

@@ -866,7 +866,7 @@ namespace KETOAN
             {
                 //Release COM Object from Worksheet
 
-                if (excelApp != null)
+                if (excelApp != null && Marshal.IsComObject(excelApp))
                 {
                     if (excelWorkSheet != null)
                         Marshal.ReleaseComObject(excelWorkSheet);

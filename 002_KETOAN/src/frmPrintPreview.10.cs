@@ -604,9 +604,9 @@ namespace KETOAN
                             // a folder name containing ".xml" would also change.
                             string zippedFileName = fileName.Replace(".xml", ".zip");
 
-                            // Assumes a backslash in the path. A bare file name makes LastIndexOf
+                            // Assumes a folder in the path. A bare file name makes LastIndexOf
                             // return -1 and Substring throw.
-                            string folderName = fileName.Substring(0, fileName.LastIndexOf("\\"));
+                            string folderName = fileName.Substring(0, fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                             System.IO.FileInfo fI = new System.IO.FileInfo(fileName);
 

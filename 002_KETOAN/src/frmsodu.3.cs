@@ -579,11 +579,11 @@ namespace KETOAN
             // be set up before the rows arrive.
             dgrNhapSoDu.dataBinding(dtSourceSDDK.Clone(), ar);
             dgrNhapSoDu.ReadOnly = true;            
-            dgrNhapSoDu.Columns["Ma_CTMT"].Visible = booSuDungCTMT;                              
-            dgrNhapSoDu.Columns["Ma_LQ1"].Visible = false;
-            dgrNhapSoDu.Columns["Ma_LQ3"].Visible = false;
-            dgrNhapSoDu.Columns["Ma_LQ4"].Visible = false;
-            dgrNhapSoDu.Columns["Ma_LQ5"].Visible = false;
+            dgrNhapSoDu.Columns["MA_CTMT"].Visible = booSuDungCTMT;                              
+            dgrNhapSoDu.Columns["MA_LQ1"].Visible = false;
+            dgrNhapSoDu.Columns["MA_LQ3"].Visible = false;
+            dgrNhapSoDu.Columns["MA_LQ4"].Visible = false;
+            dgrNhapSoDu.Columns["MA_LQ5"].Visible = false;
             dgrNhapSoDu.Columns["DIEUCHINH_SODKY"].Visible = false;
             foreach (DataGridViewColumn col in dgrNhapSoDu.Columns)
             {

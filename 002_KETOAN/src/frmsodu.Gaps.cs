@@ -11,6 +11,9 @@ namespace KETOAN
     /// </summary>
     public partial class frmsodu : frmCNCT_KT_Parent
     {
+        /// <summary>THONGTU_185 of BIEN_HT: the unit books under Circular 185.</summary>
+        private bool m_TT185 = false;
+
         /// <summary>
         /// Names the catalogue form of each list box and pairs the category list boxes with their
         /// labels, under the aliases of GetDMAnHienTheoTK.

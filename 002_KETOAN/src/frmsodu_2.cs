@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using IFS2008_Controls;
+using Delegates = IFS2008_Controls.Delegates;
 using WELTADOR.Data;
 using System.Data;
 using System.Collections;

@@ -577,7 +577,7 @@ namespace DynamicReport
                                 strDieuKien += " or substring(" + arrMaNhomSD31_name + ",1," + sokytu + ") = '" + arrMaKHac[i].ToString() + "'";
                         }
                         if (strDieuKien == "") dtTemp.Rows.Clear();
-                        else dtTemp = SelectDataTable(dtTableSource, strDieuKien, "");
+                        else dtTemp = CSupportForDR.SelectDataTable(dtTableSource, strDieuKien, "");
                     }
 
                     // Sorting fixes the order of the spread columns: the i-th code maps to "C"
@@ -604,7 +604,7 @@ namespace DynamicReport
                             if (arrMa[i].ToString() == "")
                             {
                                 // 2 dieu kien
-                                dtTemp1 = SelectDataTable(dtTableSource, arrMaNhomSD31_name + " = '' or " + arrMaNhomSD31_name + " is null", "");
+                                dtTemp1 = CSupportForDR.SelectDataTable(dtTableSource, arrMaNhomSD31_name + " = '' or " + arrMaNhomSD31_name + " is null", "");
                                 // An empty code is matched as blank or null and renamed to
                                 // "[empty]" so the table name and hashtable key are not empty.
                                 arrMa[i] = "[empty]";
@@ -612,13 +612,13 @@ namespace DynamicReport
                             else
                         if (sokytu > 0)
                             {
-                                dtTemp1 = SelectDataTable(dtTableSource, "substring(" + arrMaNhomSD31_name + ",1," + sokytu + ") = '" + arrMa[i].ToString() + "'", "");
+                                dtTemp1 = CSupportForDR.SelectDataTable(dtTableSource, "substring(" + arrMaNhomSD31_name + ",1," + sokytu + ") = '" + arrMa[i].ToString() + "'", "");
                             }
                             else
                         if (sokytu == 0)
                             {
                                 // ko tinh dau phay
-                                dtTemp1 = SelectDataTable(dtTableSource, arrMaNhomSD31_name + " = '" + arrMa[i].ToString() + "'", "");
+                                dtTemp1 = CSupportForDR.SelectDataTable(dtTableSource, arrMaNhomSD31_name + " = '" + arrMa[i].ToString() + "'", "");
                             }
                             dtTemp1.TableName = arrMa[i].ToString();
                             dtTemp1.Columns[colTemp].ColumnName = "C" + System.Convert.ToString(i + 31);

@@ -1664,6 +1664,11 @@ namespace DynamicReport
             }
         }
 
+        public static string getNumberString_AfterGrouping(double value)
+        {
+            return getNumberString_AfterGrouping(value, false);
+        }
+
         public static string getNumberString_AfterGrouping(double value, bool soTP)
         {
             return getNumberString_AfterGrouping_all(value, soTP, 2);

@@ -34,6 +34,7 @@ namespace DynamicReport
         static string recFooterPage = "recCVB_FooterPage";
 
         static string decimalSymbol = ".";
+        static string strExprSeparatorDM = "_";
 
         #region private methods
         /// <summary>

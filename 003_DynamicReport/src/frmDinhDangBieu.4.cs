@@ -258,7 +258,7 @@ namespace DynamicReport
         /// </summary>
         private void AddCboSlipt_Col()
         {
-            WELTADOR2008_Controls.WELTADOR2008_cbbListview added_ComboBoxColumn = new WELTADOR2008_Controls.WELTADOR2008_cbbListview();
+            IFS2008_Controls.IFS2008_cbbListview added_ComboBoxColumn = new IFS2008_Controls.IFS2008_cbbListview();
             added_ComboBoxColumn.EnterTab = true;
             added_ComboBoxColumn.listviewColWidth1 = 90;
             added_ComboBoxColumn.listviewWidth = 300;

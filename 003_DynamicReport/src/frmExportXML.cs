@@ -409,7 +409,7 @@ namespace DynamicReport
            try
            {
                //Nén file
-               clsZipFile zpFile = new clsZipFile();
+               TelveLor.clsZipFile zpFile = new TelveLor.clsZipFile();
                zpFile.lstFileName = files;
                zpFile.zipFiles(fileNameZip);
            }

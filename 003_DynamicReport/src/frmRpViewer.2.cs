@@ -137,7 +137,7 @@ namespace DynamicReport
                     soCTGS = "";
                 // Years up to 2014 load the old fixed-asset group mapping; a later year only
                 // clears the flag, so the mapping table is left as it was.
-                if (WELTADOR.ConvertWELTADOR.ToInt32(frmParent.m_strNamBC) <= 2014)
+                if (WELTADOR.ConvertIFS.ToInt32(frmParent.m_strNamBC) <= 2014)
                 {
                     CDataSourceForDR.blBC_QD32 = true;
                     CDataSourceForDR.dtDM_NTSCD3262 = supportDR.m_getData.GetDataTableBySql("select \"MA_NTSCD\",\"MA_NTSCD1\" from \"TEMP_DM_NTSCD32_62\"");

@@ -189,6 +189,7 @@ namespace DynamicReport
                             }
                         }
                     }
+#if VTHH_CCDC_FORMS // the inventory and tools voucher forms (frmNhapMua, frmXuatBan, ...) are not in this repository
                     else if (doituong == "VTHH")
                     {
                         string index = "";
@@ -477,6 +478,7 @@ namespace DynamicReport
                             }
                         }
                     }
+#endif
                 }
                 #endregion
                 #region xem tài khoản B01_H
@@ -710,7 +712,7 @@ namespace DynamicReport
             // later.
             if (Mabieu == "BKE_CTCT" && m_dtGroup.Rows.Count > 0)
                 m_dtGroup.Rows[0]["NAMEGROUP"] = "MA_CTID";
-            if (Mabieu == "1222890423" && m_dtGroup.Rows.Count > 0 && WELTADOR.ConvertWELTADOR.ToInt32(frmParent.m_strNamBC) >= 2018)
+            if (Mabieu == "1222890423" && m_dtGroup.Rows.Count > 0 && WELTADOR.ConvertIFS.ToInt32(frmParent.m_strNamBC) >= 2018)
                 m_dtGroup.Rows[0]["NAMEGROUP"] = "MA_LQ2";
 
             // A report whose first chosen group is MA_TNB has its TKTB/TKNB data split out. Here

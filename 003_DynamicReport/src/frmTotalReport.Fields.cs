@@ -67,8 +67,8 @@ namespace DynamicReport
         private IFS2008_Controls.IFS2008_Panel panelDayToDay;
         private IFS2008_Controls.IFS2008_Label lblDM_BACAO__NGAY_DAU;
         private IFS2008_Controls.IFS2008_Label lblDM_BACAO__NGAY_CUOI;
-        private IFS2008_Controls.IFS2008_ComboBox cbbDM_BACAO__CHOICE_THANGQUY;
-        private IFS2008_Controls.IFS2008_ComboBox cbbDM_BACAO__CHOICE_PRIMARY;
+        public IFS2008_Controls.IFS2008_ComboBox cbbDM_BACAO__CHOICE_THANGQUY;
+        public IFS2008_Controls.IFS2008_ComboBox cbbDM_BACAO__CHOICE_PRIMARY;
         private IFS2008_Controls.IFS2008_ComboBox cbbDM_BACAO__CHOICE1;
         private IFS2008_Controls.IFS2008_Label lblDM_BACAO__LUYKE;
         private IFS2008_Controls.IFS2008_Label lblDM__BAOCAO_CHOICE1;

@@ -110,16 +110,23 @@ namespace IFS2008_Controls
             set
             {
                 m_keepFootRow = value;
+                DataTable table = BoundTable();
+                if (value && (m_footRow == null || m_footRow.Table != table || m_footRow.RowState == DataRowState.Detached || m_footRow.RowState == DataRowState.Deleted)
+                    && table != null && table.Rows.Count > 0)
+                    m_footRow = table.Rows[table.Rows.Count - 1];
                 if (value) EnsureFootRow();
             }
         }
 
-        /// <summary>The index of the totals row; -1 when there is none.</summary>
+        /// <summary>The index of the totals row; -1 when there is none. While the totals row is not kept (a
+        /// rebinding: frmCNCT_DUTOAN adds it with addNewRow, then keeps it), the last row.</summary>
         public int intFootRowIndex
         {
             get
             {
-                if (!m_keepFootRow || m_footRow == null || m_footRow.RowState == DataRowState.Detached || m_footRow.RowState == DataRowState.Deleted)
+                if (!m_keepFootRow)
+                    return RowCount - 1;
+                if (m_footRow == null || m_footRow.RowState == DataRowState.Detached || m_footRow.RowState == DataRowState.Deleted)
                     return -1;
                 for (int i = RowCount - 1; i >= 0; i--)
                 {
@@ -494,11 +501,50 @@ namespace IFS2008_Controls
             }
         }
 
-        /// <summary>Mono tells RowsRemoved also when a rebinding clears a grid without rows; .NET does not.</summary>
+        /// <summary>Mono tells RowsRemoved also when a rebinding clears a grid without rows, and while the grid is
+        /// disposed; .NET does not.</summary>
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
         {
-            if (e.RowCount == 0) return;
+            if (e.RowCount == 0 || m_disposing || IsDisposed) return;
             base.OnRowsRemoved(e);
+        }
+
+        /// <summary>
+        /// A bound grid without a current cell takes the first row added to its list as current, as .NET's grid
+        /// does when its list's position moves to that row (Mono's does not; the forms read CurrentRow after
+        /// adding the first row).
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (m_cm != null) m_cm.ListChanged -= Cm_ListChanged;
+            m_cm = null;
+            if (DataSource != null && BindingContext != null)
+            {
+                m_cm = BindingContext[DataSource, DataMember] as CurrencyManager;
+                if (m_cm != null) m_cm.ListChanged += Cm_ListChanged;
+            }
+        }
+
+        private CurrencyManager m_cm;
+
+        private void Cm_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || m_disposing || CurrentCell != null || e.NewIndex < 0 || e.NewIndex >= RowCount) return;
+            foreach (DataGridViewColumn col in Columns)
+                if (col.Visible)
+                {
+                    CurrentCell = Rows[e.NewIndex].Cells[col.Index];
+                    break;
+                }
+        }
+
+        private bool m_disposing;
+
+        protected override void Dispose(bool disposing)
+        {
+            m_disposing = true;
+            base.Dispose(disposing);
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)

@@ -59,15 +59,124 @@ namespace IFS2008.Tests
             return dt;
         }
 
+        /// <summary>A voucher form by name (as OpenFormByName finds it), shown.</summary>
+        private static Form Open(string name)
+        {
+            Form f = (Form)Activator.CreateInstance(typeof(frmKSKT).Assembly.GetType("KETOAN." + name, true));
+            f.Show();
+            return f;
+        }
+
+        /// <summary>K1: type PT (account 111), one line on 6422, saved.</summary>
+        private frmCNCT_KT SaveK1(string soCTU, DateTime ngay, string tien)
+        {
+            frmCNCT_KT f = new frmCNCT_KT();
+            f.Show();
+            Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
+            ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
+            ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
+            ((IFS2008_DateTextBox)F(f, "txtNgay")).Date_DatabaseType = ngay;
+            ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = ngay;
+            ((TextBox)F(f, "txtCTKT__DIEN_GIAI")).Text = "Thu tiền";
+            IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+            Call(f, "btnAdd_Click", null, EventArgs.Empty);
+            dgr["TK_DOI_UNG", 0].Value = "6422";
+            dgr["DIEN_GIAI", 0].Value = "Chi phí";
+            dgr["SO_TIEN", 0].Value = tien;
+            Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        [Fact]
+        public void K1_VoucherPT111With6422IsSavedInOneTransaction()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTK1'");
+            using (Form f = SaveK1("PTK1", new DateTime(2026, 3, 5), "1000000"))
+            {
+                Assert.True(msgs.Contains("Thêm mới chứng từ thành công"), string.Join(" / ", msgs));
+            }
+            DataTable ct = Sql("SELECT c.\"MA_TK\", d.\"MA_TK\", d.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_CT_ID\" = d.\"PR_KEY\" AND s.\"CTKT_ID\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTK1'");
+            Assert.Equal(1, ct.Rows.Count);
+            Assert.Equal("111|6422|1000000.00|111|6422|1000000.00", string.Join("|", ct.Rows[0].ItemArray));
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTK1'");
+        }
+
+        [Fact]
+        public void K1_NextVoucherOfTheTypeProposesTheFollowingNumber()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PT0099'");
+            using (Form f = SaveK1("PT0099", new DateTime(2026, 3, 6), "500000"))
+            {
+                Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
+                Assert.Equal("PT0100", ((TextBox)F(f, "txtSoCTU")).Text);
+                Call(f, "tbMain_tbbtnCancel_Click", null, EventArgs.Empty);
+            }
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PT0099'");
+        }
+
+        [Fact]
+        public void K1_LockedMonthZeroAmountAndTrialCapAreRefused()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" LIKE 'PTR%'; DELETE FROM \"KSKT\"; INSERT INTO \"KSKT\" (\"NAM\", \"MA_CTU\", \"THANG_03\") VALUES (2026, 'PT', TRUE)");
+            using (Form f = SaveK1("PTR1", new DateTime(2026, 3, 7), "200000")) { }
+            Assert.Contains("Đã khóa sổ kế toán bạn không được phép thêm mới, sửa đổi chứng từ.", msgs);
+            Sql("DELETE FROM \"KSKT\"");
+            using (Form f = SaveK1("PTR2", new DateTime(2026, 4, 7), "0")) { }
+            Assert.Contains("Trường \"Số tiền\" không được nhập thiếu.", msgs);
+            Sql("INSERT INTO \"CTKT\" (\"PR_KEY\", \"SO_CTU\") SELECT -g, 'PTR' || g FROM generate_series(1, 100) g");
+            try
+            {
+                using (Form f = SaveK1("PTR3", new DateTime(2026, 4, 8), "300000")) { }
+                Assert.Contains("Bản dùng thử chỉ cho phép nhập tối đa 100 bản ghi. Bạn nên đăng ký bản quyền để tiếp tục sử dụng.", msgs);
+            }
+            finally
+            {
+                Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" LIKE 'PTR%'");
+            }
+            Assert.Equal(0, Sql("SELECT 1 FROM \"CTKT_CT\" WHERE \"FR_KEY\" NOT IN (SELECT \"PR_KEY\" FROM \"CTKT\")").Rows.Count);
+        }
+
+        /// <summary>K2 (or K3, same screen): one line debit tkNo / credit tkCo for tien, saved.</summary>
+        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien)
+        {
+            Form f = Open(form);
+            Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
+            ((IFS2008_cbbListview_Label)F(f, "cbbLoaiCTU")).Text = loai;
+            ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
+            ((IFS2008_DateTextBox)F(f, "txtNgayCTU")).Date_DatabaseType = ngay;
+            ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = ngay;
+            ((TextBox)F(f, "txtNoiDung")).Text = "Thu bán hàng";
+            ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
+            ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = tkCo;
+            ((IFS2008_TextBoxNumber)F(f, "txtTienVND")).Value = tien;
+            Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        [Fact]
+        public void K2_DebitCreditVoucherIsSavedAndListed()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m))
+            {
+                DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
+                Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
+            }
+            DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Rows[0].ItemArray));
+            Assert.Equal("PTN1", Sql("SELECT \"LAST_CTU\" FROM \"DM_SOCTU\" WHERE \"MA_CTU\" = 'PT' AND \"NAM\" = 2026").Rows[0][0]);
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+        }
+
         [Fact]
         public void K4_EstimateLineOnAccount008IsSavedAndListed()
         {
             Sql("DELETE FROM \"CTU_DT01\"");
-            Assert.Equal("False", frmParent.m_htBienht["SUDUNG_CLK"]); //DBG
             using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
             {
                 f.Show();
-                Assert.False((bool)Call(f, "checkSuDungCKL")); //DBG
                 Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
                 ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
                 ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = "DT001";
@@ -78,8 +187,8 @@ namespace IFS2008.Tests
                 dgr["QUY_1", 0].Value = "1000000";
                 Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
                 DataTable left = (DataTable)((IFS2008_DataGridView)F(f, "dgrLeft")).DataSource;
-                Assert.True(left.Rows.Count > 0, string.Join(" / ", msgs));
                 Assert.Equal("DT001", left.Rows[left.Rows.Count - 1]["SO_CTU"].ToString());
+                Assert.Equal("1000000", IFS2008_Util.CSupportMethod.removeSepaNumber(left.Rows[left.Rows.Count - 1]["TONGCONG"].ToString()));
             }
             Assert.Contains("Thêm mới thành công", msgs);
             DataTable dt = Sql("SELECT \"MA_TK\", \"SO_TIEN\" FROM \"CTU_DT02\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTU_DT01\" WHERE \"SO_CTU\" = 'DT001')");

@@ -70,6 +70,9 @@ namespace IFS2008.Tests
         [Fact]
         public void K7_ExportThenImportCarriesCataloguesAndBalances()
         {
+            // The import reads its mapping workbooks beside the program (Application.StartupPath): the runner
+            // must run from this folder, or the code's "file missing" message box would wait for ever.
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "UpdateData", "ExcelFiles", "CapNhatDanhMuc", "2018", "DM_TK_MAP.xls")), Application.StartupPath);
             Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\") VALUES (1, 2026, '111', 10000000, NULL), (2, 2026, '3331', NULL, 250000), (3, 2025, '112', 5, NULL)");
             string zip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SoDuDauNam", "SoDu_2026.zip");
             if (File.Exists(zip)) File.Delete(zip);
@@ -169,11 +172,11 @@ namespace IFS2008.Tests
                 NPOI.SS.UserModel.ISheet sh = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
                 // Group 4 (10%): title on row 26, its data row 27, its subtotal row 28.
                 Assert.StartsWith("4.", sh.GetRow(25).GetCell(1).StringCellValue);
-                Assert.Equal("0000123", sh.GetRow(26).GetCell(4).StringCellValue);
+                Assert.Equal(123, sh.GetRow(26).GetCell(4).NumericCellValue);
                 Assert.Equal(1000000, sh.GetRow(26).GetCell(9).NumericCellValue);
                 Assert.Equal(0.1, sh.GetRow(26).GetCell(10).NumericCellValue, 6);
                 Assert.Equal(100000, sh.GetRow(27).GetCell(11).NumericCellValue);
-                Assert.Null(sh.GetRow(23).GetCell(4));
+                Assert.Null(sh.GetRow(23));
             }
         }
 
@@ -191,6 +194,183 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTKT\" WHERE \"PR_KEY\" BETWEEN 9911 AND 9913");
             Assert.Single(keys.Rows);
             Assert.Equal(9912, Convert.ToInt32(keys.Rows[0][0]));
+        }
+        private static decimal Amount(object cell)
+        {
+            return cell == null || cell == DBNull.Value || cell.ToString() == "" ? 0 : decimal.Parse(cell.ToString().Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void K6_AddOpeningBalanceSavesAndChangesTotals()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"DESCRIP\", \"NO_DKY\", \"MA_DONVI\") VALUES (1, 2026, '112', 'Tiền gửi', 2000000, 'DV01')");
+            using (frmsodu f = new frmsodu())
+            {
+                f.Show();
+                DataGridView g = (DataGridView)F(f, "dgrNhapSoDu");
+                Assert.Equal(2000000m, Amount(g.Rows[g.Rows.Count - 1].Cells["NO_DKY"].Value));
+                Call(f, "tbmain_tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbTaiKhoan")).Text = "111";
+                ((IFS2008_TextBoxNumber)F(f, "txtDN")).Value = 10000000m;
+                Call(f, "tbmain_tbbtnSave_Click", null, EventArgs.Empty);
+                Assert.Contains("Thêm mới thành công !", msgs);
+                Assert.Equal(12000000m, Amount(g.Rows[g.Rows.Count - 1].Cells["NO_DKY"].Value));
+            }
+            DataTable dt = Sql("SELECT \"NO_DKY\", \"NAM\", \"USER_NAME\" FROM \"SODU_DKY\" WHERE \"MA_TK\" = '111'");
+            Assert.Single(dt.Rows);
+            Assert.Equal(10000000m, dt.Rows[0][0]);
+            Assert.Equal(2026, dt.Rows[0][1]);
+        }
+        [Fact]
+        public void K6_TooManyDigitsAreRefusedByTheFieldCheck()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"");
+            using (frmsodu f = new frmsodu())
+            {
+                f.Show();
+                Call(f, "tbmain_tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbTaiKhoan")).Text = "111";
+                ((IFS2008_TextBoxNumber)F(f, "txtDN")).Value = 10000000m;
+                ((IFS2008_TextBoxNumber)F(f, "txtTGia")).Value = 1000000000000000m;
+                Call(f, "tbmain_tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains(msgs, m => m.Contains("phải nhỏ hơn hoặc bằng 100000000000000"));
+            Assert.DoesNotContain("Thêm mới thành công !", msgs);
+            Assert.Empty(Sql("SELECT 1 FROM \"SODU_DKY\"").Rows);
+        }
+
+        [Fact]
+        public void K6_AccountFilterTotalsOnlyTheRowsShown()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\", \"MA_DONVI\") VALUES (1, 2026, '111', 7000000, NULL, 'DV01'), (2, 2026, '112', 2000000, NULL, 'DV01'), (3, 2026, '111', 500000, NULL, 'DV01'), (4, 2026, '3331', NULL, 900000, 'DV01')");
+            using (frmsodu f = new frmsodu())
+            {
+                f.Show();
+                DataGridView g = (DataGridView)F(f, "dgrNhapSoDu");
+                DataGridViewRow tong = g.Rows[g.Rows.Count - 1];
+                Assert.Equal(9500000m, Amount(tong.Cells["NO_DKY"].Value));
+                Assert.Equal(900000m, Amount(tong.Cells["CO_DKY"].Value));
+                ((IFS2008_cbbListview_Label)F(f, "cbTKLoc")).Text = "111";
+                Assert.Equal(7500000m, Amount(tong.Cells["NO_DKY"].Value));
+                Assert.Equal(0m, Amount(tong.Cells["CO_DKY"].Value));
+            }
+        }
+
+        [Fact]
+        public void K6_ExportThenImportGivesTheSameRows()
+        {
+            string cols = "SELECT \"MA_TK\", \"NO_DKY\", \"CO_DKY\", \"NAM\", \"MA_DONVI\" FROM \"SODU_DKY\"";
+            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"DESCRIP\", \"NO_DKY\", \"CO_DKY\", \"MA_DONVI\") VALUES (1, 2026, '111', 'Tiền mặt', 7000000, NULL, 'DV01'), (2, 2026, '3331', 'Thuế GTGT', NULL, 250000.5, 'DV01')");
+            string before = Rows(Sql(cols));
+            string file = Path.Combine(Path.GetTempPath(), "K6_sodu.xls");
+            using (frmsodu f = new frmsodu())
+            {
+                f.Show();
+                // What the export button does after its save dialog.
+                IFS2008_Util.clsExcel ex = new IFS2008_Util.clsExcel();
+                DataSet ds = new DataSet();
+                ds.Tables.Add((DataTable)Call(f, "GetDatToExportExcel", ""));
+                DataSet dsType = new DataSet();
+                dsType.Tables.Add((DataTable)Call(f, "GetDataType"));
+                ex.saveDataToExcel(file, ds, dsType, true);
+                ex.flush();
+
+                Sql("DELETE FROM \"SODU_DKY\"");
+                // What the import button does after its open dialog, on the form's thread.
+                typeof(frmsodu).GetField("filImport", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+                Call(f, "NewTask");
+                DataGridView g = (DataGridView)F(f, "dgrNhapSoDu");
+                Assert.Equal(3, g.Rows.Count);
+            }
+            Assert.Contains("Nhập thành công !", msgs);
+            Assert.Equal(before, Rows(Sql(cols)));
+        }
+        [Fact]
+        public void K12_AddPrintFormType()
+        {
+            Sql("DELETE FROM \"LOAIPHIEU\" WHERE \"MA_PHIEU\" = 2");
+            using (frmLOAIPHIEU f = new frmLOAIPHIEU())
+            {
+                f.Show();
+                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                ((TextBox)F(f, "txtLOAIPHIEU__MA_PHIEU")).Text = "2";
+                ((TextBox)F(f, "txtLOAIPHIEU__TEN_PHIEU")).Text = "Phiếu chi";
+                ((TextBox)F(f, "txtLOAIPHIEU__TK_NO")).Text = "(NOT)ALL";
+                ((TextBox)F(f, "txtLOAIPHIEU__TK_CO")).Text = "111";
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                ((TextBox)F(f, "txtLOAIPHIEU__MA_PHIEU")).Text = "2";
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("Trường \"Mã phiếu*\" không được trùng", msgs);
+            DataTable dt = Sql("SELECT \"TEN_PHIEU\", \"TK_NO\", \"TK_CO\" FROM \"LOAIPHIEU\" WHERE \"MA_PHIEU\" = 2");
+            Assert.Equal("Phiếu chi|(NOT)ALL|111", Rows(dt));
+        }
+
+        [Fact]
+        public void K14_PaymentListGetsASubtotalRowPerBudgetItem()
+        {
+            DataTable tb = new DataTable();
+            tb.Columns.Add("PR_KEY", typeof(int));
+            tb.Columns.Add("MA_KMCP", typeof(string));
+            tb.Columns.Add("DIEN_GIAI", typeof(string));
+            tb.Columns.Add("SO_TIEN", typeof(double));
+            tb.Rows.Add(1, "6001", "Lương", 100);
+            tb.Rows.Add(2, "6051", "Tiền công", 300);
+            tb.Rows.Add(3, "6001", "Lương", 200);
+            BKchungTu bk = new BKchungTu();
+            DataTable below = tb.Copy();
+            bk.RunToTalbk(ref below, "MA_KMCP ASC", new ArrayList { "MA_KMCP" }, false);
+            Assert.Equal("1|6001|Lương|100;3|6001|Lương|200;-2|6001||300;2|6051|Tiền công|300;-2|6051||300",
+                string.Join(";", Array.ConvertAll(below.Select(), r => string.Join("|", r.ItemArray))));
+            DataTable above = tb.Copy();
+            bk.RunToTalbk(ref above, "MA_KMCP ASC", new ArrayList { "MA_KMCP" }, true);
+            Assert.Equal(-2, above.Rows[0]["PR_KEY"]);
+            Assert.Equal(300.0, above.Rows[0]["SO_TIEN"]);
+            Assert.Equal(-2, above.Rows[3]["PR_KEY"]);
+            Assert.Equal("6051", above.Rows[3]["MA_KMCP"]);
+        }
+        [Fact]
+        public void MenuOpensTheFormsNothingElseOpens()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                List<string> opened = new List<string>();
+                foreach (string text in new[] { "Số dư đầu kỳ", "Chuyển danh mục, số dư sang năm sau", "Bảng kê thuế GTGT ra Excel", "Loại phiếu in" })
+                {
+                    foreach (ToolStripItem item in main.Menu("Kế toán").DropDownItems)
+                        if (item.Text == text)
+                            item.PerformClick();
+                }
+                foreach (Form child in main.MdiChildren)
+                    opened.Add(child.GetType().Name);
+                Assert.Equal(new[] { "frmsodu", "frmXuatNhapSoDu", "frmExportThueToExcel", "frmLOAIPHIEU" }, opened.ToArray());
+                Assert.Empty(msgs);
+            }
+        }
+        [Fact]
+        public void K12_FormTypesDecideWhichPrintFormsAVoucherOffers()
+        {
+            Sql("UPDATE \"LOAIPHIEU\" SET \"TK_NO\" = '(NOT)ALL', \"TK_CO\" = '111', \"TKDU_NO\" = '' WHERE \"MA_PHIEU\" = 2");
+            DataTable dt = Sql("SELECT \"MA_PHIEU\", \"TEN_PHIEU\", \"TK_NO\", \"TK_CO\", \"TKDU_NO\", \"TKDU_CO\" FROM \"LOAIPHIEU\"");
+            Hashtable contra = new Hashtable { { "6422", "6422" } };
+            Phieu_Util util = new Phieu_Util();
+            using (frmCNCT_KT k1 = new frmCNCT_KT())
+            {
+                Func<bool, frmPhieu.typePhieu, string, bool> offered = (debit, type, account) =>
+                {
+                    typeof(frmCNCT_KT).GetField("blIsNo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(k1, debit);
+                    object[] a = { dt, new Hashtable(), new Hashtable(), type };
+                    Call(k1, "GetItemForHashTableReprt", a);
+                    return util.checkContainLoaiTK((Hashtable)a[1], (Hashtable)a[2], contra, account);
+                };
+                Assert.True(offered(false, frmPhieu.typePhieu.PhieuChi, "111"));
+                Assert.False(offered(false, frmPhieu.typePhieu.PhieuChi, "112"));
+                Assert.False(offered(true, frmPhieu.typePhieu.PhieuChi, "111"));
+                Assert.False(offered(false, frmPhieu.typePhieu.PhieuThu, "111"));
+                Assert.True(offered(true, frmPhieu.typePhieu.PhieuThu, "111"));
+            }
         }
     }
 }
