@@ -24,7 +24,7 @@ namespace IFS2008
             frmParent.m_strUser = settings["User"];
             frmParent.m_strLanguage = settings["Language"] ?? "vi";
             frmParent.m_strXMLPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings["SettingsXml"] ?? "Settings.xml");
-            frmParent.m_strBaobieuPath = AppDomain.CurrentDomain.BaseDirectory;
+            frmParent.m_strBaobieuPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             frmParent.m_strVersion = typeof(Session).Assembly.GetName().Version.ToString();
             try
             {

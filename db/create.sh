@@ -12,8 +12,8 @@ DO $$ BEGIN
     CREATE ROLE ifs2008 LOGIN PASSWORD 'ifs2008' CREATEDB;
   END IF;
 END $$;
-DROP DATABASE IF EXISTS ifs2008_ketoan;
-DROP DATABASE IF EXISTS ifs2008_sys;
+DROP DATABASE IF EXISTS ifs2008_ketoan WITH (FORCE);
+DROP DATABASE IF EXISTS ifs2008_sys WITH (FORCE);
 CREATE DATABASE ifs2008_ketoan OWNER ifs2008 ENCODING 'UTF8' TEMPLATE template0;
 CREATE DATABASE ifs2008_sys OWNER ifs2008 ENCODING 'UTF8' TEMPLATE template0;
 SQL
@@ -29,7 +29,7 @@ fi
 # accounting schema.
 NAM=$(sed -n 's/.*key="NamBC" value="\([0-9]*\)".*/\1/p' ../IFS2008/App.config)
 if [ -n "$NAM" ]; then
-    $PSQL -d postgres -c "DROP DATABASE IF EXISTS \"IFS$NAM\"" -c "CREATE DATABASE \"IFS$NAM\" OWNER ifs2008 ENCODING 'UTF8' TEMPLATE template0"
+    $PSQL -d postgres -c "DROP DATABASE IF EXISTS \"IFS$NAM\" WITH (FORCE)" -c "CREATE DATABASE \"IFS$NAM\" OWNER ifs2008 ENCODING 'UTF8' TEMPLATE template0"
     for f in ketoan_*.sql; do
         [ -e "$f" ] || continue
         PGPASSWORD=ifs2008 psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U ifs2008 -d "IFS$NAM" -f "$f"

@@ -11,7 +11,7 @@ fi
 service postgresql start || pg_ctlcluster --skip-systemctl-redirect "$(ls /etc/postgresql | head -1)" main start || true
 bash db/create.sh
 dotnet build IFS2008.slnx -c Release
-RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
-export MONO_IOMAP=all
+# The runner is copied beside the tests, so that Application.StartupPath is the folder of the shipped files.
 cd tests/IFS2008.Tests/bin/Release
-xvfb-run -a mono "$RUNNER" IFS2008.Tests.dll -parallel none -noshadow
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* .
+xvfb-run -a mono xunit.console.exe IFS2008.Tests.dll -parallel none -noshadow

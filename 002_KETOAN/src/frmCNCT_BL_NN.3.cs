@@ -391,7 +391,7 @@ namespace KETOAN
             if (frmParent.m_arrNhomquyen.Contains("Admin")
                 || frmParent.m_arrNhomquyen.Contains("DEV"))
             {
-                if (action != IFS2008_DataAccess.Action.ADD)
+                if (action != ToolbarClick.Add)
                 {
                     toolbar.tbbtnEdit.Enabled = true;
                     toolbar.tbbtnDel.Enabled = true;

@@ -339,6 +339,7 @@ namespace KETOAN
             this.cbbTKNO.Location = new Point(90, 172);
             this.cbbTKNO.Size = new Size(280, 22);
             this.cbbTKNO.TabIndex = 15;
+            this.cbbTKNO.selectedIndexChange += new IFS2008_Controls.Delegates.changeIndexHandle(this.cbbTKNO_selectedIndexChange);
             this.ifS2008_Label1.Name = "ifS2008_Label1";
             this.ifS2008_Label1.Text = "TK có";
             this.ifS2008_Label1.Location = new Point(384, 175);
@@ -348,6 +349,7 @@ namespace KETOAN
             this.cbbTKCO.Location = new Point(460, 172);
             this.cbbTKCO.Size = new Size(288, 22);
             this.cbbTKCO.TabIndex = 16;
+            this.cbbTKCO.selectedIndexChange += new IFS2008_Controls.Delegates.changeIndexHandle(this.cbbTKCO_selectedIndexChange);
             this.lblTKNB_NO.Name = "lblTKNB_NO";
             this.lblTKNB_NO.Text = "TK nợ đồng thời";
             this.lblTKNB_NO.Location = new Point(4, 199);

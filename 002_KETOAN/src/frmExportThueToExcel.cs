@@ -85,15 +85,15 @@ namespace KETOAN
             {
                 // Both templates are rewritten from resources on every export, so an edited copy
                 // in the temp folder is always overwritten.
-                File.WriteAllBytes(Path.GetTempPath() + "\\Bangkebanra.xls", Resources.Bangkebanra);
-                File.WriteAllBytes(Path.GetTempPath() + "\\Bangkemuavao.xls", Resources.Bangkemuavao);
+                File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "Bangkebanra.xls"), Resources.Bangkebanra);
+                File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls"), Resources.Bangkemuavao);
                 // Index 0 is the sales listing. cbbLoaiBK is sorted, and the sales text sorts
                 // before the purchase text, so the index still matches.
                 if (cbbLoaiBK.SelectedIndex == 0)
                 {
-                    if (File.Exists(Path.GetTempPath() + "\\Bangkebanra.xls"))
+                    if (File.Exists(Path.Combine(Path.GetTempPath(), "Bangkebanra.xls")))
                     {
-                        myPath = Path.GetTempPath() + "\\Bangkebanra.xls";
+                        myPath = Path.Combine(Path.GetTempPath(), "Bangkebanra.xls");
                     }
                     else
                     {
@@ -103,9 +103,9 @@ namespace KETOAN
                 }
                 else
                 {
-                    if (File.Exists(Path.GetTempPath() + "\\Bangkemuavao.xls"))
+                    if (File.Exists(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls")))
                     {
-                        myPath = Path.GetTempPath() + "\\Bangkemuavao.xls";
+                        myPath = Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls");
                     }
                     else
                     {
@@ -263,8 +263,8 @@ namespace KETOAN
             // without an error.
             try
             {
-                if (File.Exists(Path.GetTempPath() + "\\Bangkebanra.xls")) File.Delete(Path.GetTempPath() + "\\Bangkebanra.xls");
-                if (File.Exists(Path.GetTempPath() + "\\Bangkemuavao.xls")) File.Delete(Path.GetTempPath() + "\\Bangkemuavao.xls");
+                if (File.Exists(Path.Combine(Path.GetTempPath(), "Bangkebanra.xls"))) File.Delete(Path.Combine(Path.GetTempPath(), "Bangkebanra.xls"));
+                if (File.Exists(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls"))) File.Delete(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls"));
             }
             catch { }
             alert.showDialog("Kết xuất thành công",alertStyle.INFORMATION);

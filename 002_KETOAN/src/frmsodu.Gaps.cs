@@ -205,6 +205,16 @@ namespace KETOAN
                 blNo = !(txtDC.Value != null && Convert.ToDecimal(txtDC.Value) != 0);
                 blCo = !(txtDN.Value != null && Convert.ToDecimal(txtDN.Value) != 0);
             }
+            if (blEdit && strDangSoDu == "N")
+            {
+                txtDC.Value = 0;
+                txtDCNT.Value = 0;
+            }
+            else if (blEdit && strDangSoDu == "C")
+            {
+                txtDN.Value = 0;
+                txtDNNT.Value = 0;
+            }
             txtDN.Enabled = blNo;
             txtDC.Enabled = blCo;
             txtDNNT.Enabled = blNo && cbCoNTOrNot.Checked;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace DynamicReport
 {
@@ -46,6 +47,60 @@ namespace DynamicReport
             RDLGenerator_THQT.GenerateRdl(Mabieu, Ma_MauBC, LoaiBC, paramLoaibieu, RpPathFile, dtableColumns, tvField, arrHeight, tvGroup, arrTviewGroup,
                 arrIndexTitle, paperStyle, htParams_Type, dtTableFont, TopMargin, BottomMargin, LeftMargin, RightMargin, htCotSodu_LuyKe,
                 htAnHienCacTextbox, tvChenVB, htCVB_Align, arrCotDuocChia, arrDuanInfo, arrInLK, soDongInra, heightTableRow);
+            setHyperlinks(RpPathFile, paramLoaibieu);
+        }
+
+        /// <summary>
+        /// The links frmRpViewer.rpViewer_Hyperlink reads: a detail line of a ledger (type 2) carries its voucher as
+        /// "Link:KTCB#code$number*date@key", a group line of a grouped report (type 3) its group code (B01_H: the account).
+        /// The THQT writer links the voucher key alone ("NoLink:" + CTKT_ID).
+        /// </summary>
+        private static void setHyperlinks(string RpPathFile, int paramLoaibieu)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(RpPathFile);
+            XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("r", doc.DocumentElement.NamespaceURI);
+            bool changed = false;
+            if (paramLoaibieu == 2 && frmRpViewer.phanheKT == "KTCB")
+            {
+                foreach (XmlNode link in doc.SelectNodes("//r:Hyperlink", ns))
+                {
+                    if (!link.InnerText.StartsWith("=\"NoLink:\""))
+                        continue;
+                    link.InnerText = "=\"Link:KTCB#\" + Fields!MA_CTU.Value + \"$\" + Fields!SO_CTU.Value + \"*\" + Fields!NGAY_CTU.Value + \"@\" + Fields!CTKT_ID.Value";
+                    changed = true;
+                }
+                if (changed)
+                    foreach (XmlNode fields in doc.SelectNodes("//r:DataSet/r:Fields", ns))
+                        foreach (string name in new string[] { "MA_CTU", "SO_CTU", "NGAY_CTU", "CTKT_ID" })
+                        {
+                            if (fields.SelectSingleNode("r:Field[@Name='" + name + "']", ns) != null)
+                                continue;
+                            XmlElement field = doc.CreateElement("Field", doc.DocumentElement.NamespaceURI);
+                            field.SetAttribute("Name", name);
+                            XmlElement dataField = doc.CreateElement("DataField", doc.DocumentElement.NamespaceURI);
+                            dataField.InnerText = name;
+                            field.AppendChild(dataField);
+                            fields.AppendChild(field);
+                        }
+            }
+            else if (paramLoaibieu == 3)
+            {
+                foreach (XmlNode value in doc.SelectNodes("//r:Textbox/r:Value", ns))
+                {
+                    if (value.InnerText != "=Fields!NHOM1.Value.ToString()" || value.ParentNode.SelectSingleNode("r:Action", ns) != null)
+                        continue;
+                    XmlElement action = doc.CreateElement("Action", doc.DocumentElement.NamespaceURI);
+                    XmlElement link = doc.CreateElement("Hyperlink", doc.DocumentElement.NamespaceURI);
+                    link.InnerText = "=\"Link:\" + Fields!NHOM1.Value";
+                    action.AppendChild(link);
+                    value.ParentNode.InsertBefore(action, value);
+                    changed = true;
+                }
+            }
+            if (changed)
+                doc.Save(RpPathFile);
         }
     }
 }

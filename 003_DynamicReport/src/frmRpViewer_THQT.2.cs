@@ -122,7 +122,8 @@ namespace DynamicReport
         {
             // The report path is reset here to the THQT RDL folder under the start-up path. This
             // replaces the field initialiser value.
-            strRpPath = Application.StartupPath + @"\THQT\RDL\";
+            strRpPath = (Application.StartupPath + @"\THQT\RDL\").Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(strRpPath);
             inChiTiet = true;
             #region Reset cac khai bao de ket xuat bco nhieu lan
             is_bieu2_chiacot_cotLKDN = false;
@@ -780,6 +781,7 @@ namespace DynamicReport
                 #endregion
 
                 DataTable dtFD12_NGUONSL_DMBC = supportDR.getDtFD12_NGUONSL_DMBC(Mabieu);
+                CDataSourceForDR_THQT.HtDateFilterString = supportDR.getHtDateFilterString(ngaydau, ngaycuoi);
 
                 Hashtable htMaSo_GiaTri = new Hashtable();
 
@@ -855,6 +857,8 @@ namespace DynamicReport
                     }
                     else
                     {
+                        if (dsData.Tables.Count == 0)
+                            dsData.Tables.Add(create_NSL.getDataTableSource("", new ArrayList(), "", sudungTKTudong, dtTKTudong, dtBaocao));
                         if (dsData.Tables.Count > 0)
                         {
                             dtDataSource.Clear();
@@ -1098,6 +1102,12 @@ namespace DynamicReport
                                             create_NSL.getHtMaTenDanhmuc(ref CDataSourceForDR_THQT.htMaTenDM, arrTemp[mma].ToString());
                                         }
 
+                                        if (!dsData.Tables.Contains(keyopp))
+                                        {
+                                            DataTable dtChitieu = create_NSL.getDataTableSource("", new ArrayList(), "", sudungTKTudong, dtTKTudong, dtBaocao);
+                                            dtChitieu.TableName = keyopp;
+                                            dsData.Tables.Add(dtChitieu);
+                                        }
                                         if (tvGroupB02[i].Nodes.Count > 0)
                                             arrKeys.Add(dr["PR_KEY"].ToString());
                                         #endregion

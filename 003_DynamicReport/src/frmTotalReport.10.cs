@@ -542,7 +542,8 @@ namespace DynamicReport
             // 
             // imageListTreeView
             // 
-            this.imageListTreeView.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListTreeView.ImageStream")));
+            this.imageListTreeView.Images.Add(global::DynamicReport.Properties.Resources.Folder2);
+            this.imageListTreeView.Images.Add(global::DynamicReport.Properties.Resources._checked);
             this.imageListTreeView.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListTreeView.Images.SetKeyName(0, "Folder2.ico");
             this.imageListTreeView.Images.SetKeyName(1, "checked.ico");

@@ -539,6 +539,36 @@ namespace IFS2008_Controls
                 }
         }
 
+        /// <summary>
+        /// .NET's grid tells RowEnter before its current row moves (the forms compare CurrentRow with the row
+        /// entered); Mono's moves it first. While RowEnter is told, CurrentRow is the row that was current before.
+        /// </summary>
+        public new DataGridViewRow CurrentRow
+        {
+            get
+            {
+                if (!m_inRowEnter) return base.CurrentRow;
+                return m_lastRow != null && m_lastRow.DataGridView == this && m_lastRow.Index >= 0 ? m_lastRow : null;
+            }
+        }
+
+        private DataGridViewRow m_lastRow;
+        private bool m_inRowEnter;
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            m_inRowEnter = true;
+            try
+            {
+                base.OnRowEnter(e);
+            }
+            finally
+            {
+                m_inRowEnter = false;
+                m_lastRow = base.CurrentRow;
+            }
+        }
+
         private bool m_disposing;
 
         protected override void Dispose(bool disposing)

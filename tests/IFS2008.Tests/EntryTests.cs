@@ -18,9 +18,7 @@ namespace IFS2008.Tests
 
         public EntryTests()
         {
-            alert.TestAnswer = m => { msgs.Add(m); System.IO.File.AppendAllText("/tmp/entry_fc.log", m + "\n" + Environment.StackTrace + "\n----\n"); return DialogResult.Yes; };
-            if (System.Diagnostics.Trace.Listeners["entrydbg"] == null) System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("/tmp/entry_trace.log", "entrydbg")); //DBG
-            System.Diagnostics.Trace.AutoFlush = true; //DBG
+            alert.TestAnswer = m => { msgs.Add(m); return DialogResult.Yes; };
         }
 
         public void Dispose()
@@ -171,6 +169,20 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void K3_ReceiptAddsOneCTBLRow()
+        {
+            Sql("DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'BLT1'");
+            int before = Sql("SELECT 1 FROM \"CTBL\"").Rows.Count;
+            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 200000m))
+            {
+                Assert.Equal(1, ((DataTable)((DataGridView)F(f, "dgrLeft")).DataSource).Select("SO_CTU = 'BLT1'").Length);
+            }
+            Assert.Equal(before + 1, Sql("SELECT 1 FROM \"CTBL\"").Rows.Count);
+            Assert.Equal("111|5111|200000.00", string.Join("|", Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'BLT1'").Rows[0].ItemArray));
+            Sql("DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'BLT1'");
+        }
+
+        [Fact]
         public void K4_EstimateLineOnAccount008IsSavedAndListed()
         {
             Sql("DELETE FROM \"CTU_DT01\"");
@@ -198,24 +210,56 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void K8_LockMarchForAllTypes()
+        public void K8_LockedMarchRefusesEditingAMarchPTVoucherInK2()
         {
-            Sql("DELETE FROM \"KSKT\"");
-            using (frmKSKT f = new frmKSKT())
+            Sql("DELETE FROM \"KSKT\"; DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTK8'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTK8'");
+            using (Form k2 = SaveNN("frmCNCT_KT_NN", "PT", "PTK8", new DateTime(2026, 3, 11), "111", "5111", 100000m))
+            {
+                using (frmKSKT f = new frmKSKT())
+                {
+                    f.Show();
+                    ((ComboBox)F(f, "cbbDM_BACAO__CHOICE_PRIMARY")).SelectedIndex = 0;
+                    ((ComboBox)F(f, "cbbDM_BACAO__CHOICE_THANGQUY")).SelectedIndex = 2;
+                    Call(f, "btn_KSKT__KhoaSo_Click", null, EventArgs.Empty);
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                }
+                Assert.Contains("Cập nhật thành công", msgs);
+                DataTable dt = Sql("SELECT \"THANG_03\", \"THANG_04\" FROM \"KSKT\" WHERE \"NAM\" = 2026 AND \"MA_CTU\" = 'PT'");
+                Assert.True((bool)dt.Rows[0][0]);
+                Assert.False((bool)dt.Rows[0][1]);
+                Call(k2, "toolbar_tbbtnEdit_Click", null, EventArgs.Empty);
+                Assert.Contains("Đã khóa sổ kế toán bạn không được phép sửa đổi chứng từ.", msgs);
+            }
+            Sql("DELETE FROM \"KSKT\"; DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTK8'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTK8'");
+        }
+
+        [Fact]
+        public void K5_PTSetToPT0099ThenTheNextPTVoucherProposesPT0100()
+        {
+            using (frmCNCT_KT_SCTC f = new frmCNCT_KT_SCTC())
             {
                 f.Show();
-                ComboBox cbbKieu = (ComboBox)F(f, "cbbDM_BACAO__CHOICE_PRIMARY");
-                cbbKieu.SelectedIndex = 0;
-                ((ComboBox)F(f, "cbbDM_BACAO__CHOICE_THANGQUY")).SelectedIndex = 2;
-                Call(f, "btn_KSKT__KhoaSo_Click", null, EventArgs.Empty);
+                DataTable dt = (DataTable)((DataGridView)F(f, "dgrDM_CTUKT")).DataSource;
+                dt.Select("MA_CTU = 'PT'")[0]["LAST_CTU"] = "PT0099";
                 Call(f, "btnSave_Click", null, EventArgs.Empty);
             }
-            Assert.Contains("Cập nhật thành công", msgs);
-            DataTable dt = Sql("SELECT \"THANG_03\", \"THANG_04\" FROM \"KSKT\" WHERE \"NAM\" = 2026 AND \"MA_CTU\" = 'PT'");
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.True((bool)dt.Rows[0][0]);
-            Assert.False((bool)dt.Rows[0][1]);
-            Sql("DELETE FROM \"KSKT\"");
+            Assert.Contains("Cập nhật thành công.", msgs);
+            using (frmCNCT_KT_NN k2 = new frmCNCT_KT_NN())
+            {
+                k2.Show();
+                Call(k2, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(k2, "cbbLoaiCTU")).Text = "PT";
+                Assert.Equal("PT0100", ((TextBox)F(k2, "txtSoCTU")).Text);
+                Call(k2, "toolbar_tbbtnCancel_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
+        public void K2_AmountZeroIsRefused()
+        {
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTZ0", new DateTime(2026, 4, 2), "111", "5111", 0m)) { }
+            Assert.Contains("Bạn hãy nhập số tiền khác 0.", msgs);
+            Assert.Equal(0, Sql("SELECT 1 FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTZ0'").Rows.Count);
         }
     }
 }
