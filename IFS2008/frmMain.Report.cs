@@ -7,6 +7,8 @@ namespace IFS2008
     {
         partial void AddMenuReport()
         {
+            AddForm("Báo cáo", "Danh mục báo cáo", () => new frmDM_BAOCAO());
+            AddForm("Báo cáo", "Báo cáo tài chính", () => new frmDM_BAOCAO { Tag = "param:BCTC" });
             AddForm("Báo cáo", "Ghi thu ghi chi chứng từ", () => new frmDUYET_CTU_GHICHI());
             AddForm("Báo cáo", "Duyệt chứng từ công cụ dụng cụ", () => new frmDuyetCTU_CCDC());
         }

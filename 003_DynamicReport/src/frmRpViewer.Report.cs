@@ -1551,8 +1551,14 @@ namespace DynamicReport
                 // onDone is marshalled to the UI thread in finally, so the waiting dialog is
                 // closed even when building the report fails.
                 MethodInvoker invoker = new MethodInvoker(onDone);
-                if (this.IsHandleCreated)
-                    this.Invoke(invoker);
+                bool onThread = !frmTotalReport.isExportXML || phanheKT == "VTHH" || phanheKT == "CCDC" || phanheKT == "LUONG" || phanheKT == "TSCD";
+                if (onThread)
+                {
+                    for (int i = 0; i < 400 && (dialogWating == null || !dialogWating.IsHandleCreated || !dialogWating.Visible); i++)
+                        System.Threading.Thread.Sleep(25);
+                }
+                if (onThread && dialogWating != null && dialogWating.IsHandleCreated)
+                    dialogWating.Invoke(invoker);
                 else
                     onDone();
                 // The shared total dataset is emptied after each run, but only when

@@ -82,6 +82,8 @@ namespace DynamicReport
             // A row that holds the current cell cannot be hidden, so the current cell is cleared
             // before the loop below hides rows.
             dgr.CurrentCell = null;
+            CurrencyManager cm = (CurrencyManager)dgr.BindingContext[dgr.DataSource];
+            cm.SuspendBinding();
             // Rows with an empty COMMENT are unused slots. They stay in the table and are hidden,
             // and the add button reveals them again instead of inserting new rows. A DBNull
             // COMMENT converts to an empty string, so it counts as empty too.
@@ -92,6 +94,7 @@ namespace DynamicReport
                     dgr.Rows[i].Visible = false;
                 }
             }
+            cm.ResumeBinding();
             int dongVisile = dgr.Rows.GetRowCount(DataGridViewElementStates.Visible);
             lastRowIndex = dgr.Rows.Count;
             // Example: 15 rows with all 15 visible leaves no hidden slot, so add is turned off.

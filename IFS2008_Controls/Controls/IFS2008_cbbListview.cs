@@ -38,6 +38,7 @@ namespace IFS2008_Controls
         {
             keyNameOpenForm = "";
             booAlowSendTabByKeyArrow = false;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         /// <summary>The catalogue: code, name, other columns.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DynamicReport;
@@ -51,6 +52,73 @@ namespace IFS2008.Tests
         private static void AddReport(string key, string parent)
         {
             Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + key + "'; INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES ('" + key + "', '" + parent + "', 1, '" + key + "', 'Sổ " + key + "')");
+        }
+
+        [Fact]
+        public void R1_CatalogueFromTheMenuOpensOnItsGroupAndViewsAReport()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                main.Menu("Báo cáo").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Báo cáo tài chính").PerformClick();
+                frmDM_BAOCAO frm = main.MdiChildren.OfType<frmDM_BAOCAO>().Single();
+                Assert.Equal("BC_HCSN", frm.tviewMain.SelectedNode.Name);
+                TreeNode b01 = frm.tviewChild.Nodes.Find("B01_H", true).Single();
+                Assert.NotEqual(System.Drawing.Color.Gray, b01.ForeColor);
+                frm.tviewChild.SelectedNode = b01;
+                Call(frm, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.Equal("B01_H", main.MdiChildren.OfType<frmTotalReport>().Single().MA_DM_BAOCAO);
+                Assert.Empty(said);
+            }
+        }
+
+        [Fact]
+        public void Rule_ViewRightComesFromAnyOfTheUsersGroups()
+        {
+            AddReport("QV01", "BC_HCSN");
+            AddReport("QV02", "BC_HCSN");
+            Sql("DELETE FROM \"POS_ON_REPORT\" WHERE \"MA_BIEU\" IN ('QV01', 'QV02'); DELETE FROM \"USER_POSGROUP\" WHERE \"POSGROUP_ID\" = 2;"
+                + "INSERT INTO \"USER_POSGROUP\" (\"USER_ID\", \"POSGROUP_ID\") VALUES ('" + frmParent.m_strUserID + "', 2);"
+                + "INSERT INTO \"POS_ON_REPORT\" (\"MA_BIEU\", \"POSGROUP_ID\", \"POS_VIEW\") VALUES ('QV01', 1, 0), ('QV02', 1, 0), ('QV02', 2, 1)");
+            try
+            {
+                using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+                {
+                    frm.Tag = "param:BCTC";
+                    frm.Show();
+                    frm.SelectedNode(frm.tviewChild, "QV01");
+                    Assert.Equal(System.Drawing.Color.Gray, frm.tviewChild.SelectedNode.ForeColor);
+                    Call(frm, "btnSearch_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Bạn không có quyền xem báo cáo này." }, said);
+                    Assert.NotEqual(System.Drawing.Color.Gray, frm.tviewChild.Nodes.Find("QV02", true)[0].ForeColor);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM \"USER_POSGROUP\" WHERE \"POSGROUP_ID\" = 2");
+            }
+        }
+
+        [Fact]
+        public void Rule_MovedReportTakesItsNewGroup()
+        {
+            AddReport("MV01", "BC_HCSN");
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'GRP_Y'; INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES ('GRP_Y', '', 0, '', 'Nhóm Y')");
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Tag = "param:BCTC";
+                frm.Show();
+                frm.SelectedNode(frm.tviewChild, "MV01");
+                using (frmChuyenBaoCao chuyen = new frmChuyenBaoCao(frm))
+                {
+                    chuyen.Show();
+                    Get<ComboBox>(chuyen, "cbxSoTheoDoi").SelectedValue = "GRP_Y";
+                    Call(chuyen, "btnOk_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("GRP_Y", frm.tviewMain.SelectedNode.Name);
+                Assert.Single(frm.tviewChild.Nodes.Find("MV01", true));
+            }
+            Assert.Equal("GRP_Y", Db.GetDataAsString("SELECT \"PARENT\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'MV01'"));
         }
 
         [Fact]
@@ -196,6 +264,18 @@ namespace IFS2008.Tests
             Assert.Contains("Đã ghi thu ghi chi thành công", said);
             Assert.Equal("True", Db.GetDataAsString("SELECT \"THU_CHI\" FROM \"CTKT\" WHERE \"PR_KEY\" = 880001"));
             Assert.Equal("true KB1", Db.GetDataAsString("SELECT \"THU_CHI\" || ' ' || \"MA_NVU\" FROM \"SLGOC\" WHERE \"CTKT_ID\" = 880001"));
+        }
+
+        [Fact]
+        public void OpenFormByName_OpensAReportFormAsAChildOfTheMainWindow()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                frmDReport_Parent.OpenFormByName("frmDuyetCTU_CCDC", main);
+                Assert.Single(main.MdiChildren.OfType<frmDuyetCTU_CCDC>());
+                Assert.Empty(said);
+            }
         }
 
         [Fact]
