@@ -109,7 +109,7 @@ ALTER TABLE "DM_DUAN" ADD COLUMN IF NOT EXISTS "TEN_KBNN" character varying(500)
 -- credit account prefixes, "(NOT)x" excludes; MUC: the side (N/C) whose codes the form prints.
 UPDATE "LOAIPHIEU_NN" SET "TEN_PHIEU" = v.ten, "TK_NO" = v.no, "TK_CO" = v.co, "MUC" = v.muc
 FROM (VALUES
-    (1, 'Phiếu thu', '111', '(NOT)111', 'C'),
+    (1, 'Phiếu thu', '111', '(NOT)111,(NOT)3373', 'C'),
     (2, 'Phiếu chi', '(NOT)111', '111', 'N'),
     (3, 'Giấy rút dự toán ngân sách kiêm chuyển khoản', '(NOT)111', '008', 'N'),
     (4, 'Giấy rút dự toán ngân sách kiêm lĩnh tiền mặt', '111', '008', 'N'),
@@ -151,3 +151,13 @@ ALTER TABLE "CTKT_CT" ADD COLUMN IF NOT EXISTS "NVTT_KBAC" character varying(50)
     ADD COLUMN IF NOT EXISTS "MA_NTN" character varying(50), ADD COLUMN IF NOT EXISTS "MA_HTCV" character varying(50),
     ADD COLUMN IF NOT EXISTS "MA_KCHI" character varying(50), ADD COLUMN IF NOT EXISTS "MA_HMGN" character varying(50),
     ADD COLUMN IF NOT EXISTS "MA_HMDA" character varying(50);
+
+-- The payment list's SQL names "MA_NVU" unqualified over CTKT_CT/CTKT_NN JOIN CTKT: the line's business type.
+-- Nothing writes a header MA_NVU (K1/K2 keep it on the lines and in SLGOC), and one on CTKT makes that SQL
+-- ambiguous.
+ALTER TABLE "CTKT" DROP COLUMN IF EXISTS "MA_NVU";
+
+-- K1's payment list (LOAIPHIEU 14): the voucher's own account can't be 008/009 (K1 offers only accounts not
+-- starting with 0 there), so the list is offered for cash and bank payments of expenses (contra 661x), as
+-- frmPhieuNN's own rule for the list does (debit 661 with credit 111/112).
+UPDATE "LOAIPHIEU" SET "TK_CO" = '008,009,111,112', "TKDU_NO" = '661' WHERE "MA_PHIEU" = 14;

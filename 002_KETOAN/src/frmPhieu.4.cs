@@ -303,8 +303,8 @@ namespace KETOAN
                     // The list is first summed by the strSum columns and then given subtotal rows.
                     // A null result stops here, before the voucher update and before the dialog,
                     // and the wait cursor is restored first.
-                    Frmprt.m_dataSource = CongDon(strSum, "SO_TIEN", m_tbPrintTheoLoaiPhieu.Copy());
-                    Frmprt.m_dataSource = GetDaTaSourceForBangke(Frmprt.m_dataSource);
+                    Frmprt.m_dataSource = m_tbPrintTheoLoaiPhieu == null ? null : CongDon(new string[] { "MA_NVON", "MA_CHUONG", "MA_LOAIKHOAN", "MA_KMCP" }, "SO_TIEN", m_tbPrintTheoLoaiPhieu.Copy());
+                    Frmprt.m_dataSource = Frmprt.m_dataSource == null ? null : GetDaTaSourceForBangke(Frmprt.m_dataSource);
                     if (Frmprt.m_dataSource == null)
                     {
                         this.Cursor = Cursors.Default;

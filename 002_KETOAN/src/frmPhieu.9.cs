@@ -228,7 +228,7 @@ namespace KETOAN
                     string Manguonvon = "";
                     // With no saved row, the first row in the print-by-slip table that has a
                     // non-blank MA_NVON supplies the funding source. Later rows are not looked at.
-                    for (int i = 0; i < m_tbPrintTheoLoaiPhieu.Rows.Count; i++)
+                    for (int i = 0; m_tbPrintTheoLoaiPhieu != null && i < m_tbPrintTheoLoaiPhieu.Rows.Count; i++)
                     {
                         if (m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"] != null && m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"] != DBNull.Value && m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"].ToString().Trim() != "")
                         {

@@ -246,6 +246,7 @@ namespace KETOAN
             #region Lam giam tgian load Preview
             // The static flag is cleared before the thread starts, so the hidden warm-up preview
             // runs at most once per process, not once per dialog.
+            frmPrintPreview.m_blShowDemo = false;
             if (frmPrintPreview.m_blShowDemo)
             {
                 frmPrintPreview.m_blShowDemo = false;

@@ -54,7 +54,7 @@ namespace KETOAN
                     string nguonvon = "";
                     // Takes the first print row whose MA_NVON is not null, DBNull or blank. Later
                     // rows are ignored.
-                    for (int i = 0; i < m_tbPrintTheoLoaiPhieu.Rows.Count; i++)
+                    for (int i = 0; m_tbPrintTheoLoaiPhieu != null && i < m_tbPrintTheoLoaiPhieu.Rows.Count; i++)
                     {
                         if (m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"] != null && m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"] != System.DBNull.Value && m_tbPrintTheoLoaiPhieu.Rows[i]["MA_NVON"].ToString().Trim() != "")
                         {

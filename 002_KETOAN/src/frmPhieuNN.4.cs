@@ -628,10 +628,10 @@ namespace KETOAN
                 case typePhieu.BangkeChungTu:
                     f.m_tyreport = frmPrintPreview.TypeReport.Bangkechungtuthanhtoan;
                     list = new string[] { "MA_NVON", "MA_CHUONG", "MA_LOAIKHOAN", "MA_KMCP" };
-                    f.m_dataSource = m_tbPrintTheoLoaiPhieu.Copy();
+                    f.m_dataSource = m_tbPrintTheoLoaiPhieu == null ? null : m_tbPrintTheoLoaiPhieu.Copy();
                     // The supporting-document list replaces the copied table with the result of
                     // GetDaTaSourceForBangke. A null result means there is nothing to print.
-                    f.m_dataSource = this.GetDaTaSourceForBangke(f.m_dataSource);
+                    f.m_dataSource = f.m_dataSource == null ? null : this.GetDaTaSourceForBangke(f.m_dataSource);
                     if (f.m_dataSource == null)
                     {
                         this.Cursor = Cursors.Default;

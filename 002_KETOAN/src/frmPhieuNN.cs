@@ -53,7 +53,9 @@ namespace KETOAN
 
         private DataTable dtCTKT;
         private DataTable dtDM_DTPN;
-        public Hashtable htbTIENMATCHUYENKHOAN;
+        public Hashtable htbTIENMATCHUYENKHOAN = new Hashtable { { "TIENMAT_NOPTRAKINHPHI", false }, { "TIENMAT_RUTVONDAUTU", false },
+            { "TIENMAT_RUTNGANSACH", false }, { "TIENMAT_NOPTRAVONDAUTU", false }, { "CHUYENKHOAN_NOPTRAKINHPHI", false },
+            { "CHUYENKHOAN_RUTVONDAUTU", false }, { "CHUYENKHOAN_RUTNGANSACH", false }, { "CHUYENKHOAN_NOPTRAVONDAUTU", false } };
         private bool bltienmat;
         private bool blchuyenkhoan;
         public SortedList m_htbPhieu;

@@ -2142,6 +2142,8 @@ namespace DynamicReport
         public static DataTable getTableDataFromExcelUsingOleDb(string fileExcelPath, string sheetName, bool isDelFileExcel)
         {
             DataTable data = new DataTable();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new PlatformNotSupportedException("Microsoft.ACE.OLEDB.12.0 (Excel reader) only exists on Windows.");
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileExcelPath + ";Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\";");
             try
             {

@@ -34,6 +34,7 @@ namespace DynamicReport
             DateTime date = dNow.Date;
             try
             {
+                Directory.CreateDirectory("C:/Temp");
                 //Thực hiện mở
                 foreach (string reportID in arrMaBieuTemp)
                 {

@@ -1540,9 +1540,8 @@ namespace DynamicReport
                 rpViewer.ZoomMode = ZoomMode.PageWidth;
                 rpViewer.RefreshReport();
             }
-            catch (Exception exDBG)
+            catch (Exception)
             {
-                System.IO.File.WriteAllText("/work/notes/reportview.tmp/lastex.txt", exDBG.ToString()); //DBG
                 alert.showDialog("Có lỗi xẩy ra trong quá trình tạo báo cáo, bạn hãy kiểm tra lại nguồn số liệu và chọn chức năng \"Vẽ lại báo cáo\" trước khi Xem.", alertStyle.Error);
                 rpViewer.RefreshReport();
             }

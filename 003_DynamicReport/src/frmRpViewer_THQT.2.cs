@@ -1912,7 +1912,12 @@ namespace DynamicReport
                 // onDone is marshalled to the UI thread in finally, so the waiting dialog is
                 // closed even when building the report fails.
                 MethodInvoker invoker = new MethodInvoker(onDone);
-                this.Invoke(invoker);
+                for (int i = 0; i < 400 && (dialogWating == null || !dialogWating.IsHandleCreated || !dialogWating.Visible); i++)
+                    Thread.Sleep(25);
+                if (dialogWating != null && dialogWating.IsHandleCreated)
+                    dialogWating.Invoke(invoker);
+                else
+                    onDone();
                 // The shared total dataset is emptied after each run, but only when
                 // query-a-dataset mode is on.
                 if (sudung_QueryADataset)

@@ -38,7 +38,7 @@ namespace DynamicReport
         /// </summary>
         void insertTK_TUDONG()
         {
-            int maxindex = Convert.ToInt32(supportDR.m_getData.GetColAsArrayList(" select max(\"ID\") from \"TK_TUDONG\" ")[0]);
+            int maxindex = Convert.ToInt32(supportDR.m_getData.GetColAsArrayList(" select coalesce(max(\"ID\"), 0) from \"TK_TUDONG\" ")[0]);
             String sql = "";
             try
             {
@@ -99,7 +99,7 @@ namespace DynamicReport
         /// </summary>
         void InsertRowTK_TUDONG()
         {
-            int maxindex = Convert.ToInt32(supportDR.m_getData.GetColAsArrayList(" select max(\"ID\") from \"TK_TUDONG\" ")[0]);
+            int maxindex = Convert.ToInt32(supportDR.m_getData.GetColAsArrayList(" select coalesce(max(\"ID\"), 0) from \"TK_TUDONG\" ")[0]);
             string sql = "";
             ArrayList check;
             for (int i = 0; i < dgr_TK_TUDONG.Rows.Count; i++)

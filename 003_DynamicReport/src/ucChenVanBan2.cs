@@ -83,18 +83,22 @@ namespace DynamicReport
             // before the loop below hides rows.
             dgr.CurrentCell = null;
             CurrencyManager cm = (CurrencyManager)dgr.BindingContext[dgr.DataSource];
-            cm.SuspendBinding();
+            for (int i = 0; i <= lastRowIndex; i++)
+                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length > 0)
+                {
+                    cm.Position = i;
+                    break;
+                }
             // Rows with an empty COMMENT are unused slots. They stay in the table and are hidden,
             // and the add button reveals them again instead of inserting new rows. A DBNull
             // COMMENT converts to an empty string, so it counts as empty too.
             for (int i = lastRowIndex; i >= 0; i--)
             {
-                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length == 0)
+                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length == 0 && i != cm.Position)
                 {
                     dgr.Rows[i].Visible = false;
                 }
             }
-            cm.ResumeBinding();
             int dongVisile = dgr.Rows.GetRowCount(DataGridViewElementStates.Visible);
             lastRowIndex = dgr.Rows.Count;
             // Example: 15 rows with all 15 visible leaves no hidden slot, so add is turned off.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DynamicReport;
@@ -28,7 +29,8 @@ namespace IFS2008.Tests
                 + "INSERT INTO \"SLGOC\" (\"PR_KEY\", \"CTKT_ID\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NGAY_HT\", \"DIEN_GIAI\", \"TK_NO\", \"TK_CO\", \"SO_TIEN\") VALUES"
                 + " (990001, 990001, 'PT', 'PT0001', '2026-02-10', '2026-02-10', 'Thu phí', '111', '5111', 500000),"
                 + " (990002, 990002, 'PC', 'PC0001', '2026-03-05', '2026-03-05', 'Chi mua', '6422', '111', 200000),"
-                + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '111', '5111', 700000)");
+                + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '111', '5111', 700000);"
+                + "UPDATE \"DM_BAOCAO\" SET \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31', \"MA_TK\" = NULL WHERE \"KEY\" IN ('B01_H', 'SO_TK')");
         }
 
         public void Dispose()
@@ -96,10 +98,17 @@ namespace IFS2008.Tests
                 {
                     DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
                     Assert.True(Account(dt, "111") != null, string.Join(" | ", said));
-                    Assert.Equal("500 000", Account(dt, "111")["C03"].ToString().Replace(",", " ").Replace(".", " "));
+                    Assert.Equal(500000, Amount(Account(dt, "111")["C03"]));
                     Assert.True(File.Exists(rdlc));
                     Assert.Equal(rdlc, viewer.rpViewer.LocalReport.ReportPath);
                     Assert.Equal("Quý 1", viewer.KyBC);
+                }
+                Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
+                using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
+                {
+                    UCGraphics chart = Get<UCGraphics>(viewer, "gp");
+                    Assert.Equal(new[] { "111", "5111", "6422" }, chart.Labels.ToArray());
+                    Assert.Equal(4, chart.SeriesNames.Count);
                 }
             }
         }
@@ -111,7 +120,7 @@ namespace IFS2008.Tests
             return (string)typeof(LocalReport).GetMethod("Hyperlink", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, new object[] { row });
         }
 
-        private static frmRpViewer OpenViewer(Form main, string mabieu)
+        private static frmRpViewer OpenViewer(string mabieu)
         {
             foreach (Form f in Application.OpenForms)
                 if (f is frmRpViewer && ((frmRpViewer)f).Mabieu == mabieu)
@@ -125,8 +134,7 @@ namespace IFS2008.Tests
             using (Form main = new Form { IsMdiContainer = true })
             {
                 main.Show();
-                frmRpViewer b01;
-                using (b01 = Build("B01_H", true))
+                using (frmRpViewer b01 = Build("B01_H", true))
                 {
                     b01.fMain = main;
                     DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
@@ -135,10 +143,11 @@ namespace IFS2008.Tests
                     frmTotalReport.isExportXML = false;
                     Call(b01, "rpViewer_Hyperlink", b01.rpViewer, new HyperlinkEventArgs(link));
                 }
-                using (frmRpViewer ledger = OpenViewer(main, "SO_TK"))
+                using (frmRpViewer ledger = OpenViewer("SO_TK"))
                 {
                     Assert.True(ledger != null, string.Join(" | ", said));
                     DataTable rows = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
+                    Assert.Equal(new[] { "990001", "990002" }, rows.Rows.Cast<DataRow>().Select(r => r["CTKT_ID"].ToString()).Where(k => k.StartsWith("99")).OrderBy(k => k).ToArray());
                     DataRow line = rows.Select("CTKT_ID = '990001'")[0];
                     Call(ledger, "rpViewer_Hyperlink", ledger.rpViewer, new HyperlinkEventArgs(LinkOf(ledger, line)));
                     Assert.Contains(main.MdiChildren, f => f.Name == "frmCNCT_KT_NN");
@@ -230,13 +239,203 @@ namespace IFS2008.Tests
                         System.Threading.Thread.Sleep(100);
                     }
                     DataGridView dgr = Get<DataGridView>(uc, "dgr");
-                    Call(uc, "btnThem_Click", null, EventArgs.Empty);
-                    dgr.CurrentRow.Cells["COMMENT"].Value = "Người lập biểu ký tên";
+                    dgr.CurrentCell = dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["COMMENT"];
+                    dgr.BeginEdit(false);
+                    dgr.EditingControl.Text = "Người lập biểu ký tên";
                     Assert.True(uc.SaveData());
                 });
             }
             Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"COMMENT\" = 'Người lập biểu ký tên'"));
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
+        }
+
+        [Fact]
+        public void R10_ContraAccountsForAChosenAccountAreSavedPerCondition()
+        {
+            Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+            using (frmTotalReport frm = new frmTotalReport())
+            {
+                frm.MA_DM_BAOCAO = "B01_H";
+                frm.Show();
+                ComboBox tkChon = Get<ComboBox>(frm, "cbbTK_TUDONG__TK_CHON");
+                tkChon.Text = "111";
+                Call(frm, "btnInsert_Click", null, EventArgs.Empty);
+                DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
+                Assert.Equal(4, dgr.Rows.Count);
+                dgr["MA_TKDU", 2].Value = "5111";
+                dgr["MA_TKDU", 3].Value = "6422";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Contains("111", tkChon.Items.Cast<object>().Select(o => o.ToString()));
+            }
+            DataTable saved = Db.GetDataTableBySql("SELECT \"TK_CHON\", \"MA_TKDU\", \"UNIQUEID_FD2\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H' ORDER BY \"UNIQUEID_FD2\"");
+            Assert.Equal(4, saved.Rows.Count);
+            Assert.Equal("111", saved.Rows[0]["TK_CHON"]);
+            Assert.Equal("5111", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
+            Assert.Equal("6422", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
+            Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+        }
+
+        private static void DropReport(string key)
+        {
+            Sql("DELETE FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "');"
+                + "DELETE FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "'; DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = '" + key + "';"
+                + "DELETE FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = '" + key + "'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = '" + key + "';"
+                + "DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + key + "'");
+        }
+
+        private static int Count(string table, string col, string key)
+        {
+            return Db.GetDataAsInt("SELECT count(*) FROM \"" + table + "\" WHERE \"" + col + "\" = '" + key + "'");
+        }
+
+        [Fact]
+        public void R11_DefinitionExportedThenImportedUnderANewCodeAndTheDesignerOpens()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "B01_H.xml");
+            string copy = Path.Combine(Path.GetTempPath(), "B01_HZ.xml");
+            DropReport("B01_HZ");
+            try
+            {
+                using (frmTotalReport frm = new frmTotalReport())
+                {
+                    frm.MA_DM_BAOCAO = "B01_H";
+                    frm.Show();
+                    Get<SaveFileDialog>(frm, "saveFileDialog1").FileName = file;
+                    Call(frm, "saveFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.Contains("Kết xuất báo cáo thành công", said);
+
+                    File.WriteAllText(copy, File.ReadAllText(file).Replace(">B01_H<", ">B01_HZ<"));
+                    Get<OpenFileDialog>(frm, "openFileDialog1").FileName = copy;
+                    typeof(frmTotalReport).GetField("Status_DDImportCT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, "insert");
+                    Call(frm, "openFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.Contains("Cập nhật thành công", said);
+
+                    Build("B01_H", true).Dispose();
+                    frmTotalReport.isExportXML = false;
+                    Call(frm, "tsbtnViewDesign_Click", null, EventArgs.Empty);
+                    Form designer = Application.OpenForms.Cast<Form>().First(f => f is fyiReporting.RdlDesign.RdlDesigner);
+                    Assert.EndsWith("B01_H.rdlc", designer.Text);
+                    designer.Close();
+                }
+                foreach (string[] t in new[] { new[] { "FD_FLD", "MA_BIEU" }, new[] { "FD_1", "MA_BIEU" }, new[] { "DM_CTLQ", "MA_CTU" } })
+                    Assert.Equal(Count(t[0], t[1], "B01_H"), Count(t[0], t[1], "B01_HZ"));
+                Assert.Equal(4, Db.GetDataAsInt("SELECT count(*) FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'B01_HZ')"));
+            }
+            finally
+            {
+                DropReport("B01_HZ");
+            }
+        }
+
+        [Fact]
+        public void R12_SettlementViewerRedrawsItsDefinitionAndExportsToExcel()
+        {
+            string rdlc = Path.Combine(Application.StartupPath, "THQT", "RDL", "B01_H.rdlc");
+            if (File.Exists(rdlc))
+                File.Delete(rdlc);
+            using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
+            {
+                frm.Show();
+                Assert.True(File.Exists(rdlc), string.Join(" | ", said));
+                Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
+                DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
+                Assert.Equal(3, dt.Rows.Count);
+                string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
+                Assert.True(CSupportForDR_THQT.ExportToExcel_PDF(xls, frm.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
+                Assert.True(new FileInfo(xls).Length > 0);
+            }
+        }
+
+        [Fact]
+        public void R13_ExportWritesEachReportsRootAndStopsAtTheExcelReader()
+        {
+            List<string> files = new List<string>();
+            string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
+            if (File.Exists(xls))
+                File.Delete(xls);
+            int done = 0;
+            bool ok = new ExportXML().ExportXML_Core(new List<string> { "B01_H" }, ref files, Db, Path.GetTempPath(), "", ref done);
+            Assert.False(ok);
+            Assert.True(File.Exists(xls));
+            Assert.Contains(said, m => m.Contains("Microsoft.ACE.OLEDB.12.0"));
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            using (FileStream st = File.OpenRead(files[0]))
+                xml.Load(st);
+            Assert.Equal("MB01_H", xml.DocumentElement.Name);
+            Assert.Equal(frmParent.m_strNamBC, xml.DocumentElement.GetAttribute("Nam"));
+            Assert.True(xml.DocumentElement.HasAttribute("MaQHNS"));
+            Assert.Equal("Nam", xml.DocumentElement.FirstChild.Name);
+        }
+
+        [Fact]
+        public void Rule_DataSourceTakesTheQuarterOnlyAndTotalsIt()
+        {
+            using (frmRpViewer frm = Build("B01_H", false))
+            {
+                DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
+                Assert.Equal(new[] { "111", "5111", "6422" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
+                Assert.Equal(10000000, Amount(Account(dt, "111")["C01"]));
+                Assert.Equal(500000, Amount(Account(dt, "111")["C03"]));
+                Assert.Equal(200000, Amount(Account(dt, "111")["C04"]));
+                DataTable total = CDataSourceForDR.dsSumGroup.Tables["Total_tableMain"];
+                Assert.Equal(10000000, Amount(total.Rows[0]["C01"]));
+                Assert.Equal(700000, Amount(total.Rows[0]["C03"]));
+                Assert.Equal(700000, Amount(total.Rows[0]["C04"]));
+            }
+        }
+
+        private static double Amount(object cell)
+        {
+            string s = cell.ToString().Replace(" ", "").Replace(",", "").Replace(".", "");
+            return s == "" ? 0 : double.Parse(s);
+        }
+
+        [Fact]
+        public void Rule_GeneratedRdlHasTheChosenColumnsInOrderOnALandscapePage()
+        {
+            using (frmRpViewer frm = Build("B01_H", true))
+            {
+                string rdl = File.ReadAllText(frm.rpViewer.LocalReport.ReportPath);
+                string[] heads = { "Tài khoản", "Tên tài khoản", "Số dư Nợ đầu năm", "Số dư Có đầu năm", "Phát sinh Nợ", "Phát sinh Có" };
+                int[] at = heads.Select(h => rdl.IndexOf("<Value>" + h + "</Value>")).ToArray();
+                Assert.DoesNotContain(-1, at);
+                Assert.Equal(at.OrderBy(x => x), at);
+                foreach (string c in new[] { "NHOM1", "C01", "C02", "C03", "C04" })
+                    Assert.Contains("<Field Name=\"" + c + "\">", rdl);
+                Assert.DoesNotContain("GHI_CHU", rdl);
+                Assert.Contains("<PageWidth>29.7cm</PageWidth>", rdl);
+                Assert.Contains("<Hyperlink>=\"Link:\" + Fields!NHOM1.Value</Hyperlink>", rdl);
+            }
+        }
+
+        [Fact]
+        public void Rule_ExcelRowsOfASettlementFormBecomeItemsWithoutGroupMarks()
+        {
+            string old = frmRpViewer.MA_BIEU;
+            frmRpViewer.MA_BIEU = "03_ BCQT";
+            try
+            {
+                DataTable sheet = new DataTable();
+                for (int c = 1; c <= 12; c++)
+                    sheet.Columns.Add("F" + c);
+                for (int r = 0; r < 12; r++)
+                    sheet.Rows.Add(sheet.NewRow());
+                sheet.Rows[10]["F1"] = "01";
+                sheet.Rows[10]["F3"] = "Thu sự nghiệp";
+                sheet.Rows[10]["F5"] = "1,500,000";
+                sheet.Rows[10]["F8"] = "2,000";
+                StringWriter text = new StringWriter();
+                System.Xml.XmlTextWriter xml = new System.Xml.XmlTextWriter(text);
+                xml.WriteStartElement("M03_BCQT");
+                Assert.True(CSupportForDR.ExportToXMLFromExcel(ref xml, sheet, "", "", "M03_BCQT", new string[0], new string[0]));
+                xml.WriteEndElement();
+                xml.Flush();
+                Assert.Equal("<M03_BCQT><Item1 CHI_TIEU=\"01\" NOI_DUNG=\"Thu sự nghiệp\" VALUE1=\"1500000\" VALUE2=\"2000\" VALUE3=\"\" VALUE4=\"\" /></M03_BCQT>", text.ToString());
+            }
+            finally
+            {
+                frmRpViewer.MA_BIEU = old;
+            }
         }
     }
 }

@@ -8,6 +8,7 @@ namespace IFS2008.Tests
     [Collection("db")]
     public class StartTests
     {
+        /// <summary>S1: the main window's menu opens each form once (each in a main window of its own).</summary>
         [Fact]
         public void S1_MainWindowOpensEachMenuEntry()
         {
@@ -15,27 +16,30 @@ namespace IFS2008.Tests
             alert.TestAnswer = m => { messages.Add(m); return DialogResult.OK; };
             try
             {
+                int count;
                 using (frmMain main = new frmMain())
                 {
                     Assert.True(main.IsMdiContainer);
                     Assert.Equal(eunmRegState.UnRegister, frmParent.eRegState);
                     Assert.StartsWith("Server=127.0.0.1", frmParent.m_strCon);
-                    main.Show();
-                    int forms = 0;
-                    foreach (ToolStripMenuItem top in main.MainMenuStrip.Items)
-                        foreach (ToolStripItem item in top.DropDownItems)
-                        {
-                            if (top.Text == "Tiện ích")
-                                continue;
-                            System.Console.WriteLine("S1 " + item.Text);
-                            try { item.PerformClick(); } catch (System.Exception ex) { throw new System.Exception(item.Text, ex); }
-                            Application.DoEvents();
-                            forms++;
-                            Assert.True(main.MdiChildren.Length >= forms, item.Text);
-                        }
-                    Assert.True(forms >= 10);
-                    Assert.Empty(messages);
+                    count = main.MainMenuStrip.Items.Count;
                 }
+                int forms = 0;
+                for (int top = 0; top < count; top++)
+                    for (int i = 0; ; i++)
+                        using (frmMain main = new frmMain())
+                        {
+                            ToolStripMenuItem menu = (ToolStripMenuItem)main.MainMenuStrip.Items[top];
+                            if (menu.Text == "Tiện ích" || i >= menu.DropDownItems.Count)
+                                break;
+                            main.Show();
+                            menu.DropDownItems[i].PerformClick();
+                            Application.DoEvents();
+                            Assert.True(main.MdiChildren.Length == 1, menu.DropDownItems[i].Text);
+                            forms++;
+                        }
+                Assert.True(forms >= 14);
+                Assert.Empty(messages);
             }
             finally
             {
