@@ -23,21 +23,23 @@ namespace IFS2008.Tests
         {
             alert.TestAnswer = m => { said.Add(m); return DialogResult.Yes; };
             Sql("DELETE FROM \"SLGOC\" WHERE \"PR_KEY\" BETWEEN 990001 AND 990009; DELETE FROM \"SODU_DKY\" WHERE \"UNIQUEID\" = 990001;"
-                + "INSERT INTO \"DM_TK\" (\"MA_TK\", \"TEN_TK\") SELECT v.a, v.b FROM (VALUES ('111', 'Tiền mặt'), ('5111', 'Thu sự nghiệp'), ('6422', 'Chi hoạt động')) v(a, b)"
+                + "INSERT INTO \"DM_TK\" (\"MA_TK\", \"TEN_TK\") SELECT v.a, v.b FROM (VALUES ('1119', 'Tiền mặt thử'), ('5119', 'Thu thử'), ('6429', 'Chi thử')) v(a, b)"
                 + " WHERE NOT EXISTS (SELECT 1 FROM \"DM_TK\" WHERE \"MA_TK\" = v.a);"
-                + "INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\") VALUES (990001, 2026, '111', 10000000, 0);"
+                + "INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"CO_DKY\") VALUES (990001, 2026, '1119', 10000000, 0);"
                 + "INSERT INTO \"SLGOC\" (\"PR_KEY\", \"CTKT_ID\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NGAY_HT\", \"DIEN_GIAI\", \"TK_NO\", \"TK_CO\", \"SO_TIEN\") VALUES"
-                + " (990001, 990001, 'PT', 'PT0001', '2026-02-10', '2026-02-10', 'Thu phí', '111', '5111', 500000),"
-                + " (990002, 990002, 'PC', 'PC0001', '2026-03-05', '2026-03-05', 'Chi mua', '6422', '111', 200000),"
-                + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '111', '5111', 700000);"
-                + "UPDATE \"DM_BAOCAO\" SET \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31', \"MA_TK\" = NULL WHERE \"KEY\" IN ('B01_H', 'SO_TK')");
+                + " (990001, 990001, 'PT', 'PT0001', '2026-02-10', '2026-02-10', 'Thu phí', '1119', '5119', 500000),"
+                + " (990002, 990002, 'PC', 'PC0001', '2026-03-05', '2026-03-05', 'Chi mua', '6429', '1119', 200000),"
+                + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '1119', '5119', 700000);"
+                + "UPDATE \"DM_BAOCAO\" SET \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31', \"MA_TK\" = NULL WHERE \"KEY\" = 'SO_TK';"
+                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119,5119,6429' WHERE \"KEY\" = 'B01_H'");
         }
 
         public void Dispose()
         {
             alert.TestAnswer = null;
             frmTotalReport.isExportXML = false;
-            Sql("DELETE FROM \"SLGOC\" WHERE \"PR_KEY\" BETWEEN 990001 AND 990009; DELETE FROM \"SODU_DKY\" WHERE \"UNIQUEID\" = 990001");
+            Sql("DELETE FROM \"SLGOC\" WHERE \"PR_KEY\" BETWEEN 990001 AND 990009; DELETE FROM \"SODU_DKY\" WHERE \"UNIQUEID\" = 990001;"
+                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = NULL WHERE \"KEY\" IN ('B01_H', 'SO_TK')");
         }
 
         private static CGetData Db { get { return new CGetData(frmParent.m_strCon); } }
@@ -97,8 +99,8 @@ namespace IFS2008.Tests
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
                 {
                     DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
-                    Assert.True(Account(dt, "111") != null, string.Join(" | ", said));
-                    Assert.Equal(500000, Amount(Account(dt, "111")["C03"]));
+                    Assert.True(Account(dt, "1119") != null, string.Join(" | ", said));
+                    Assert.Equal(500000, Amount(Account(dt, "1119")["C03"]));
                     Assert.True(File.Exists(rdlc));
                     Assert.Equal(rdlc, viewer.rpViewer.LocalReport.ReportPath);
                     Assert.Equal("Quý 1", viewer.KyBC);
@@ -107,7 +109,7 @@ namespace IFS2008.Tests
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
                 {
                     UCGraphics chart = Get<UCGraphics>(viewer, "gp");
-                    Assert.Equal(new[] { "111", "5111", "6422" }, chart.Labels.ToArray());
+                    Assert.Equal(new[] { "1119", "5119", "6429" }, chart.Labels.ToArray());
                     Assert.Equal(4, chart.SeriesNames.Count);
                 }
             }
@@ -138,8 +140,8 @@ namespace IFS2008.Tests
                 {
                     b01.fMain = main;
                     DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
-                    string link = LinkOf(b01, Account(dt, "111"));
-                    Assert.Equal("Link:111", link);
+                    string link = LinkOf(b01, Account(dt, "1119"));
+                    Assert.Equal("Link:1119", link);
                     frmTotalReport.isExportXML = false;
                     Call(b01, "rpViewer_Hyperlink", b01.rpViewer, new HyperlinkEventArgs(link));
                 }
@@ -258,20 +260,20 @@ namespace IFS2008.Tests
                 frm.MA_DM_BAOCAO = "B01_H";
                 frm.Show();
                 ComboBox tkChon = Get<ComboBox>(frm, "cbbTK_TUDONG__TK_CHON");
-                tkChon.Text = "111";
+                tkChon.Text = "1119";
                 Call(frm, "btnInsert_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
                 Assert.Equal(4, dgr.Rows.Count);
-                dgr["MA_TKDU", 2].Value = "5111";
-                dgr["MA_TKDU", 3].Value = "6422";
+                dgr["MA_TKDU", 2].Value = "5119";
+                dgr["MA_TKDU", 3].Value = "6429";
                 Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                Assert.Contains("111", tkChon.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Contains("1119", tkChon.Items.Cast<object>().Select(o => o.ToString()));
             }
             DataTable saved = Db.GetDataTableBySql("SELECT \"TK_CHON\", \"MA_TKDU\", \"UNIQUEID_FD2\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H' ORDER BY \"UNIQUEID_FD2\"");
             Assert.Equal(4, saved.Rows.Count);
-            Assert.Equal("111", saved.Rows[0]["TK_CHON"]);
-            Assert.Equal("5111", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
-            Assert.Equal("6422", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
+            Assert.Equal("1119", saved.Rows[0]["TK_CHON"]);
+            Assert.Equal("5119", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
+            Assert.Equal("6429", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
             Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
         }
 
@@ -373,10 +375,10 @@ namespace IFS2008.Tests
             using (frmRpViewer frm = Build("B01_H", false))
             {
                 DataTable dt = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
-                Assert.Equal(new[] { "111", "5111", "6422" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
-                Assert.Equal(10000000, Amount(Account(dt, "111")["C01"]));
-                Assert.Equal(500000, Amount(Account(dt, "111")["C03"]));
-                Assert.Equal(200000, Amount(Account(dt, "111")["C04"]));
+                Assert.Equal(new[] { "1119", "5119", "6429" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
+                Assert.Equal(10000000, Amount(Account(dt, "1119")["C01"]));
+                Assert.Equal(500000, Amount(Account(dt, "1119")["C03"]));
+                Assert.Equal(200000, Amount(Account(dt, "1119")["C04"]));
                 DataTable total = CDataSourceForDR.dsSumGroup.Tables["Total_tableMain"];
                 Assert.Equal(10000000, Amount(total.Rows[0]["C01"]));
                 Assert.Equal(700000, Amount(total.Rows[0]["C03"]));
