@@ -14,4 +14,4 @@ dotnet build IFS2008.slnx -c Release
 # The runner is copied beside the tests, so that Application.StartupPath is the folder of the shipped files.
 cd tests/IFS2008.Tests/bin/Release
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.* .
-xvfb-run -a mono xunit.console.exe IFS2008.Tests.dll -parallel none -noshadow
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe IFS2008.Tests.dll -parallel none -noshadow

@@ -307,6 +307,8 @@ namespace KETOAN
                 }
 
                 // begin phieu in
+                frm.m_htbPhieu = new SortedList { { "BANGKECHUNGTU", oPhieu.htbBangke } };
+                frm.m_htbPhieuDU = new SortedList { { "BANGKECHUNGTU", oPhieu.htbBangke_DU } };
                 frm.htbParam = new Hashtable();
 
                 //Las thong tin don vi tra tien

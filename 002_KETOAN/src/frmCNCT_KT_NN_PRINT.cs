@@ -748,6 +748,8 @@ namespace KETOAN
                     blCon = true;
                 }
 
+                frmIn.m_htbPhieu = new SortedList { { "BANGKECHUNGTU", _htbPhieu.htbBangke } };
+                frmIn.m_htbPhieuDU = new SortedList { { "BANGKECHUNGTU", _htbPhieu.htbBangke_DU } };
                 frmIn.htbParam = new Hashtable();
                 // These Add calls throw if the form's dictionary already holds the keys. frmIn is
                 // new on every print, so the keys are added only once.

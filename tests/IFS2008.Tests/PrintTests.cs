@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','T97501','T97601'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -90,7 +90,7 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K2 or K3: one line debit tkNo / credit tkCo saved, then the Print button.</summary>
-        private static frmPhieuNN PrintNN(frmMain main, string form, string loai, string soCTU, string tkNo, string tkCo, decimal tien)
+        private static frmPhieuNN PrintNN(frmMain main, string form, string loai, string soCTU, string tkNo, string tkCo, decimal tien, string kmcp = null)
         {
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = '" + soCTU + "'; DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = '" + soCTU + "'");
             Form f = (Form)Activator.CreateInstance(typeof(frmPhieuNN).Assembly.GetType("KETOAN." + form, true));
@@ -104,6 +104,7 @@ namespace IFS2008.Tests
             ((TextBox)F(f, "txtNoiDung")).Text = "Nội dung";
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
             ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = tkCo;
+            if (kmcp != null) ((ucTK_MaDM)F(f, "ucTK_MaDM_Left")).cbbKMCP.Text = kmcp;
             ((IFS2008_TextBoxNumber)F(f, "txtTienVND")).Value = tien;
             Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
             Call(f, "toolbar_tbbtnPrint_Click", null, EventArgs.Empty);
@@ -356,7 +357,8 @@ namespace IFS2008.Tests
                 Assert.Equal(new[] { "rdoPhieuChi", "rdoBangke" }, Offered(f));
                 Pick(f, "rdoBangke");
                 string[] rows = null;
-                Preview(f, p => rows = p.m_dataSource.Rows.Cast<DataRow>().Select(r => r["MA_KMCP"] + " " + r["DIEN_GIAI"] + " " + Convert.ToDecimal(r["SO_TIEN"])).ToArray());
+                Action<frmPrintPreview> seen = p => rows = p.m_dataSource.Rows.Cast<DataRow>().Select(r => r["MA_KMCP"] + " " + r["DIEN_GIAI"] + " " + Convert.ToDouble(r["SO_TIEN"])).ToArray();
+                Preview(f, seen);
                 Assert.Equal(new[] { "6001 Lương ngạch bậc 300000", "6001 Nội dung 300000", "6051 Tiền công hợp đồng 50000", "6051 Nội dung 50000" }, rows);
 
                 Sql("DELETE FROM \"CTKT_CT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'BKP10')");
@@ -365,6 +367,13 @@ namespace IFS2008.Tests
                 msgs.Clear();
                 Assert.Null(Preview(f, null));
                 Assert.Equal(new[] { "Không có dữ liệu !" }, msgs);
+
+                frmPhieuNN nn = PrintNN(main, "frmCNCT_KT_NN", "PC", "BKP10N", "6612", "111", 700000m, "6001");
+                msgs.Clear();
+                Pick(nn, "rdoBangke");
+                Preview(nn, seen);
+                Assert.Empty(msgs);
+                Assert.Equal(new[] { "6001 Lương ngạch bậc 700000", "6001  700000" }, rows);
             }
         }
 
