@@ -98,10 +98,7 @@ namespace IFS2008_Util
             decimal value;
             if (str == null || !decimal.TryParse(str.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out value))
                 return str;
-            NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.InvariantCulture.NumberFormat.Clone();
-            nfi.NumberGroupSeparator = frmParent.m_strSepaNumber;
-            nfi.NumberDecimalSeparator = frmParent.m_strDecimal;
-            return value.ToString("#,##0.##########", nfi);
+            return IFS2008_TextBoxNumber.FormatNumber(value, 10, true, true);
         }
 
         /// <summary>True when the number has more than intLength integer digits or more than decLength decimals.</summary>
@@ -248,6 +245,12 @@ namespace IFS2008_Util
         {
             Hashtable ht = ("en".Equals(strLanguage) && htHeader_en != null) ? htHeader_en : htHeader_vi;
             if (ht == null) return;
+            setDgrHeader(dgr, ht);
+        }
+
+        /// <summary>Sets each column's header to its caption in ht (column name or bound field to caption).</summary>
+        internal static void setDgrHeader(DataGridView dgr, Hashtable ht)
+        {
             foreach (DataGridViewColumn col in dgr.Columns)
             {
                 string key = string.IsNullOrEmpty(col.DataPropertyName) ? col.Name : col.DataPropertyName;

@@ -1,7 +1,6 @@
 // Stands in for the program's own IFS2008_Controls.CUtil (number helpers and print-layout choice).
 using System;
 using System.Collections;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace IFS2008_Controls
@@ -31,26 +30,7 @@ namespace IFS2008_Controls
         /// </summary>
         public static string PhanTachSo(decimal so, int soNhom, bool blLayThapPhan)
         {
-            string am = so < 0 ? "-" : "";
-            so = Math.Abs(so);
-            if (!blLayThapPhan) so = decimal.Round(so, 0, MidpointRounding.AwayFromZero);
-            string text = so.ToString(CultureInfo.InvariantCulture);
-            string nguyen = text, le = "";
-            int dot = text.IndexOf('.');
-            if (dot >= 0)
-            {
-                nguyen = text.Substring(0, dot);
-                le = text.Substring(dot + 1).TrimEnd('0');
-            }
-            string ketqua = "";
-            while (nguyen.Length > soNhom)
-            {
-                ketqua = frmParent.m_strSepaNumber + nguyen.Substring(nguyen.Length - soNhom) + ketqua;
-                nguyen = nguyen.Substring(0, nguyen.Length - soNhom);
-            }
-            ketqua = am + nguyen + ketqua;
-            if (le.Length > 0) ketqua += frmParent.m_strDecimal + le;
-            return ketqua;
+            return IFS2008_TextBoxNumber.FormatNumber(so, blLayThapPhan ? 28 : 0, true, true, soNhom);
         }
 
         /// <summary>The amount (text of a number) in Vietnamese words.</summary>
@@ -63,13 +43,7 @@ namespace IFS2008_Controls
         /// <summary>Sets the column headers of the grid from frmParent.m_htHeaderDgr_vi (column name to caption).</summary>
         public static void setDgrHeader(DataGridView dgr)
         {
-            Hashtable ht = frmParent.m_htHeaderDgr_vi;
-            foreach (DataGridViewColumn col in dgr.Columns)
-            {
-                string key = string.IsNullOrEmpty(col.DataPropertyName) ? col.Name : col.DataPropertyName;
-                if (ht.ContainsKey(key) && ht[key] != null)
-                    col.HeaderText = ht[key].ToString();
-            }
+            IFS2008_Util.CSupportMethod.setDgrHeader(dgr, frmParent.m_htHeaderDgr_vi);
         }
     }
 }

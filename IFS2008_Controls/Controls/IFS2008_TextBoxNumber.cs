@@ -135,10 +135,10 @@ namespace IFS2008_Controls
         }
 
         /// <summary>
-        /// v with frmParent.m_strSepaNumber between groups of three digits and frmParent.m_strDecimal before
+        /// v with frmParent.m_strSepaNumber between groups of groupSize digits and frmParent.m_strDecimal before
         /// the decimals; trimZeros drops the decimals' trailing zeros.
         /// </summary>
-        internal static string FormatNumber(decimal v, int decimals, bool trimZeros, bool grouped)
+        internal static string FormatNumber(decimal v, int decimals, bool trimZeros, bool grouped, int groupSize = 3)
         {
             decimal abs = Math.Round(Math.Abs(v), decimals, MidpointRounding.AwayFromZero);
             string s = abs.ToString("F" + decimals, CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace IFS2008_Controls
             string sepa = grouped ? (frmParent.m_strSepaNumber ?? "") : "";
             for (int i = 0; i < intPart.Length; i++)
             {
-                if (i > 0 && (intPart.Length - i) % 3 == 0) sb.Append(sepa);
+                if (i > 0 && (intPart.Length - i) % groupSize == 0) sb.Append(sepa);
                 sb.Append(intPart[i]);
             }
             if (decPart.Length > 0) sb.Append(frmParent.m_strDecimal).Append(decPart);
