@@ -1,14 +1,18 @@
 using System;
 using System.Windows.Forms;
+using DynamicReport;
 using IFS2008_Controls;
+using IFS2008_Util;
+using KETOAN;
+using TelveLor;
 
 namespace IFS2008
 {
     /// <summary>
-    /// The main window: an MDI parent whose menu opens every form and utility of the parts.
-    /// Each group of forms adds its entries in its own file (frmMain.<Group>.cs).
+    /// The main window: an MDI parent whose menu opens every form and utility of the parts that nothing
+    /// else opens; the other forms open from these as the code does.
     /// </summary>
-    public partial class frmMain : Form
+    public class frmMain : Form
     {
         private MenuStrip menuMain;
 
@@ -20,20 +24,43 @@ namespace IFS2008
             menuMain = new MenuStrip();
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
-            AddMenuUtil();
-            AddMenuEntry();
-            AddMenuKETOAN();
-            AddMenuPrint();
-            AddMenuReport();
-            AddMenuReportView();
+            AddMenus();
         }
 
-        partial void AddMenuUtil();
-        partial void AddMenuEntry();
-        partial void AddMenuKETOAN();
-        partial void AddMenuPrint();
-        partial void AddMenuReport();
-        partial void AddMenuReportView();
+        private void AddMenus()
+        {
+            // 001_IFS2008Util: U1, U2.
+            AddAction("Tiện ích", "Tạo lại sổ cái từ chứng từ vật tư hàng hóa", () =>
+            {
+                if (!new BackupSLGocVTHH().BackupSLGoc())
+                    throw new Exception("Không tạo lại được sổ cái từ chứng từ vật tư hàng hóa.");
+            });
+            AddAction("Tiện ích", "Tạo lại bút toán hao mòn và khấu hao tài sản cố định", () =>
+            {
+                BackupSLGocTSCD tscd = new BackupSLGocTSCD();
+                if (!tscd.BackupSLGocHM() || !tscd.BackupSLGocKH())
+                    throw new Exception("Không tạo lại được bút toán hao mòn và khấu hao tài sản cố định.");
+            });
+            // 002_KETOAN: voucher entry K1-K4, K8; K6, K7, K10-K12; the printed-voucher log P13.
+            AddForm("Kế toán", "Cập nhật chứng từ kế toán", () => new frmCNCT_KT());
+            AddForm("Kế toán", "Cập nhật chứng từ nợ có", () => new frmCNCT_KT_NN());
+            AddForm("Kế toán", "Cập nhật biên lai", () => new frmCNCT_BL_NN());
+            AddForm("Kế toán", "Cập nhật chi tiết dự toán", () => new frmCNCT_DUTOAN());
+            AddForm("Kế toán", "Khóa sổ kế toán", () => new frmKSKT());
+            AddForm("Kế toán", "Số dư đầu kỳ", () => new frmsodu());
+            AddForm("Kế toán", "Chuyển danh mục, số dư sang năm sau", () => new frmXuatNhapSoDu());
+            AddForm("Kế toán", "Bảng kê thuế GTGT ra Excel", () => new frmExportThueToExcel());
+            AddForm("Kế toán", "Loại phiếu in", () => new frmLOAIPHIEU());
+            AddForm("Kế toán", "Tháng sao chép bút toán", () => new frmCopyThangBT { _UCKhaiBaoButtoan = new UCKhaiBaoButtoan() });
+            AddForm("Kế toán", "Danh sách phiếu đã in", () => new frmPhieuDaIn());
+            // 003_DynamicReport: the catalogue R1, approvals R14, R15, the settlement viewer R12, the XML export R13.
+            AddForm("Báo cáo", "Danh mục báo cáo", () => new frmDM_BAOCAO());
+            AddForm("Báo cáo", "Báo cáo tài chính", () => new frmDM_BAOCAO { Tag = "param:BCTC" });
+            AddForm("Báo cáo", "Ghi thu ghi chi chứng từ", () => new frmDUYET_CTU_GHICHI());
+            AddForm("Báo cáo", "Duyệt chứng từ công cụ dụng cụ", () => new frmDuyetCTU_CCDC());
+            AddForm("Báo cáo", "Báo cáo tổng hợp quyết toán", () => new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true });
+            AddForm("Báo cáo", "Kết xuất XML gửi cấp trên", () => new frmExportXML());
+        }
 
         /// <summary>The top menu of the given text, made on first use.</summary>
         public ToolStripMenuItem Menu(string text)
