@@ -64,7 +64,11 @@ namespace KETOAN
                 // row, stays at the bottom. With a single totals row in the table, the new row
                 // goes in at index 0 and the totals row moves to index 1. If the table is empty,
                 // Count - 1 is -1 and InsertAt throws.
+                // Inserting above the current totals row moves the current row on Mono, which
+                // tells RowEnter; as in setDataSource, the entry boxes are not reloaded then.
+                this.blThayDoiDaTaSource = false;
                 dtbInput.Rows.InsertAt(drowDataNEW, dtbInput.Rows.Count - 1);
+                this.blThayDoiDaTaSource = true;
                 // The grid row is looked up by UNIQUEID because the grid can be sorted or
                 // filtered, so its index need not match the DataTable index.
                 int iRowindex = CSupportMethod.getRowIndex(this.dgrNhapSoDu, this.dgrNhapSoDu.Columns["UNIQUEID"].Index, this.strCrrentID);
