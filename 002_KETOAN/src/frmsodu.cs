@@ -58,8 +58,9 @@ namespace KETOAN{
                     this.GetTotalValue(this.dgrNhapSoDu.Rows.Count - 1);
                 }
                 // The current row's UNIQUEID is kept so refresh can select the same record again
-                // afterwards.
-                this.strUNIQUEID = this.dgrNhapSoDu.Rows[e.RowIndex].Cells["UNIQUEID"].Value.ToString(); ;
+                // afterwards. Mono's grid tells RowEnter for the next row while a deleted row is
+                // still being removed, when that row's cells read null.
+                this.strUNIQUEID = Convert.ToString(this.dgrNhapSoDu.Rows[e.RowIndex].Cells["UNIQUEID"].Value);
             }
         }
 

@@ -200,26 +200,37 @@ namespace IFS2008.Tests
             return cell == null || cell == DBNull.Value || cell.ToString() == "" ? 0 : decimal.Parse(cell.ToString().Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        [Fact]
-        public void K6_AddOpeningBalanceSavesAndChangesTotals()
+        private static void AddBalance(frmsodu f, string tk, decimal no)
         {
-            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"DESCRIP\", \"NO_DKY\", \"MA_DONVI\") VALUES (1, 2026, '112', 'Tiền gửi', 2000000, 'DV01')");
+            Call(f, "tbmain_tbbtnAdd_Click", null, EventArgs.Empty);
+            ((IFS2008_cbbListview_Label)F(f, "cbTaiKhoan")).Text = tk;
+            ((IFS2008_TextBoxNumber)F(f, "txtDN")).Value = no;
+            Call(f, "tbmain_tbbtnSave_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void K6_AddAndDeleteOpeningBalancesChangeRowsAndTotals()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"");
             using (frmsodu f = new frmsodu())
             {
                 f.Show();
                 DataGridView g = (DataGridView)F(f, "dgrNhapSoDu");
-                Assert.Equal(2000000m, Amount(g.Rows[g.Rows.Count - 1].Cells["NO_DKY"].Value));
-                Call(f, "tbmain_tbbtnAdd_Click", null, EventArgs.Empty);
-                ((IFS2008_cbbListview_Label)F(f, "cbTaiKhoan")).Text = "111";
-                ((IFS2008_TextBoxNumber)F(f, "txtDN")).Value = 10000000m;
-                Call(f, "tbmain_tbbtnSave_Click", null, EventArgs.Empty);
+                AddBalance(f, "111", 10000000m);
                 Assert.Contains("Thêm mới thành công !", msgs);
+                Assert.Equal(10000000m, Amount(g.Rows[0].Cells["NO_DKY"].Value));
+                Assert.Equal(10000000m, Amount(g.Rows[1].Cells["NO_DKY"].Value));
+                g.Rows[0].Selected = true;
+                Call(f, "tbmain_tbbtnDel_Click", null, EventArgs.Empty);
+                g.Refresh();
+                Assert.Equal("Xóa thành công !", msgs[msgs.Count - 1]);
+                Assert.Equal(1, g.Rows.Count);
+                Assert.Equal(0m, Amount(g.Rows[0].Cells["NO_DKY"].Value));
+                AddBalance(f, "111", 10000000m);
+                AddBalance(f, "112", 2000000m);
                 Assert.Equal(12000000m, Amount(g.Rows[g.Rows.Count - 1].Cells["NO_DKY"].Value));
             }
-            DataTable dt = Sql("SELECT \"NO_DKY\", \"NAM\", \"USER_NAME\" FROM \"SODU_DKY\" WHERE \"MA_TK\" = '111'");
-            Assert.Single(dt.Rows);
-            Assert.Equal(10000000m, dt.Rows[0][0]);
-            Assert.Equal(2026, dt.Rows[0][1]);
+            Assert.Equal("111|10000000.00|2026;112|2000000.00|2026", Rows(Sql("SELECT \"MA_TK\", \"NO_DKY\", \"NAM\" FROM \"SODU_DKY\"")));
         }
         [Fact]
         public void K6_TooManyDigitsAreRefusedByTheFieldCheck()
