@@ -718,23 +718,10 @@ namespace KETOAN
             }
             else if (ctr.Name == txtTienVND.Name || ctr.Name == txtTienNTE.Name)
             {
-                // VND and foreign-currency amounts are written together whichever box lost focus,
-                // and copied to every row in the same SO_TTDK group.
+                // VND and foreign-currency amounts are written together whichever box lost focus.
+                // Receipt lines have no SO_TTDK group (their query does not select it).
                 row.Cells["SO_TIEN"].Value = txtTienVND.Text;
                 row.Cells["LUONG_NTE"].Value = txtTienNTE.Text;
-                int soTTDK = ConvertIFS.ToInt32(row.Cells["SO_TTDK"].Value);
-                if (soTTDK != 0)
-                {
-                    for (int i = 0; i < dgrChiTiet.Rows.Count; i++)
-                    {
-                        if (ConvertIFS.ToInt32(dgrChiTiet.Rows[i].Cells["SO_TTDK"].Value) == soTTDK)
-                        {
-                            dgrChiTiet.Rows[i].Cells["SO_TIEN"].Value = txtTienVND.Text;
-                            dgrChiTiet.Rows[i].Cells["LUONG_NTE"].Value = txtTienNTE.Text;
-                        }
-
-                    }
-                }
             }
             else if (ctr.Name == txtSO_LUONG.Name || ctr.Name == txtDON_GIA.Name)
             {
@@ -1066,21 +1053,6 @@ namespace KETOAN
                     
                     if (row == null) return;
                     row.Cells["SO_TIEN"].Value = txtTienVND.Text;
-                    // Rows that share a non-zero SO_TTDK are kept on one amount. Zero means the
-                    // row is unlinked, so only the current row is updated.
-                    int soTTDK = ConvertIFS.ToInt32(row.Cells["SO_TTDK"].Value);
-                    if (soTTDK != 0)
-                    {
-                        for (int i = 0; i < dgrChiTiet.Rows.Count; i++)
-                        {
-                            if (ConvertIFS.ToInt32(dgrChiTiet.Rows[i].Cells["SO_TTDK"].Value) == soTTDK)
-                            {
-                                dgrChiTiet.Rows[i].Cells["SO_TIEN"].Value = txtTienVND.Text;
-                            }
-
-                        }
-                    }
-
                 }
             }
         }

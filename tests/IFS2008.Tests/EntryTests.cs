@@ -147,7 +147,12 @@ namespace IFS2008.Tests
             ((TextBox)F(f, "txtNoiDung")).Text = "Thu bán hàng";
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
             ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = tkCo;
-            ((IFS2008_TextBoxNumber)F(f, "txtTienVND")).Value = tien;
+            // The amount is typed: the box's key and leave handlers copy it to the line.
+            IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(f, "txtTienVND");
+            txtTien.Value = tien;
+            Call(f, "txtTienVND_KeyDown", txtTien, new KeyEventArgs(Keys.D0));
+            Call(f, "txtTienVND_KeyUp", txtTien, new KeyEventArgs(Keys.D0));
+            Call(f, "txt_Leave", txtTien, EventArgs.Empty);
             Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
             return f;
         }
@@ -169,17 +174,22 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void K3_ReceiptAddsOneCTBLRow()
+        public void K3_TwoTypedReceiptsAddCTBLRowsAndZeroIsRefused()
         {
-            Sql("DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'BLT1'");
+            string clean = "DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'";
+            Sql(clean);
             int before = Sql("SELECT 1 FROM \"CTBL\"").Rows.Count;
-            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 200000m))
+            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 120000m))
             {
                 Assert.Equal(1, ((DataTable)((DataGridView)F(f, "dgrLeft")).DataSource).Select("SO_CTU = 'BLT1'").Length);
             }
-            Assert.Equal(before + 1, Sql("SELECT 1 FROM \"CTBL\"").Rows.Count);
-            Assert.Equal("111|5111|200000.00", string.Join("|", Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'BLT1'").Rows[0].ItemArray));
-            Sql("DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'BLT1'");
+            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT2", new DateTime(2026, 3, 11), "111", "5111", 250000m)) { }
+            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT3", new DateTime(2026, 3, 12), "111", "5111", 0m)) { }
+            Assert.Contains("Bạn hãy nhập số tiền khác 0.", msgs);
+            Assert.Equal(before + 2, Sql("SELECT 1 FROM \"CTBL\"").Rows.Count);
+            DataTable dt = Sql("SELECT c.\"SO_CTU\", n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" LIKE 'BLT_' ORDER BY 1");
+            Assert.Equal("BLT1|111|5111|120000.00;BLT2|111|5111|250000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => string.Join("|", r.ItemArray))));
+            Sql(clean);
         }
 
         [Fact]
