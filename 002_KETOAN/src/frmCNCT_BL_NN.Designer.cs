@@ -447,6 +447,9 @@ namespace KETOAN
             this.chkSLDM.Location = new Point(4, 376);
             this.chkSLDM.Size = new Size(124, 20);
             this.chkSLDM.CheckedChanged += new EventHandler(this.chkSLDM_CheckedChanged);
+            // Receipt lines keep no quantity or unit price (their query selects neither, their save
+            // writes neither), so the voucher form's box for them is not offered here.
+            this.chkSLDM.Visible = false;
             this.pnlSLDM.Name = "pnlSLDM";
             this.pnlSLDM.Location = new Point(130, 374);
             this.pnlSLDM.Size = new Size(240, 24);
