@@ -274,9 +274,10 @@ namespace KETOAN
             }
 
             // For rows whose credit account starts with "008" or "009", the debit account is
-            // overwritten. For receipts and payments it is cleared. For every other type it is
-            // copied from row 0, so the result depends on row order and the table is changed in
-            // place.
+            // overwritten. For receipts and payments it is cleared while they are matched, and put
+            // back afterwards for the other forms. For every other type it is copied from row 0,
+            // so the result depends on row order and the table is changed in place.
+            DataTable tbTK_NO = null;
             if (typePhieu.ToString() != "PhieuThu" && typePhieu.ToString() != "PhieuChi")
             {
                 for (int index = 0; index < dtTable.Rows.Count; index++)
@@ -293,6 +294,7 @@ namespace KETOAN
             }
             else
             {
+                tbTK_NO = dtTable.Copy();
                 for (int index = 0; index < dtTable.Rows.Count; index++)
                 {
                     if (dtTable.Columns.Contains("TK_CO") && dtTable.Columns.Contains("TK_NO"))
@@ -346,6 +348,10 @@ namespace KETOAN
                     HasData = true;
                     AddMAPHIEU(ref IR, (int)typePhieu);
                 }
+            }
+            for (int index = 0; tbTK_NO != null && index < dtTable.Rows.Count; index++)
+            {
+                dtTable.Rows[index]["TK_NO"] = tbTK_NO.Rows[index]["TK_NO"];
             }
 
             return HasData;

@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -273,6 +273,19 @@ namespace IFS2008.Tests
                 Preview(f, p => tpl = Template(p));
                 Assert.Equal("RutVonDauTuKiemChuyenKhoan.rpt", tpl);
                 Assert.Contains("6", SavedForms("VDP5"));
+
+                string xls = Path.Combine(Path.GetTempPath(), "VDP5.xls"), zip = Path.Combine(Path.GetTempPath(), "GRUTVONDAUTU.zip");
+                File.Delete(xls);
+                File.Delete(zip);
+                frmPhieuNN nn = PrintNNLines(main, 97701, "111/009");
+                Pick(nn, "rdoVondautuTM");
+                Preview(nn, p =>
+                {
+                    foreach (string file in new[] { xls, zip.Replace(".zip", ".xml") })
+                        Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", file, F(p.crystalReportViewer1, "htbContainAllNewValue"));
+                });
+                Assert.True(File.Exists(xls));
+                Assert.True(File.Exists(zip));
             }
         }
 
