@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -306,6 +306,15 @@ namespace IFS2008.Tests
                 Call(f, "txtMA_CheckOnkeyTabSender", ma, Keys.Tab);
                 Assert.Equal("KBNN Quận 1", ((TextBox)F(uc, "txtTEN_KHOBAC")).Text);
                 Assert.Equal("9523.1.1234567", ((TextBox)F(uc, "txtSO_TAIKHOAN")).Text);
+
+                string zip = Path.Combine(Path.GetTempPath(), "UNP6.zip");
+                File.Delete(zip);
+                frmPhieuNN nn = PrintNN(main, "frmCNCT_KT_NN", "NH2", "UNP6N", "6612", "112", 1000000m, "6001");
+                Pick(nn, "rdoUynhiemChi");
+                Preview(nn, p => Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", zip.Replace(".zip", ".xml"), F(p.crystalReportViewer1, "htbContainAllNewValue")));
+                using (ZipFile z = new ZipFile(zip))
+                using (StreamReader r = new StreamReader(z.GetInputStream(z.GetEntry("UNP6.xml"))))
+                    Assert.Matches("\"tongTien\">\\s*<string>1000000</string>", r.ReadToEnd());
             }
         }
 
