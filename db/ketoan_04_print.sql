@@ -86,6 +86,16 @@ CREATE TABLE "PHIEUIN" (
     "MA_DTPN" character varying(50)
 );
 
+-- frmPhieu's PhieuIn_Insert writes the voucher's key (CTKT_ID); the list shows and searches the voucher's code and date.
+CREATE FUNCTION f_phieuin_ctkt() RETURNS trigger AS $$
+BEGIN
+    SELECT "MA_CTU", "NGAY_CTU" INTO NEW."MA_CTU", NEW."NGAY_CTU" FROM "CTKT" WHERE "PR_KEY" = NEW."CTKT_ID";
+    RETURN NEW;
+END
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER phieuin_ctkt BEFORE INSERT ON "PHIEUIN" FOR EACH ROW WHEN (NEW."MA_CTU" IS NULL) EXECUTE PROCEDURE f_phieuin_ctkt();
+
 -- Funding-source natures (TCNKP) that the withdrawal slips print.
 CREATE TABLE "DM_TCNKP" (
     "MA_TCNKP" character varying(50) PRIMARY KEY,

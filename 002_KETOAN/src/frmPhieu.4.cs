@@ -328,6 +328,7 @@ namespace KETOAN
                 dtCTKT = GetCTKT(frmCNCT_KT.CTKT_ID.ToString());
            }
            CTKT_CapNhat();
+           PhieuIn_Insert();
 
             // The cursor is reset before ShowDialog, because the modal preview blocks until it is
             // closed.

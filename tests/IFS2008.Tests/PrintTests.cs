@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -41,13 +41,13 @@ namespace IFS2008.Tests
         {
             alert.TestAnswer = null;
             string keys = "SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + ")";
-            Sql("DELETE FROM \"CTKT_BX\" WHERE \"MA_CTU\" IN (SELECT \"PR_KEY\"::varchar FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + ")" +
+            Sql("DELETE FROM \"PHIEUIN\" WHERE \"CTKT_ID\" IN (" + keys + ");" +
+                "DELETE FROM \"CTKT_BX\" WHERE \"MA_CTU\" IN (SELECT \"PR_KEY\"::varchar FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + ")" +
                 " UNION SELECT \"PR_KEY\"::varchar FROM \"CTBL\" WHERE \"SO_CTU\" IN (" + Vouchers + "));" +
                 "DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" IN (" + Vouchers + "));" +
                 "DELETE FROM \"CTBL\" WHERE \"SO_CTU\" IN (" + Vouchers + "); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN (" + Vouchers + ");" +
                 "DELETE FROM \"CTKT_NN\" WHERE \"FR_KEY\" IN (" + keys + "); DELETE FROM \"CTKT_CT\" WHERE \"FR_KEY\" IN (" + keys + ");" +
-                "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + "); DELETE FROM \"DM_DTPN\" WHERE \"MA_DTPN\" = 'KB01';" +
-                "DELETE FROM \"PHIEUIN\" WHERE \"ID\" = 97001");
+                "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + "); DELETE FROM \"DM_DTPN\" WHERE \"MA_DTPN\" = 'KB01'");
             foreach (string tk in accounts) Sql("DELETE FROM \"DM_TK\" WHERE \"MA_TK\" = '" + tk + "'");
             foreach (string km in items) Sql("DELETE FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '" + km + "'");
         }
@@ -440,23 +440,24 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void P13_PrintedVoucherLog_ShowsTodaysPaymentAndFindsItByType()
+        public void P13_PrintedVoucherLog_ShowsAPrintedPaymentAndFindsItByType()
         {
-            Sql("DELETE FROM \"PHIEUIN\" WHERE \"ID\" = 97001;" +
-                "INSERT INTO \"PHIEUIN\" (\"ID\", \"MA_CTU\", \"LOAI_PHIEU\", \"CTKT_ID\", \"NGAY_CTU\", \"USERNAME\", \"FILEPATH\")" +
-                " VALUES (97001, 'PC', 2, 97001, CURRENT_DATE, 'admin', '')");
             using (frmMain main = new frmMain())
             {
                 main.Show();
+                frmPhieu pc = PrintK1(main, "PC", "111", "PCP13", "6422//500000");
+                Pick(pc, "rdoPhieuChi");
+                Preview(pc, null);
+                string key = Sql("SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCP13'").Rows[0][0].ToString();
                 frmPhieuDaIn f = new frmPhieuDaIn();
                 f.MdiParent = main;
                 f.Show();
                 DataGridView grid = (DataGridView)F(f, "dgrPhieu");
-                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["ID"].Value.ToString() == "97001");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["CTKT_ID"].Value.ToString() == key);
                 Assert.Equal("Phiếu chi", row().Cells["TenLoaiPhieu"].Value);
                 ((ComboBox)F(f, "cbbLoaiCT")).SelectedValue = "2";
-                ((Control)F(f, "txtTuNgay")).Text = DateTime.Today.ToString("dd/MM/yyyy");
-                ((Control)F(f, "txtDenNgay")).Text = DateTime.Today.ToString("dd/MM/yyyy");
+                ((Control)F(f, "txtTuNgay")).Text = "12/03/2026";
+                ((Control)F(f, "txtDenNgay")).Text = "12/03/2026";
                 Call(f, "toolbar_tbbtnSearch_Click", null, EventArgs.Empty);
                 Assert.NotNull(row());
                 Assert.All(((DataView)grid.DataSource).ToTable().Rows.Cast<DataRow>(), r => Assert.Equal(2, Convert.ToInt32(r["LOAI_PHIEU"])));
