@@ -87,6 +87,7 @@ namespace KETOAN
             // 
             this.tbMain.Name = "tbMain";
             this.tbMain.Dock = DockStyle.Top;
+            this.tbMain.tbbtnPrint_Click += new System.EventHandler(this.Print);
             // 
             // ifS2008_SplitContainer1: the voucher list on the left, the voucher on the right
             // 

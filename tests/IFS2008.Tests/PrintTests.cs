@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -465,14 +465,14 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void P14_ExtraDetailsForm_OpensByNameInTheMainWindow()
+        public void P14_ExtraDetailsForm_OpensFromK1sPrintButton()
         {
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Form f = frmParent.OpenFormByName("frmInBX", main);
-                Assert.IsType<frmInBX>(f);
-                Assert.Same(main, f.MdiParent);
+                PrintK1(main, "PT", "111", "PTP14", "5111//300000");
+                ((IFS2008_ToolStrip_Standard)F(main.MdiChildren.OfType<frmCNCT_KT>().Last(), "tbMain")).tbbtnPrint.PerformClick();
+                Assert.Single(main.MdiChildren.OfType<frmInBX>());
             }
         }
 
