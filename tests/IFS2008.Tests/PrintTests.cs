@@ -24,7 +24,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14','DTP4'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -251,8 +251,12 @@ namespace IFS2008.Tests
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                frmPhieuNN f = PrintNNLines(main, 97501, "6612/3311", "/0081");
-                Assert.Contains("rdoDenghicamketchiNSNN", Offered(f));
+                frmPhieuNN f = PrintNN(main, "frmCNCT_KT_NN", "KHAC", "DTP4", "6612", "0081", 500000m);
+                Assert.Equal(new[] { "rdoDenghicamketchiNSNN", "rdoBangke", "rdoPhieuKeToan", "rdoDutoanNganSachKiemLinhTienMat" }, Offered(f));
+                Pick(f, "rdoDutoanNganSachKiemLinhTienMat");
+                string tpl = null;
+                Preview(f, p => tpl = Template(p));
+                Assert.Equal("DutoanngansachKiemChuyenkhoan_a.rpt", tpl);
                 Pick(f, "rdoDenghicamketchiNSNN");
                 string file = null;
                 Preview(f, p => file = ((ReportDocument)p.crystalReportViewer1.ReportSource).FileName.Replace('\\', '/'));
