@@ -82,6 +82,8 @@ namespace DynamicReport
         private static DataTable ReadExcelFile(string FilePath)
         {
             DataTable dt = new DataTable();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new PlatformNotSupportedException("Microsoft.Jet.OLEDB.4.0 (Excel reader) only exists on Windows.");
             // IMEX=1 reads mixed columns as text, so numbers stored as text arrive as strings that
             // CheckCell can test.
             OleDbConnection oconn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\";data source=" + FilePath);

@@ -345,6 +345,11 @@ namespace IFS2008.Tests
                 string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
                 Assert.True(CSupportForDR_THQT.ExportToExcel_PDF(xls, frm.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
                 Assert.True(new FileInfo(xls).Length > 0);
+                // The Excel button's reformatting reads the file through Jet OLE DB, absent here: an ordinary error
+                // that leaves no connection for the finalizer to throw from.
+                Assert.Throws<PlatformNotSupportedException>(() => CReFormatExcel.ReFormat(xls));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
 
