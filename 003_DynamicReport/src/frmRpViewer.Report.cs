@@ -1379,6 +1379,8 @@ namespace DynamicReport
                 // The report expressions call code from the DynamicReport assembly, so that
                 // assembly is registered as trusted before the report path is set.
                 rpViewer.LocalReport.AddTrustedCodeModuleInCurrentAppDomain("DynamicReport");
+                // The report's name cells (CHI_TIEU) call CMethodForDR_THQT.getTenDM, which reads the THQT table of names.
+                CDataSourceForDR_THQT.htMaTenDM = (Hashtable)CDataSourceForDR.htMaTenDM.Clone();
                 rpViewer.LocalReport.ReportPath = strRpPath + reportTemplatePath;
                 rpViewer.LocalReport.DisplayName = "Report " + this.Mabieu;
                 #endregion

@@ -1,7 +1,8 @@
 // Stand-in for Microsoft ReportViewer (Microsoft.Reporting.WinForms): the ReportViewer control, LocalReport,
 // ReportDataSource, ReportParameter. It does not lay out the .rdlc; it keeps the report path, parameters and data
 // sources it is handed, shows them in grids, and renders them as plain files (Excel: .xls/.xlsx through NPOI,
-// Word: .docx through NPOI, PDF: a listing of the rows, Image: one page per file).
+// Word: .docx through NPOI, PDF: a listing of the rows, Image: one page per file). A column that the report's table
+// fills through its code classes (=Code.Instance.Method(...), such as the account names) is worked out on each row.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -218,8 +219,128 @@ namespace Microsoft.Reporting.WinForms
             });
             List<StubTable> tables = new List<StubTable>();
             foreach (ReportDataSource ds in sorted)
-                tables.Add(new StubTable(ds.Name, StubFiles.ToTable(ds.Value)));
+                tables.Add(new StubTable(ds.Name, CodeColumns(rdl, ds.Name, StubFiles.ToTable(ds.Value))));
             return tables;
+        }
+
+        /// <summary>
+        /// The rows with the columns that the definition's tables fill through the report's code classes: a column the
+        /// data lacks (its header cell named "COL_header") whose group or detail cell is "=Code.Instance.Method(...)" of
+        /// literals and Fields!X.Value is added to a copy with that call's value on each row (the first such cell wins).
+        /// </summary>
+        private DataTable CodeColumns(XmlDocument rdl, string dataSet, DataTable dt)
+        {
+            if (rdl == null || dt == null) return dt;
+            DataTable copy = null;
+            foreach (XmlElement table in rdl.GetElementsByTagName("Table"))
+            {
+                XmlElement dsName = Child(table, "DataSetName"), header = Child(table, "Header");
+                if (dsName == null || header == null || dsName.InnerText.Trim() != dataSet) continue;
+                List<string> cols = new List<string>();
+                foreach (XmlElement row in header.GetElementsByTagName("TableRow"))
+                {
+                    List<string> names = new List<string>();
+                    foreach (XmlElement box in row.GetElementsByTagName("Textbox"))
+                    {
+                        string name = box.GetAttribute("Name");
+                        names.Add(name.EndsWith("_header") ? name.Substring(0, name.Length - "_header".Length) : "");
+                    }
+                    if (names.FindAll(n => n != "").Count > cols.FindAll(n => n != "").Count) cols = names;
+                }
+                List<XmlElement> rows = new List<XmlElement>();
+                foreach (XmlElement group in table.GetElementsByTagName("TableGroup"))
+                    if (Child(group, "Header") != null) rows.AddRange(Rows(Child(group, "Header")));
+                if (Child(table, "Details") != null) rows.AddRange(Rows(Child(table, "Details")));
+                foreach (XmlElement row in rows)
+                {
+                    int k = 0;
+                    foreach (XmlElement box in row.GetElementsByTagName("Textbox"))
+                    {
+                        string col = k < cols.Count ? cols[k] : "";
+                        k++;
+                        XmlElement value = Child(box, "Value");
+                        if (col == "" || dt.Columns.Contains(col) || value == null || !value.InnerText.Trim().StartsWith("=Code.")) continue;
+                        if (copy == null) copy = dt.Copy();
+                        if (!copy.Columns.Contains(col)) copy.Columns.Add(col).SetOrdinal(Math.Min(k - 1, copy.Columns.Count - 1));
+                        foreach (DataRow r in copy.Rows)
+                            if (r.RowState != DataRowState.Deleted && StubFiles.Text(r[col]).Trim() == "")
+                                r[col] = Call(rdl, value.InnerText.Trim(), r) ?? r[col];
+                    }
+                }
+            }
+            return copy ?? dt;
+        }
+
+        private static List<XmlElement> Rows(XmlElement part)
+        {
+            List<XmlElement> rows = new List<XmlElement>();
+            foreach (XmlElement row in part.GetElementsByTagName("TableRow"))
+                rows.Add(row);
+            return rows;
+        }
+
+        private static XmlElement Child(XmlElement e, string name)
+        {
+            foreach (XmlNode n in e.ChildNodes)
+                if (n is XmlElement && n.LocalName == name) return (XmlElement)n;
+            return null;
+        }
+
+        /// <summary>"=Code.Instance.Method(args)" worked out for one row, the class found through the definition's
+        /// Classes in a trusted code module; null when an argument is neither a literal nor a field.</summary>
+        private object Call(XmlDocument rdl, string expr, DataRow row)
+        {
+            string body = expr.Substring("=Code.".Length);
+            int dot = body.IndexOf('.'), open = body.IndexOf('(');
+            if (dot < 0 || open < dot || !body.EndsWith(")")) return null;
+            string instance = body.Substring(0, dot), method = body.Substring(dot + 1, open - dot - 1);
+            List<object> args = new List<object>();
+            foreach (string part in Arguments(body.Substring(open + 1, body.Length - open - 2)))
+            {
+                string p = part.Trim();
+                if (p.StartsWith("\"") && p.EndsWith("\"") && p.Length >= 2)
+                    args.Add(p.Substring(1, p.Length - 2).Replace("\"\"", "\""));
+                else if (p.StartsWith("Fields!") && (p.EndsWith(".Value") || p.EndsWith(".Value.ToString()")))
+                {
+                    string col = p.Substring(7, p.IndexOf(".Value") - 7);
+                    args.Add(row.Table.Columns.Contains(col) ? StubFiles.Text(row[col]) : "");
+                }
+                else return null;
+            }
+            string className = null;
+            foreach (XmlElement c in rdl.GetElementsByTagName("Class"))
+                if (Child(c, "InstanceName") != null && Child(c, "InstanceName").InnerText.Trim() == instance && Child(c, "ClassName") != null)
+                    className = Child(c, "ClassName").InnerText.Trim();
+            if (className == null) return null;
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (!trustedModules.Contains(a.GetName().Name)) continue;
+                Type t = a.GetType(className);
+                System.Reflection.MethodInfo m = t == null ? null : t.GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+                if (m != null && m.GetParameters().Length == args.Count)
+                    return m.Invoke(m.IsStatic ? null : Activator.CreateInstance(t), args.ToArray());
+            }
+            return null;
+        }
+
+        /// <summary>The arguments of a call, split at the commas outside string literals.</summary>
+        private static List<string> Arguments(string list)
+        {
+            List<string> parts = new List<string>();
+            StringBuilder sb = new StringBuilder();
+            bool quoted = false;
+            foreach (char ch in list)
+            {
+                if (ch == '"') quoted = !quoted;
+                if (ch == ',' && !quoted)
+                {
+                    parts.Add(sb.ToString());
+                    sb.Length = 0;
+                }
+                else sb.Append(ch);
+            }
+            if (list.Trim().Length > 0) parts.Add(sb.ToString());
+            return parts;
         }
 
         internal XmlDocument Definition()

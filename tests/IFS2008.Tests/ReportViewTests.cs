@@ -104,6 +104,14 @@ namespace IFS2008.Tests
                     Assert.True(File.Exists(rdlc));
                     Assert.Equal(rdlc, viewer.rpViewer.LocalReport.ReportPath);
                     Assert.Equal("Quý 1", viewer.KyBC);
+                    // The Excel button: the file, then the reformatting that fails here as an ordinary error.
+                    string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
+                    Assert.True(CSupportForDR.ExportToExcel_PDF(xls, viewer.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
+                    Assert.Throws<PlatformNotSupportedException>(() => CReFormatExcel.ReFormat(xls));
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Dictionary<string, NPOI.SS.UserModel.ICell> cells = SheetRow(xls, "1119");
+                    Assert.Equal("Tiền mặt thử", cells["CHI_TIEU"].StringCellValue);
                 }
                 Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
@@ -113,6 +121,21 @@ namespace IFS2008.Tests
                     Assert.Equal(4, chart.SeriesNames.Count);
                 }
             }
+        }
+
+        /// <summary>The cells, by column heading, of the first data sheet's row whose first cell is <paramref name="code"/>.</summary>
+        private static Dictionary<string, NPOI.SS.UserModel.ICell> SheetRow(string xls, string code)
+        {
+            Dictionary<string, NPOI.SS.UserModel.ICell> cells = new Dictionary<string, NPOI.SS.UserModel.ICell>();
+            using (FileStream st = File.OpenRead(xls))
+            {
+                NPOI.SS.UserModel.ISheet sh = new NPOI.HSSF.UserModel.HSSFWorkbook(st).GetSheetAt(0);
+                for (int r = 1; r <= sh.LastRowNum; r++)
+                    if (sh.GetRow(r).GetCell(0).ToString() == code)
+                        foreach (NPOI.SS.UserModel.ICell c in sh.GetRow(0).Cells)
+                            cells[c.StringCellValue] = sh.GetRow(r).GetCell(c.ColumnIndex);
+            }
+            return cells;
         }
 
         /// <summary>The link the report writes on a row, worked out as the viewer's link click gets it.</summary>
