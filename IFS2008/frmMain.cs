@@ -4,6 +4,7 @@ using DynamicReport;
 using IFS2008_Controls;
 using IFS2008_Util;
 using KETOAN;
+using Npgsql;
 using TelveLor;
 
 namespace IFS2008
@@ -58,8 +59,25 @@ namespace IFS2008
             AddForm("Báo cáo", "Báo cáo tài chính", () => new frmDM_BAOCAO { Tag = "param:BCTC" });
             AddForm("Báo cáo", "Ghi thu ghi chi chứng từ", () => new frmDUYET_CTU_GHICHI());
             AddForm("Báo cáo", "Duyệt chứng từ công cụ dụng cụ", () => new frmDuyetCTU_CCDC());
-            AddForm("Báo cáo", "Báo cáo tổng hợp quyết toán", () => new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true });
+            AddForm("Báo cáo", "Báo cáo tổng hợp quyết toán", () => new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true, KyBC = KyBaoCao("B01_H") });
             AddForm("Báo cáo", "Kết xuất XML gửi cấp trên", () => new frmExportXML());
+        }
+
+        /// <summary>
+        /// The period (KyBaocao) of a report whose viewer takes its data between the report's saved dates (DM_BAOCAO's
+        /// NGAY_DAU, NGAY_CUOI), worded as frmTotalReport words dates that match no quarter or month.
+        /// </summary>
+        private static string KyBaoCao(string mabieu)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(frmParent.m_strCon))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT \"NGAY_DAU\", \"NGAY_CUOI\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = @p0", conn))
+            {
+                cmd.Parameters.AddWithValue("p0", mabieu);
+                conn.Open();
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    return dr.Read() && dr[0] is DateTime && dr[1] is DateTime
+                        ? "Từ ngày " + ((DateTime)dr[0]).ToString("dd/MM/yyyy") + " đến ngày " + ((DateTime)dr[1]).ToString("dd/MM/yyyy") : "";
+            }
         }
 
         /// <summary>The top menu of the given text, made on first use.</summary>

@@ -2,7 +2,8 @@
 // ReportDataSource, ReportParameter. It does not lay out the .rdlc; it keeps the report path, parameters and data
 // sources it is handed, shows them in grids, and renders them as plain files (Excel: .xls/.xlsx through NPOI,
 // Word: .docx through NPOI, PDF: a listing of the rows, Image: one page per file). A column that the report's table
-// fills through its code classes (=Code.Instance.Method(...), such as the account names) is worked out on each row.
+// fills through its code classes (=Code.Instance.Method(...), such as the account names) is worked out on each row;
+// in Excel, the text of a field that the definition types as a number is written as that number.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -271,6 +272,50 @@ namespace Microsoft.Reporting.WinForms
             return copy ?? dt;
         }
 
+        /// <summary>
+        /// The tables with the text of each field that the definition types as a number (rd:TypeName) read as that
+        /// number, as Excel gets a numeric textbox: spaces (the group mark of the program's amounts) left out, "(x)"
+        /// negative, then the report's Language; text that is no number (" " for zero) stays as it is.
+        /// </summary>
+        private List<StubTable> Numbers(List<StubTable> tables)
+        {
+            XmlDocument rdl = Definition();
+            if (rdl == null) return tables;
+            CultureInfo lang = CultureInfo.InvariantCulture;
+            try { lang = new CultureInfo(Element(rdl, "Language") ?? ""); }
+            catch (ArgumentException) { }
+            List<StubTable> typed = new List<StubTable>();
+            foreach (StubTable t in tables)
+            {
+                DataTable copy = null;
+                foreach (XmlElement ds in rdl.GetElementsByTagName("DataSet"))
+                    if (ds.GetAttribute("Name") == t.Name && t.Table != null)
+                        foreach (XmlElement f in ds.GetElementsByTagName("Field"))
+                        {
+                            XmlElement type = Child(f, "TypeName"), field = Child(f, "DataField");
+                            if (type == null || field == null || Type.GetType(type.InnerText.Trim()) == null || !StubFiles.IsNumberType(Type.GetType(type.InnerText.Trim()))
+                                || !t.Table.Columns.Contains(field.InnerText.Trim()) || t.Table.Columns[field.InnerText.Trim()].DataType != typeof(string)) continue;
+                            if (copy == null) copy = t.Table.Copy();
+                            DataColumn text = copy.Columns[field.InnerText.Trim()];
+                            DataColumn number = copy.Columns.Add(text.ColumnName + "#", typeof(object));
+                            foreach (DataRow r in copy.Rows)
+                            {
+                                if (r.RowState == DataRowState.Deleted) continue;
+                                string v = StubFiles.Text(r[text]).Replace(" ", "").Replace("\u00A0", "");
+                                if (v.StartsWith("(") && v.EndsWith(")")) v = "-" + v.Trim('(', ')').TrimStart('-');
+                                decimal d;
+                                r[number] = decimal.TryParse(v, NumberStyles.Number, lang, out d) ? (object)d : r[text];
+                            }
+                            int ordinal = text.Ordinal;
+                            copy.Columns.Remove(text);
+                            number.ColumnName = field.InnerText.Trim();
+                            number.SetOrdinal(ordinal);
+                        }
+                typed.Add(copy == null ? t : new StubTable(t.Name, copy));
+            }
+            return typed;
+        }
+
         private static List<XmlElement> Rows(XmlElement part)
         {
             List<XmlElement> rows = new List<XmlElement>();
@@ -434,11 +479,11 @@ namespace Microsoft.Reporting.WinForms
                 case "EXCEL":
                     mimeType = "application/vnd.ms-excel";
                     fileNameExtension = "xls";
-                    return StubFiles.Workbook(false, tables, pars);
+                    return StubFiles.Workbook(false, Numbers(tables), pars);
                 case "EXCELOPENXML":
                     mimeType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
                     fileNameExtension = "xlsx";
-                    return StubFiles.Workbook(true, tables, pars);
+                    return StubFiles.Workbook(true, Numbers(tables), pars);
                 case "WORD":
                 case "WORDOPENXML":
                     mimeType = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";

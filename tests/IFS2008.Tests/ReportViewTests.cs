@@ -31,7 +31,7 @@ namespace IFS2008.Tests
                 + " (990002, 990002, 'PC', 'PC0001', '2026-03-05', '2026-03-05', 'Chi mua', '6429', '1119', 200000),"
                 + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '1119', '5119', 700000);"
                 + "UPDATE \"DM_BAOCAO\" SET \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31', \"MA_TK\" = NULL WHERE \"KEY\" = 'SO_TK';"
-                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119,5119,6429' WHERE \"KEY\" = 'B01_H'");
+                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119,5119,6429', \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31' WHERE \"KEY\" = 'B01_H'");
         }
 
         public void Dispose()
@@ -112,6 +112,7 @@ namespace IFS2008.Tests
                     GC.WaitForPendingFinalizers();
                     Dictionary<string, NPOI.SS.UserModel.ICell> cells = SheetRow(xls, "1119");
                     Assert.Equal("Tiền mặt thử", cells["CHI_TIEU"].StringCellValue);
+                    Assert.Equal(500000, cells["C03"].NumericCellValue);
                 }
                 Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
@@ -358,9 +359,11 @@ namespace IFS2008.Tests
             string rdlc = Path.Combine(Application.StartupPath, "THQT", "RDL", "B01_H.rdlc");
             if (File.Exists(rdlc))
                 File.Delete(rdlc);
-            using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
+            using (frmMain main = new frmMain())
             {
-                frm.Show();
+                main.Show();
+                main.Menu("Báo cáo").DropDownItems.Cast<ToolStripItem>().First(m => m.Text == "Báo cáo tổng hợp quyết toán").PerformClick();
+                frmRpViewer_THQT frm = (frmRpViewer_THQT)main.MdiChildren[0];
                 Assert.True(File.Exists(rdlc), string.Join(" | ", said));
                 Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
                 DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
@@ -373,6 +376,16 @@ namespace IFS2008.Tests
                 Assert.Throws<PlatformNotSupportedException>(() => CReFormatExcel.ReFormat(xls));
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
+                Assert.Equal(500000, SheetRow(xls, "1119")["C03"].NumericCellValue);
+                using (FileStream st = File.OpenRead(xls))
+                {
+                    NPOI.SS.UserModel.ISheet ps = new NPOI.HSSF.UserModel.HSSFWorkbook(st).GetSheet("Parameters");
+                    string ky = null;
+                    for (int r = 0; r <= ps.LastRowNum; r++)
+                        if (ps.GetRow(r).GetCell(0).StringCellValue == "KyBaocao")
+                            ky = ps.GetRow(r).GetCell(1).StringCellValue;
+                    Assert.Equal("Từ ngày 01/01/2026 đến ngày 31/03/2026", ky);
+                }
             }
         }
 
