@@ -749,7 +749,7 @@ INSERT INTO "FD_FLD" ("UNIQUEID", "MA_BIEU", "FIELD_ID", "FIELD_NUMB", "FIELD_CA
     (923, 'SO_TK', 'NGAY_CTU', 3, 'Ngày chứng từ', 'System.DateTime', 0, true, 22, false, false, NULL, NULL, false, NULL, NULL, NULL, NULL, NULL, NULL),
     (924, 'SO_TK', 'CHI_TIEU', 4, 'Diễn giải', 'System.String', 0, true, 70, false, false, NULL, NULL, false, NULL, NULL, NULL, NULL, NULL, NULL),
     (925, 'SO_TK', 'MA_TKDU', 5, 'TK đối ứng', 'System.String', 0, true, 18, false, false, NULL, NULL, false, NULL, NULL, NULL, NULL, NULL, NULL),
-    (926, 'SO_TK', 'C01', 6, 'Phát sinh Nợ', 'System.Double', 0, true, 30, true, false, NULL, NULL, false, 'MA_TK', 'SUM', 'SUM', 'SUM', 'SUM', 'SUM'),
+    (926, 'SO_TK', 'C01', 6, 'Phát sinh Nợ', 'System.Double', 0, true, 30, true, false, NULL, NULL, false, NULL, 'SUM', 'SUM', 'SUM', 'SUM', 'SUM'),
     (927, 'SO_TK', 'C02', 7, 'Phát sinh Có', 'System.Double', 0, true, 30, true, false, NULL, NULL, false, NULL, 'SUM', 'SUM', 'SUM', 'SUM', 'SUM');
 
 -- The fonts of the detail rows, the column heads, the numbers and the title are those of C01-C04 (frmDinhDangBieu).

@@ -172,6 +172,7 @@ namespace IFS2008.Tests
                 using (frmRpViewer ledger = OpenViewer("SO_TK"))
                 {
                     Assert.True(ledger != null, string.Join(" | ", said));
+                    Assert.Empty(said);
                     DataTable rows = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
                     Assert.Equal(new[] { "990001", "990002" }, rows.Rows.Cast<DataRow>().Select(r => r["CTKT_ID"].ToString()).Where(k => k.StartsWith("99")).OrderBy(k => k).ToArray());
                     DataRow line = rows.Select("CTKT_ID = '990001'")[0];
