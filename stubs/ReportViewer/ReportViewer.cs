@@ -293,10 +293,11 @@ namespace Microsoft.Reporting.WinForms
                         foreach (XmlElement f in ds.GetElementsByTagName("Field"))
                         {
                             XmlElement type = Child(f, "TypeName"), field = Child(f, "DataField");
-                            if (type == null || field == null || Type.GetType(type.InnerText.Trim()) == null || !StubFiles.IsNumberType(Type.GetType(type.InnerText.Trim()))
-                                || !t.Table.Columns.Contains(field.InnerText.Trim()) || t.Table.Columns[field.InnerText.Trim()].DataType != typeof(string)) continue;
+                            string name = field == null ? "" : field.InnerText.Trim();
+                            if (type == null || !StubFiles.IsNumberType(Type.GetType(type.InnerText.Trim()))
+                                || !t.Table.Columns.Contains(name) || t.Table.Columns[name].DataType != typeof(string)) continue;
                             if (copy == null) copy = t.Table.Copy();
-                            DataColumn text = copy.Columns[field.InnerText.Trim()];
+                            DataColumn text = copy.Columns[name];
                             DataColumn number = copy.Columns.Add(text.ColumnName + "#", typeof(object));
                             foreach (DataRow r in copy.Rows)
                             {
@@ -308,7 +309,7 @@ namespace Microsoft.Reporting.WinForms
                             }
                             int ordinal = text.Ordinal;
                             copy.Columns.Remove(text);
-                            number.ColumnName = field.InnerText.Trim();
+                            number.ColumnName = name;
                             number.SetOrdinal(ordinal);
                         }
                 typed.Add(copy == null ? t : new StubTable(t.Name, copy));
@@ -332,7 +333,8 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>"=Code.Instance.Method(args)" worked out for one row, the class found through the definition's
-        /// Classes in a trusted code module; null when an argument is neither a literal nor a field.</summary>
+        /// Classes in a trusted code module ("#Error" when the call throws, as ReportViewer shows it); null when an
+        /// argument is neither a literal nor a field.</summary>
         private object Call(XmlDocument rdl, string expr, DataRow row)
         {
             string body = expr.Substring("=Code.".Length);
@@ -362,8 +364,15 @@ namespace Microsoft.Reporting.WinForms
                 if (!trustedModules.Contains(a.GetName().Name)) continue;
                 Type t = a.GetType(className);
                 System.Reflection.MethodInfo m = t == null ? null : t.GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-                if (m != null && m.GetParameters().Length == args.Count)
+                if (m == null || m.GetParameters().Length != args.Count) continue;
+                try
+                {
                     return m.Invoke(m.IsStatic ? null : Activator.CreateInstance(t), args.ToArray());
+                }
+                catch (System.Reflection.TargetInvocationException)
+                {
+                    return "#Error";
+                }
             }
             return null;
         }
