@@ -31,7 +31,7 @@ namespace IFS2008.Tests
                 + " (990002, 990002, 'PC', 'PC0001', '2026-03-05', '2026-03-05', 'Chi mua', '6429', '1119', 200000),"
                 + " (990003, 990003, 'PT', 'PT0002', '2026-04-02', '2026-04-02', 'Thu quý 2', '1119', '5119', 700000);"
                 + "UPDATE \"DM_BAOCAO\" SET \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31', \"MA_TK\" = NULL WHERE \"KEY\" = 'SO_TK';"
-                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119,5119,6429' WHERE \"KEY\" = 'B01_H'");
+                + "UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119,5119,6429', \"NGAY_DAU\" = '2026-01-01', \"NGAY_CUOI\" = '2026-03-31' WHERE \"KEY\" = 'B01_H'");
         }
 
         public void Dispose()
@@ -104,6 +104,15 @@ namespace IFS2008.Tests
                     Assert.True(File.Exists(rdlc));
                     Assert.Equal(rdlc, viewer.rpViewer.LocalReport.ReportPath);
                     Assert.Equal("Quý 1", viewer.KyBC);
+                    // The Excel button: the file, then the reformatting that fails here as an ordinary error.
+                    string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
+                    Assert.True(CSupportForDR.ExportToExcel_PDF(xls, viewer.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
+                    Assert.Throws<PlatformNotSupportedException>(() => CReFormatExcel.ReFormat(xls));
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Dictionary<string, NPOI.SS.UserModel.ICell> cells = SheetRow(xls, "1119");
+                    Assert.Equal("Tiền mặt thử", cells["CHI_TIEU"].StringCellValue);
+                    Assert.Equal(500000, cells["C03"].NumericCellValue);
                 }
                 Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
@@ -113,6 +122,21 @@ namespace IFS2008.Tests
                     Assert.Equal(4, chart.SeriesNames.Count);
                 }
             }
+        }
+
+        /// <summary>The cells, by column heading, of the first data sheet's row whose first cell is <paramref name="code"/>.</summary>
+        private static Dictionary<string, NPOI.SS.UserModel.ICell> SheetRow(string xls, string code)
+        {
+            Dictionary<string, NPOI.SS.UserModel.ICell> cells = new Dictionary<string, NPOI.SS.UserModel.ICell>();
+            using (FileStream st = File.OpenRead(xls))
+            {
+                NPOI.SS.UserModel.ISheet sh = new NPOI.HSSF.UserModel.HSSFWorkbook(st).GetSheetAt(0);
+                for (int r = 1; r <= sh.LastRowNum; r++)
+                    if (sh.GetRow(r).GetCell(0).ToString() == code)
+                        foreach (NPOI.SS.UserModel.ICell c in sh.GetRow(0).Cells)
+                            cells[c.StringCellValue] = sh.GetRow(r).GetCell(c.ColumnIndex);
+            }
+            return cells;
         }
 
         /// <summary>The link the report writes on a row, worked out as the viewer's link click gets it.</summary>
@@ -148,6 +172,7 @@ namespace IFS2008.Tests
                 using (frmRpViewer ledger = OpenViewer("SO_TK"))
                 {
                     Assert.True(ledger != null, string.Join(" | ", said));
+                    Assert.Empty(said);
                     DataTable rows = Static<DataTable>(typeof(frmRpViewer), "dtDataSource");
                     Assert.Equal(new[] { "990001", "990002" }, rows.Rows.Cast<DataRow>().Select(r => r["CTKT_ID"].ToString()).Where(k => k.StartsWith("99")).OrderBy(k => k).ToArray());
                     DataRow line = rows.Select("CTKT_ID = '990001'")[0];
@@ -335,9 +360,11 @@ namespace IFS2008.Tests
             string rdlc = Path.Combine(Application.StartupPath, "THQT", "RDL", "B01_H.rdlc");
             if (File.Exists(rdlc))
                 File.Delete(rdlc);
-            using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
+            using (frmMain main = new frmMain())
             {
-                frm.Show();
+                main.Show();
+                main.Menu("Báo cáo").DropDownItems.Cast<ToolStripItem>().First(m => m.Text == "Báo cáo tổng hợp quyết toán").PerformClick();
+                frmRpViewer_THQT frm = (frmRpViewer_THQT)main.MdiChildren[0];
                 Assert.True(File.Exists(rdlc), string.Join(" | ", said));
                 Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
                 DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
@@ -345,6 +372,21 @@ namespace IFS2008.Tests
                 string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
                 Assert.True(CSupportForDR_THQT.ExportToExcel_PDF(xls, frm.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
                 Assert.True(new FileInfo(xls).Length > 0);
+                // The Excel button's reformatting reads the file through Jet OLE DB, absent here: an ordinary error
+                // that leaves no connection for the finalizer to throw from.
+                Assert.Throws<PlatformNotSupportedException>(() => CReFormatExcel.ReFormat(xls));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(500000, SheetRow(xls, "1119")["C03"].NumericCellValue);
+                using (FileStream st = File.OpenRead(xls))
+                {
+                    NPOI.SS.UserModel.ISheet ps = new NPOI.HSSF.UserModel.HSSFWorkbook(st).GetSheet("Parameters");
+                    string ky = null;
+                    for (int r = 0; r <= ps.LastRowNum; r++)
+                        if (ps.GetRow(r).GetCell(0).StringCellValue == "KyBaocao")
+                            ky = ps.GetRow(r).GetCell(1).StringCellValue;
+                    Assert.Equal("Từ ngày 01/01/2026 đến ngày 31/03/2026", ky);
+                }
             }
         }
 
