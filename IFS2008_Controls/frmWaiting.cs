@@ -15,6 +15,15 @@ namespace IFS2008_Controls
             InitializeComponent();
         }
 
+        /// <summary>The viewers end the box by disposing it while it is shown modally: it is closed first, so that
+        /// its owners are enabled again (Mono leaves them disabled otherwise).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal)
+                Close();
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.lblMessage = new Label();

@@ -104,6 +104,7 @@ namespace IFS2008.Tests
                     Assert.True(File.Exists(rdlc));
                     Assert.Equal(rdlc, viewer.rpViewer.LocalReport.ReportPath);
                     Assert.Equal("Quý 1", viewer.KyBC);
+                    Assert.True(viewer.Enabled && frm.Enabled);
                 }
                 Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
@@ -338,6 +339,7 @@ namespace IFS2008.Tests
             using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
             {
                 frm.Show();
+                Assert.True(frm.Enabled);
                 Assert.True(File.Exists(rdlc), string.Join(" | ", said));
                 Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
                 DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
