@@ -86,6 +86,19 @@ namespace IFS2008_Controls
                 LoadAllForms();
         }
 
+        /// <summary>
+        /// A dialog shown with ShowDialog is dropped undisposed, still owning the message boxes it showed. Under Mono
+        /// the finalization of either (Form.Dispose(false)) takes the box off the dialog and lays the dialog out on
+        /// the finalizer thread, with its fonts already finalized, which ends the program: the closed form lets go
+        /// of its owned forms here, while its fonts are alive.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms)
+                owned.Owner = null;
+            base.OnFormClosed(e);
+        }
+
         /// <summary>Maps the class name of every form of the loaded program assemblies to its namespace.</summary>
         public static void LoadAllForms()
         {

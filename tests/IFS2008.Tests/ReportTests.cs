@@ -218,6 +218,16 @@ namespace IFS2008.Tests
             Assert.Equal(0, Convert.ToInt32(dt.Rows[0]["LEVEL"]));
             Assert.Equal("", dt.Rows[0]["MA_BIEU"]);
             Assert.Single(catalogue.Select("KEY = '" + dt.Rows[0]["KEY"] + "'"));
+            // R1 drops the dialogs it shows; a dialog that showed a message box owns it. Their finalization
+            // must leave the program running.
+            for (int i = 0; i < 10; i++)
+            {
+                frmDM_BAOCAO_ThemNhom dropped = new frmDM_BAOCAO_ThemNhom { dtDM_BAOCAO = catalogue };
+                dropped.Shown += delegate { new Form { Owner = dropped }; dropped.Close(); };
+                dropped.ShowDialog();
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         [Fact]
