@@ -58,7 +58,7 @@ namespace IFS2008_Controls
         public static object objOpen = null;
         public static eunmRegState eRegState = eunmRegState.UnRegister;
         public static DateTime LimitedDate = DateTime.Today;
-        public static string messageThongBaoHetHan = "";
+        public static string messageThongBaoHetHan = "Bản dùng thử chỉ cho phép nhập chứng từ có ngày không quá 30 ngày sau hôm nay. Bạn nên đăng ký bản quyền để tiếp tục sử dụng.";
 
         /// <summary>Reads and writes of the accounting database (frmParent.m_strCon).</summary>
         public CGetData m_getData;

@@ -255,11 +255,14 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void K2_AmountZeroIsRefused()
+        public void K2_AmountZeroAndADateBeyondTheTrialAreRefused()
         {
             using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTZ0", new DateTime(2026, 4, 2), "111", "5111", 0m)) { }
             Assert.Contains("Bạn hãy nhập số tiền khác 0.", msgs);
-            Assert.Equal(0, Sql("SELECT 1 FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTZ0'").Rows.Count);
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTZ1", DateTime.Today.AddDays(38), "111", "5111", 500000m)) { }
+            Assert.Contains(frmParent.messageThongBaoHetHan, msgs);
+            Assert.StartsWith("Bản dùng thử", frmParent.messageThongBaoHetHan);
+            Assert.Equal(0, Sql("SELECT 1 FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTZ0', 'PTZ1')").Rows.Count);
         }
     }
 }
