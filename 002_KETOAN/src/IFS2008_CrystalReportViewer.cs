@@ -31,7 +31,11 @@ namespace IFS2008_Controls
         {
             toolbar = new ToolStrip();
             toolbar.Dock = DockStyle.Top;
-            toolbar.Items.Add(new ToolStripButton("In", null, delegate { PrintReport(); }));
+            toolbar.Items.Add(new ToolStripButton("In", null, delegate
+            {
+                try { PrintReport(); }
+                catch (Exception ex) { alert.showDialog(ex.Message, alertStyle.Error); }
+            }));
             toolbar.Items.Add(new ToolStripButton("Kết xuất", null, btExport_Click));
             Controls.Add(toolbar);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -207,9 +208,17 @@ namespace IFS2008.Tests
                 uc.rdbA5.Checked = true;
                 uc.txtHO_TEN_K.Text = "Nguyễn Văn A";
                 string[] seen = null;
-                Preview(f, p => seen = new[] { Template(p), Param(p, "NGUOINHANTIEN"), Param(p, "SOTIENCHU"), Param(p, "TENDONVI") });
+                bool open = false;
+                Preview(f, p =>
+                {
+                    seen = new[] { Template(p), Param(p, "NGUOINHANTIEN"), Param(p, "SOTIENCHU"), Param(p, "TENDONVI") };
+                    p.crystalReportViewer1.Controls.OfType<ToolStrip>().First().Items.Cast<ToolStripItem>().First(i => i.Text == "In").PerformClick();
+                    open = p.Visible;
+                });
                 Assert.Equal(new[] { "PhieuThuA5.rpt", "Nguyễn Văn A", "Một triệu năm trăm nghìn đồng./.",
                     "Công ty Phần mềm Mẫu - ĐT: 0123.456789 Fax: 0123.456780" }, seen);
+                Assert.True(open);
+                Assert.Equal(new InvalidPrinterException(new PrinterSettings()).Message, msgs.Last());
                 Assert.Equal(new[] { "1" }, SavedForms("PTP1"));
                 Assert.Equal("Nguyễn Văn A", Sql("SELECT \"HO_TEN_K\" FROM \"CTKT_BX\" b JOIN \"CTKT\" c ON b.\"MA_CTU\" = c.\"PR_KEY\"::varchar WHERE c.\"SO_CTU\" = 'PTP1'").Rows[0][0]);
             }
