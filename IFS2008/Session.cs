@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using IFS2008_Controls;
 using Npgsql;
 
@@ -16,6 +18,14 @@ namespace IFS2008
     {
         public static void Load(NameValueCollection settings)
         {
+            // The code reads and shows dates day first (dd/MM/yyyy) through the thread's culture; numbers keep
+            // the culture's format, the code applies BIEN_HT's separators itself. The dates it writes into SQL
+            // text are month first ('3/31/2026'), as the databases read them (DateStyle ISO, MDY).
+            CultureInfo culture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            culture.DateTimeFormat.DateSeparator = "/";
+            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = culture;
             frmParent.m_strCon = settings["ConnectionString"];
             frmParent.m_strConDBSYS = settings["ConnectionStringSYS"];
             frmParent.m_strNamBC = settings["NamBC"];

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IFS2008_Controls;
@@ -22,6 +23,8 @@ namespace IFS2008.Tests
                     Assert.True(main.IsMdiContainer);
                     Assert.Equal(eunmRegState.UnRegister, frmParent.eRegState);
                     Assert.StartsWith("Server=127.0.0.1", frmParent.m_strCon);
+                    Assert.Equal(new DateTime(2026, 12, 10), DateTime.Parse("10/12/2026"));
+                    Assert.Equal("13/12/2026", new DateTime(2026, 12, 13).ToShortDateString());
                     count = main.MainMenuStrip.Items.Count;
                 }
                 int forms = 0;
