@@ -58,7 +58,7 @@ namespace IFS2008_Controls
         public static object objOpen = null;
         public static eunmRegState eRegState = eunmRegState.UnRegister;
         public static DateTime LimitedDate = DateTime.Today;
-        public static string messageThongBaoHetHan = "";
+        public static string messageThongBaoHetHan = "Bản dùng thử chỉ cho phép nhập chứng từ có ngày không quá 30 ngày sau hôm nay. Bạn nên đăng ký bản quyền để tiếp tục sử dụng.";
 
         /// <summary>Reads and writes of the accounting database (frmParent.m_strCon).</summary>
         public CGetData m_getData;
@@ -84,6 +84,19 @@ namespace IFS2008_Controls
             m_updateData = new CUpdateData(m_strCon);
             if (m_htAllForms.Count == 0)
                 LoadAllForms();
+        }
+
+        /// <summary>
+        /// A dialog shown with ShowDialog is dropped undisposed, still owning the message boxes it showed. Under Mono
+        /// the finalization of either (Form.Dispose(false)) takes the box off the dialog and lays the dialog out on
+        /// the finalizer thread, with its fonts already finalized, which ends the program: the closed form lets go
+        /// of its owned forms here, while its fonts are alive.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms)
+                owned.Owner = null;
+            base.OnFormClosed(e);
         }
 
         /// <summary>Maps the class name of every form of the loaded program assemblies to its namespace.</summary>

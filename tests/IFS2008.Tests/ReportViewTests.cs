@@ -113,6 +113,7 @@ namespace IFS2008.Tests
                     Dictionary<string, NPOI.SS.UserModel.ICell> cells = SheetRow(xls, "1119");
                     Assert.Equal("Tiền mặt thử", cells["CHI_TIEU"].StringCellValue);
                     Assert.Equal(500000, cells["C03"].NumericCellValue);
+                    Assert.True(viewer.Enabled && frm.Enabled);
                 }
                 Call(frm, "btnGraPhics_Click", null, EventArgs.Empty);
                 using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
@@ -365,6 +366,7 @@ namespace IFS2008.Tests
                 main.Show();
                 main.Menu("Báo cáo").DropDownItems.Cast<ToolStripItem>().First(m => m.Text == "Báo cáo tổng hợp quyết toán").PerformClick();
                 frmRpViewer_THQT frm = (frmRpViewer_THQT)main.MdiChildren[0];
+                Assert.True(frm.Enabled && main.Enabled);
                 Assert.True(File.Exists(rdlc), string.Join(" | ", said));
                 Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
                 DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
