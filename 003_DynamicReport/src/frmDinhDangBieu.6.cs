@@ -214,6 +214,10 @@ namespace DynamicReport
         }
         private void tabPageChenVanBan_Enter(object sender, EventArgs e)
         {
+            // Moving the focus inside the page (the control's own grid takes it on its timer)
+            // enters the page again here; a second control would take it back in turn.
+            if (tabPageChenVanBan.Controls.Count > 0)
+                return;
             ucChenVanBan uc = new ucChenVanBan();
             tabPageChenVanBan.Controls.Add(uc);
             uc.Dock = DockStyle.Fill;

@@ -204,6 +204,8 @@ namespace DynamicReport
             this.tab1.SelectedIndexChanged += new EventHandler(this.tab1_SelectedIndexChanged);
             this.tab1.Selecting += new TabControlCancelEventHandler(this.tab1_Selecting);
             this.tabPage1.Name = "tabPage1";
+            // the page's size inside the 980x670 form, so that the anchored controls below keep their places
+            this.tabPage1.Size = new Size(972, 644);
             this.tabPage1.Text = "Định dạng biểu";
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPageDinhDangNhom.Name = "tabPageDinhDangNhom";

@@ -69,11 +69,20 @@ namespace DynamicReport
             }
             endRow = dgr.Rows.Count - 1;
             dgr.CurrentCell = null;
+            // The row at the currency manager's position cannot be hidden, so the position is
+            // moved to the first line with text and that row stays shown.
+            CurrencyManager cm = (CurrencyManager)dgr.BindingContext[dgr.DataSource];
+            for (int i = 0; i <= endRow; i++)
+                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length > 0)
+                {
+                    cm.Position = i;
+                    break;
+                }
             for (int i = endRow; i >= 0; i--)
             {
                 // Rows are fixed slots loaded from FD_FLD. A slot with empty text counts as
                 // removed and is hidden, not deleted.
-                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length == 0)
+                if (dgr.Rows[i].Cells["COMMENT"].Value.ToString().Length == 0 && i != cm.Position)
                 {
                     dgr.Rows[i].Visible = false;
                 }

@@ -172,6 +172,7 @@ namespace IFS2008.Tests
                     foreach (DataGridViewRow row in frm.DgrDinhDangBieu.Rows)
                         if (row.Cells["FIELD_ID"].Value.ToString() == "C04")
                             row.Cells["CHON"].Value = false;
+                    Assert.True(frm.DgrDinhDangBieu.Parent.ClientRectangle.Contains(Get<Control>(frm, "btnSave").Bounds));
                     Assert.True((bool)Call(frm, "SaveData"), string.Join(" | ", said));
                     alert.TestAnswer = m => { said.Add(m); return DialogResult.No; };
                     TabControl tabs = Get<TabControl>(frm, "tab1");
@@ -182,9 +183,11 @@ namespace IFS2008.Tests
                         Application.DoEvents();
                         if (tab.Controls.Count == 0)
                             Call(frm, page + "_Enter", null, EventArgs.Empty);
-                        Application.DoEvents();
+                        Pump(1500);
                         Assert.True(tab.Controls.Count > 0, page + ": " + string.Join(" | ", said));
                     }
+                    ucChenVanBan text = (ucChenVanBan)Assert.Single(tabs.TabPages["tabPageChenVanBan"].Controls);
+                    Assert.True(Get<DataGridView>(text, "dgr").Visible, string.Join(" | ", said));
                     alert.TestAnswer = m => { said.Add(m); return DialogResult.No; };
                 }
                 Assert.Equal("False", Db.GetDataAsString("SELECT \"CHON\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'"));
@@ -198,6 +201,13 @@ namespace IFS2008.Tests
             {
                 Sql("UPDATE \"FD_FLD\" SET \"CHON\" = true WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'");
             }
+        }
+
+        /// <summary>Lets the forms' timers run for <paramref name="ms"/> milliseconds.</summary>
+        private static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
         }
 
         /// <summary>Runs <paramref name="open"/>, which shows a modal <typeparamref name="T"/>; <paramref name="work"/> gets the dialog once it is up.</summary>
