@@ -407,10 +407,10 @@ namespace DynamicReport
             }
             // Looks forward from the current row for the first hidden slot and shows it with
             // defaults: position 1, spacing 0, not bold.
-            currRow = dgr.Rows.GetNextRow(dgr.CurrentRow.Index, DataGridViewElementStates.None);
+            currRow = dgr.CurrentRow.Index + 1;
             while (dgr.Rows[currRow].Visible == true)
             {
-                currRow = dgr.Rows.GetNextRow(dgr.Rows[currRow].Index, DataGridViewElementStates.None);
+                currRow = currRow + 1;
             }
             dgr.Rows[currRow].Visible = true;
             dgr.Rows[currRow].Cells["COMMENT"].Value = "";

@@ -692,9 +692,9 @@ namespace DynamicReport
             int currRow = 0;
             if (dgr.CurrentRow == null)
                 dgr.Select();
-            currRow = dgr.Rows.GetNextRow(dgr.CurrentRow.Index, DataGridViewElementStates.None);
+            currRow = dgr.CurrentRow.Index + 1;
             while (dgr.Rows[currRow].Visible == true)
-                currRow = dgr.Rows.GetNextRow(dgr.Rows[currRow].Index, DataGridViewElementStates.None);
+                currRow = currRow + 1;
 
             dgr.Rows[currRow].Visible = true;
             dgr.Rows[currRow].Cells["COMMENT"].Value = "";

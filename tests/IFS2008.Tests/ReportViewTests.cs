@@ -254,8 +254,25 @@ namespace IFS2008.Tests
                     dgr.CurrentCell = dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["COMMENT"];
                     dgr.BeginEdit(false);
                     dgr.EditingControl.Text = "Người lập biểu ký tên";
+                    Call(uc, "btnThem_Click", null, EventArgs.Empty);
+                    dgr.BeginEdit(false);
+                    dgr.EditingControl.Text = "Kế toán trưởng ký tên";
                     Assert.True(uc.SaveData());
                 });
+                List<string> shown = new List<string>();
+                WithDialog<frmChenVanBan>(() => Call(frm, "btnInsertEditor_Click", null, EventArgs.Empty), dlg =>
+                {
+                    DataGridView dgr = Get<DataGridView>(dlg.Controls[dlg.Controls.Count - 1], "dgr");
+                    for (int i = 0; i < 20 && !dgr.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    foreach (DataGridViewRow row in dgr.Rows)
+                        if (row.Visible)
+                            shown.Add(row.Cells["COMMENT"].Value.ToString());
+                });
+                Assert.Equal(new[] { "Người lập biểu ký tên", "Kế toán trưởng ký tên" }, shown);
             }
             Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"COMMENT\" = 'Người lập biểu ký tên'"));
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
