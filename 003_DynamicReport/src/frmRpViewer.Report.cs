@@ -1487,6 +1487,20 @@ namespace DynamicReport
                 htPara.Add("Ten_NguoiKybieu", (dtUnitPrint.Rows.Count > 0 ? dtUnitPrint.Rows[0]["TEN_GIAMDOC_TTDV"].ToString() : ""));
                 htPara.Add("Ten_PhutrachKT", (dtUnitPrint.Rows.Count > 0 ? dtUnitPrint.Rows[0]["KETOAN_TRUONG"].ToString() : ""));
                 htPara.Add("Ten_NguoiLapbieu", (dtUnitPrint.Rows.Count > 0 ? dtUnitPrint.Rows[0]["TEN_NLB"].ToString() : ""));
+                // "Cập nhật chức danh": the report's own titles and names (frmChucDanhBieu) take the
+                // three signing places, area 1 the left, 3 the middle and 5 the right. An area left
+                // out of AN_HIEN_VUNG ("1,,3,,5") shows nothing; '#' starts a title's second line.
+                if (CAPNHAT_CHUCDANH && dtBaocao.Rows.Count > 0)
+                {
+                    anHienVung = "," + dtBaocao.Rows[0]["AN_HIEN_VUNG"].ToString().Replace(" ", "") + ",";
+                    string[] noiKy = { "NguoiLapbieu", "PhutrachKT", "NguoiKybieu" };
+                    for (int k = 0; k < 3; k++)
+                    {
+                        bool hien = anHienVung.Contains("," + (2 * k + 1) + ",");
+                        htPara[noiKy[k]] = hien ? dtBaocao.Rows[0]["CHUCDANH_VUNG" + (2 * k + 1)].ToString().Replace("#", Environment.NewLine) : "";
+                        htPara["Ten_" + noiKy[k]] = hien ? dtBaocao.Rows[0]["TEN_VUNG" + (2 * k + 1)].ToString() : "";
+                    }
+                }
 
                 // Parameters come from a Hashtable, so their order is not defined. Only the names
                 // matter.

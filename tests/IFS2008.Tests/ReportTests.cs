@@ -221,23 +221,49 @@ namespace IFS2008.Tests
         }
 
         [Fact]
-        public void R9_SignatoryTitlesAreSavedOnTheReport()
+        public void R9_SignatoryTitlesAreSavedOnTheReportAndShowInIt()
         {
-            AddReport("CD01", "BC_HCSN");
-            using (frmChucDanhBieu frm = new frmChucDanhBieu("CD01"))
+            DataTable before = Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H'");
+            try
             {
-                frm.Show();
-                Get<TextBox>(frm, "txt_ChucVu_Vung1").Text = "Người lập biểu";
-                Get<TextBox>(frm, "txt_Ten_Vung1").Text = "Nguyễn Văn A";
-                Get<CheckBox>(frm, "cb_AnHien_Vung2").Checked = true;
-                Call(frm, "ifS2008_Button1_Click", null, EventArgs.Empty);
-                Assert.True(frm.isCapNhat);
+                using (frmChucDanhBieu frm = new frmChucDanhBieu("B01_H"))
+                {
+                    frm.Show();
+                    Get<TextBox>(frm, "txt_ChucVu_Vung1").Text = "Người lập biểu#(Ký, họ và tên)";
+                    Get<TextBox>(frm, "txt_Ten_Vung1").Text = "Nguyễn Văn A";
+                    Get<TextBox>(frm, "txt_Ten_Vung3").Text = "Trần Thị B";
+                    Get<CheckBox>(frm, "cb_AnHien_Vung2").Checked = true;
+                    Get<CheckBox>(frm, "cb_AnHien_Vung3").Checked = false;
+                    Call(frm, "ifS2008_Button1_Click", null, EventArgs.Empty);
+                    Assert.True(frm.isCapNhat);
+                }
+                DataTable dt = Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H'");
+                Assert.Equal("Nguyễn Văn A", dt.Rows[0]["TEN_VUNG1"]);
+                Assert.Equal("1,2,,,5", dt.Rows[0]["AN_HIEN_VUNG"]);
+                Assert.Equal(true, dt.Rows[0]["CAPNHAT_CHUCDANH"]);
+                using (frmTotalReport frm = new frmTotalReport())
+                {
+                    frm.MA_DM_BAOCAO = "B01_H";
+                    frm.Show();
+                    Call(frm, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+                    using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
+                    {
+                        System.Collections.Hashtable shown = Get<System.Collections.Hashtable>(viewer, "htParams");
+                        Assert.Equal("Nguyễn Văn A", shown["Ten_NguoiLapbieu"]);
+                        Assert.Equal("Người lập biểu" + Environment.NewLine + "(Ký, họ và tên)", shown["NguoiLapbieu"]);
+                        Assert.Equal("", shown["Ten_PhutrachKT"]);
+                        Assert.Equal("Thủ trưởng đơn vị" + Environment.NewLine + "(Ký, họ tên, đóng dấu)", shown["NguoiKybieu"]);
+                    }
+                }
             }
-            DataTable dt = Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'CD01'");
-            Assert.Equal("Người lập biểu", dt.Rows[0]["CHUCDANH_VUNG1"]);
-            Assert.Equal("Nguyễn Văn A", dt.Rows[0]["TEN_VUNG1"]);
-            Assert.Equal("1,2,3,,5", dt.Rows[0]["AN_HIEN_VUNG"]);
-            Assert.Equal(true, dt.Rows[0]["CAPNHAT_CHUCDANH"]);
+            finally
+            {
+                DataRow r = before.Rows[0];
+                string sql = "UPDATE \"DM_BAOCAO\" SET \"AN_HIEN_VUNG\" = '" + r["AN_HIEN_VUNG"] + "', \"CAPNHAT_CHUCDANH\" = " + r["CAPNHAT_CHUCDANH"];
+                for (int v = 1; v <= 5; v++)
+                    sql += ", \"CHUCDANH_VUNG" + v + "\" = '" + r["CHUCDANH_VUNG" + v] + "', \"TEN_VUNG" + v + "\" = '" + r["TEN_VUNG" + v] + "'";
+                Sql(sql + " WHERE \"KEY\" = 'B01_H'");
+            }
         }
 
         [Fact]
