@@ -169,7 +169,7 @@ CREATE TABLE "TK_TUDONG" (
     "TK_CHON" varchar(50),
     "MA_TK" varchar(200),
     "MA_TKDU" varchar(200),
-    "UNIQUEID_FD2" varchar(50)
+    "UNIQUEID_FD2" integer
 );
 
 -- A sample group and report so that the catalogue opens on something: group BCTC (KEY BC_HCSN, which

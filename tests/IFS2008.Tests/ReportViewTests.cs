@@ -291,17 +291,42 @@ namespace IFS2008.Tests
                 Call(frm, "btnInsert_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
                 Assert.Equal(4, dgr.Rows.Count);
-                dgr["MA_TKDU", 2].Value = "5119";
-                dgr["MA_TKDU", 3].Value = "6429";
+                dgr["MA_TKDU", 2].Value = "6429";
+                dgr["MA_TKDU", 3].Value = "5119";
                 Call(frm, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Contains("1119", tkChon.Items.Cast<object>().Select(o => o.ToString()));
             }
             DataTable saved = Db.GetDataTableBySql("SELECT \"TK_CHON\", \"MA_TKDU\", \"UNIQUEID_FD2\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H' ORDER BY \"UNIQUEID_FD2\"");
             Assert.Equal(4, saved.Rows.Count);
             Assert.Equal("1119", saved.Rows[0]["TK_CHON"]);
-            Assert.Equal("5119", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
-            Assert.Equal("6429", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
-            Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+            Assert.Equal("6429", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
+            Assert.Equal("5119", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
+            // Reopened on account 1119 with the mapping on: the tab shows the saved rows, and the
+            // debit and credit columns count only the mapped contra accounts (1119 has none there).
+            Sql("UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119', \"AUTO_TK\" = true WHERE \"KEY\" = 'B01_H'");
+            try
+            {
+                using (frmTotalReport frm = new frmTotalReport())
+                {
+                    frm.MA_DM_BAOCAO = "B01_H";
+                    frm.Show();
+                    Get<ComboBox>(frm, "cbbTK_TUDONG__TK_CHON").SelectedItem = "1119";
+                    Assert.Equal("6429", Get<DataGridView>(frm, "dgr_TK_TUDONG")["MA_TKDU", 2].Value.ToString());
+                    Get<ComboBox>(frm, "cbbDM_BACAO__CHOICE1").SelectedIndex = 13;
+                    Call(frm, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+                    using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
+                    {
+                        DataRow tk = Account(Static<DataTable>(typeof(frmRpViewer), "dtDataSource"), "1119");
+                        Assert.Equal(10000000, Amount(tk["C01"]));
+                        Assert.Equal(0, Amount(tk["C03"]));
+                        Assert.Equal(0, Amount(tk["C04"]));
+                    }
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"DM_BAOCAO\" SET \"AUTO_TK\" = false WHERE \"KEY\" = 'B01_H'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+            }
         }
 
         private static void DropReport(string key)
