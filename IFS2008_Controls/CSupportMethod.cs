@@ -444,6 +444,8 @@ namespace IFS2008_Util
         /// <summary>
         /// Inserts a report definition exported by frmTotalReport (DM_BAOCAO, FD_1, FD_2, FD_FLD,
         /// TK_TUDONG, DM_CTLQ as Table1..Table6) in one transaction, under new keys from getprkey.
+        /// The report takes the file's name as its code (B01_H_def.xml gives B01_H_def), in place of
+        /// the exported code that Table7 holds, and the user's groups may view it.
         /// </summary>
         public static bool insertImportReport(string strFileName)
         {
@@ -452,6 +454,8 @@ namespace IFS2008_Util
             CGetData getData = new CGetData(frmParent.m_strCon);
             CUpdateData updateData = new CUpdateData(frmParent.m_strCon);
             string[] tables = { "DM_BAOCAO", "FD_1", "FD_2", "FD_FLD", "TK_TUDONG", "DM_CTLQ" };
+            string oldCode = ds.Tables["Table7"].Rows[0][0].ToString();
+            string code = Path.GetFileNameWithoutExtension(strFileName);
             Hashtable newKeyFD1 = new Hashtable();
             Hashtable newKeyFD2 = new Hashtable();
             Hashtable nextId = new Hashtable();
@@ -476,6 +480,9 @@ namespace IFS2008_Util
                             if (source.Columns.Contains(name))
                                 ht[name] = toColumnType(dr[name], col["data_type"].ToString());
                         }
+                        foreach (string name in new[] { "KEY", "MA_BIEU", "MA_CTU" })
+                            if (ht.ContainsKey(name) && ht[name].ToString() == oldCode)
+                                ht[name] = code;
                         switch (tableName)
                         {
                             case "FD_1":
@@ -513,6 +520,11 @@ namespace IFS2008_Util
                         }
                     }
                 }
+                // Like a report added or copied in the catalogue, the new one can be viewed by the user's groups.
+                NpgsqlCommand pos = new NpgsqlCommand("INSERT INTO \"POS_ON_REPORT\" (\"MA_BIEU\", \"POSGROUP_ID\", \"POS_VIEW\") SELECT @code, \"POSGROUP_ID\", 1 FROM \"USER_POSGROUP\" WHERE \"USER_ID\" = @user", conn, tran);
+                pos.Parameters.AddWithValue("@code", code);
+                pos.Parameters.AddWithValue("@user", frmParent.m_strUserID);
+                pos.ExecuteNonQuery();
                 tran.Commit();
                 return true;
             }

@@ -12,6 +12,17 @@ SELECT v.t, v.g, v.d FROM (VALUES ('DEFA_DONVI_TT', 'VND', 'Đơn vị tiền t�
 WHERE NOT EXISTS (SELECT 1 FROM "BIEN_HT" b WHERE b."TEN_BIEN" = v.t);
 INSERT INTO "DM_TTE" ("MA_NTE", "TEN_NTE", "TYGIA_HT")
 SELECT 'VND', 'đồng', 1 WHERE NOT EXISTS (SELECT 1 FROM "DM_TTE" WHERE "MA_NTE" = 'VND');
+-- The rate of each month (THANG_01..THANG_12), which frmTotalReport's rate box takes for the current month.
+ALTER TABLE "DM_TTE"
+    ADD COLUMN IF NOT EXISTS "THANG_01" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_02" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THANG_03" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_04" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THANG_05" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_06" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THANG_07" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_08" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THANG_09" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_10" numeric(18,4),
+    ADD COLUMN IF NOT EXISTS "THANG_11" numeric(18,4), ADD COLUMN IF NOT EXISTS "THANG_12" numeric(18,4);
+UPDATE "DM_TTE" SET "THANG_01" = "TYGIA_HT", "THANG_02" = "TYGIA_HT", "THANG_03" = "TYGIA_HT", "THANG_04" = "TYGIA_HT",
+    "THANG_05" = "TYGIA_HT", "THANG_06" = "TYGIA_HT", "THANG_07" = "TYGIA_HT", "THANG_08" = "TYGIA_HT",
+    "THANG_09" = "TYGIA_HT", "THANG_10" = "TYGIA_HT", "THANG_11" = "TYGIA_HT", "THANG_12" = "TYGIA_HT";
 
 -- DM_BAOCAO: the options frmTotalReport saves (AddDatatoHastable) and the viewer reads, and the report's filter codes.
 ALTER TABLE "DM_BAOCAO"

@@ -334,6 +334,7 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "');"
                 + "DELETE FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "'; DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = '" + key + "';"
                 + "DELETE FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = '" + key + "'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = '" + key + "';"
+                + "DELETE FROM \"POS_ON_REPORT\" WHERE \"MA_BIEU\" = '" + key + "';"
                 + "DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + key + "'");
         }
 
@@ -345,9 +346,8 @@ namespace IFS2008.Tests
         [Fact]
         public void R11_DefinitionExportedThenImportedUnderANewCodeAndTheDesignerOpens()
         {
-            string file = Path.Combine(Path.GetTempPath(), "B01_H.xml");
-            string copy = Path.Combine(Path.GetTempPath(), "B01_HZ.xml");
-            DropReport("B01_HZ");
+            string file = Path.Combine(Path.GetTempPath(), "B01_H_def.xml");
+            DropReport("B01_H_def");
             try
             {
                 using (frmTotalReport frm = new frmTotalReport())
@@ -358,8 +358,8 @@ namespace IFS2008.Tests
                     Call(frm, "saveFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
                     Assert.Contains("Kết xuất báo cáo thành công", said);
 
-                    File.WriteAllText(copy, File.ReadAllText(file).Replace(">B01_H<", ">B01_HZ<"));
-                    Get<OpenFileDialog>(frm, "openFileDialog1").FileName = copy;
+                    // The file, as exported, is imported under its own name as the new code.
+                    Get<OpenFileDialog>(frm, "openFileDialog1").FileName = file;
                     typeof(frmTotalReport).GetField("Status_DDImportCT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, "insert");
                     Call(frm, "openFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
                     Assert.Contains("Cập nhật thành công", said);
@@ -371,14 +371,26 @@ namespace IFS2008.Tests
                     Assert.EndsWith("B01_H.rdlc", designer.Text);
                     designer.Close();
                 }
-                foreach (string[] t in new[] { new[] { "FD_FLD", "MA_BIEU" }, new[] { "FD_1", "MA_BIEU" }, new[] { "DM_CTLQ", "MA_CTU" } })
-                    Assert.Equal(Count(t[0], t[1], "B01_H"), Count(t[0], t[1], "B01_HZ"));
-                Assert.Equal(4, Db.GetDataAsInt("SELECT count(*) FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'B01_HZ')"));
+                foreach (string[] t in new[] { new[] { "FD_FLD", "MA_BIEU" }, new[] { "FD_1", "MA_BIEU" }, new[] { "DM_CTLQ", "MA_CTU" }, new[] { "DM_BAOCAO", "KEY" } })
+                    Assert.Equal(Count(t[0], t[1], "B01_H"), Count(t[0], t[1], "B01_H_def"));
+                Assert.Equal(4, Db.GetDataAsInt("SELECT count(*) FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'B01_H_def')"));
+                Assert.NotEqual(0, Count("POS_ON_REPORT", "MA_BIEU", "B01_H_def"));
+                string[] columns = ColumnsOf("B01_H");
+                Assert.Equal(columns, ColumnsOf("B01_H_def"));
+                Assert.Contains("C04", columns);
             }
             finally
             {
-                DropReport("B01_HZ");
+                DropReport("B01_H_def");
             }
+        }
+
+        /// <summary>The data fields of the report's redrawn .rdlc.</summary>
+        private static string[] ColumnsOf(string mabieu)
+        {
+            using (frmRpViewer frm = Build(mabieu, true))
+                return System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(frm.rpViewer.LocalReport.ReportPath), "<Field Name=\"(\\w+)\">")
+                    .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToArray();
         }
 
         [Fact]
