@@ -259,9 +259,10 @@ namespace IFS2008.Tests
             finally
             {
                 DataRow r = before.Rows[0];
-                string sql = "UPDATE \"DM_BAOCAO\" SET \"AN_HIEN_VUNG\" = '" + r["AN_HIEN_VUNG"] + "', \"CAPNHAT_CHUCDANH\" = " + r["CAPNHAT_CHUCDANH"];
+                Func<string, string> old = c => "\"" + c + "\" = " + (r[c] == DBNull.Value ? "NULL" : "'" + r[c] + "'");
+                string sql = "UPDATE \"DM_BAOCAO\" SET " + old("AN_HIEN_VUNG") + ", " + old("CAPNHAT_CHUCDANH");
                 for (int v = 1; v <= 5; v++)
-                    sql += ", \"CHUCDANH_VUNG" + v + "\" = '" + r["CHUCDANH_VUNG" + v] + "', \"TEN_VUNG" + v + "\" = '" + r["TEN_VUNG" + v] + "'";
+                    sql += ", " + old("CHUCDANH_VUNG" + v) + ", " + old("TEN_VUNG" + v);
                 Sql(sql + " WHERE \"KEY\" = 'B01_H'");
             }
         }
