@@ -198,6 +198,7 @@ namespace IFS2008.Tests
                     foreach (DataGridViewRow row in frm.DgrDinhDangBieu.Rows)
                         if (row.Cells["FIELD_ID"].Value.ToString() == "C04")
                             row.Cells["CHON"].Value = false;
+                    Assert.True(frm.DgrDinhDangBieu.Parent.ClientRectangle.Contains(Get<Control>(frm, "btnSave").Bounds));
                     Assert.True((bool)Call(frm, "SaveData"), string.Join(" | ", said));
                     alert.TestAnswer = m => { said.Add(m); return DialogResult.No; };
                     TabControl tabs = Get<TabControl>(frm, "tab1");
@@ -208,9 +209,11 @@ namespace IFS2008.Tests
                         Application.DoEvents();
                         if (tab.Controls.Count == 0)
                             Call(frm, page + "_Enter", null, EventArgs.Empty);
-                        Application.DoEvents();
+                        Pump(1500);
                         Assert.True(tab.Controls.Count > 0, page + ": " + string.Join(" | ", said));
                     }
+                    ucChenVanBan text = (ucChenVanBan)Assert.Single(tabs.TabPages["tabPageChenVanBan"].Controls);
+                    Assert.True(Get<DataGridView>(text, "dgr").Visible, string.Join(" | ", said));
                     alert.TestAnswer = m => { said.Add(m); return DialogResult.No; };
                 }
                 Assert.Equal("False", Db.GetDataAsString("SELECT \"CHON\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'"));
@@ -224,6 +227,13 @@ namespace IFS2008.Tests
             {
                 Sql("UPDATE \"FD_FLD\" SET \"CHON\" = true WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'");
             }
+        }
+
+        /// <summary>Lets the forms' timers run for <paramref name="ms"/> milliseconds.</summary>
+        private static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
         }
 
         /// <summary>Runs <paramref name="open"/>, which shows a modal <typeparamref name="T"/>; <paramref name="work"/> gets the dialog once it is up.</summary>
@@ -270,8 +280,25 @@ namespace IFS2008.Tests
                     dgr.CurrentCell = dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["COMMENT"];
                     dgr.BeginEdit(false);
                     dgr.EditingControl.Text = "Người lập biểu ký tên";
+                    Call(uc, "btnThem_Click", null, EventArgs.Empty);
+                    dgr.BeginEdit(false);
+                    dgr.EditingControl.Text = "Kế toán trưởng ký tên";
                     Assert.True(uc.SaveData());
                 });
+                List<string> shown = new List<string>();
+                WithDialog<frmChenVanBan>(() => Call(frm, "btnInsertEditor_Click", null, EventArgs.Empty), dlg =>
+                {
+                    DataGridView dgr = Get<DataGridView>(dlg.Controls[dlg.Controls.Count - 1], "dgr");
+                    for (int i = 0; i < 20 && !dgr.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    foreach (DataGridViewRow row in dgr.Rows)
+                        if (row.Visible)
+                            shown.Add(row.Cells["COMMENT"].Value.ToString());
+                });
+                Assert.Equal(new[] { "Người lập biểu ký tên", "Kế toán trưởng ký tên" }, shown);
             }
             Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"COMMENT\" = 'Người lập biểu ký tên'"));
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
@@ -290,17 +317,42 @@ namespace IFS2008.Tests
                 Call(frm, "btnInsert_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
                 Assert.Equal(4, dgr.Rows.Count);
-                dgr["MA_TKDU", 2].Value = "5119";
-                dgr["MA_TKDU", 3].Value = "6429";
+                dgr["MA_TKDU", 2].Value = "6429";
+                dgr["MA_TKDU", 3].Value = "5119";
                 Call(frm, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Contains("1119", tkChon.Items.Cast<object>().Select(o => o.ToString()));
             }
             DataTable saved = Db.GetDataTableBySql("SELECT \"TK_CHON\", \"MA_TKDU\", \"UNIQUEID_FD2\" FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H' ORDER BY \"UNIQUEID_FD2\"");
             Assert.Equal(4, saved.Rows.Count);
             Assert.Equal("1119", saved.Rows[0]["TK_CHON"]);
-            Assert.Equal("5119", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
-            Assert.Equal("6429", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
-            Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+            Assert.Equal("6429", saved.Select("UNIQUEID_FD2 = '903'")[0]["MA_TKDU"]);
+            Assert.Equal("5119", saved.Select("UNIQUEID_FD2 = '904'")[0]["MA_TKDU"]);
+            // Reopened on account 1119 with the mapping on: the tab shows the saved rows, and the
+            // debit and credit columns count only the mapped contra accounts (1119 has none there).
+            Sql("UPDATE \"DM_BAOCAO\" SET \"MA_TK\" = '1119', \"AUTO_TK\" = true WHERE \"KEY\" = 'B01_H'");
+            try
+            {
+                using (frmTotalReport frm = new frmTotalReport())
+                {
+                    frm.MA_DM_BAOCAO = "B01_H";
+                    frm.Show();
+                    Get<ComboBox>(frm, "cbbTK_TUDONG__TK_CHON").SelectedItem = "1119";
+                    Assert.Equal("6429", Get<DataGridView>(frm, "dgr_TK_TUDONG")["MA_TKDU", 2].Value.ToString());
+                    Get<ComboBox>(frm, "cbbDM_BACAO__CHOICE1").SelectedIndex = 13;
+                    Call(frm, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+                    using (frmRpViewer viewer = Get<frmRpViewer>(frm, "frmRPViewer"))
+                    {
+                        DataRow tk = Account(Static<DataTable>(typeof(frmRpViewer), "dtDataSource"), "1119");
+                        Assert.Equal(10000000, Amount(tk["C01"]));
+                        Assert.Equal(0, Amount(tk["C03"]));
+                        Assert.Equal(0, Amount(tk["C04"]));
+                    }
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"DM_BAOCAO\" SET \"AUTO_TK\" = false WHERE \"KEY\" = 'B01_H'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
+            }
         }
 
         private static void DropReport(string key)
@@ -308,6 +360,7 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "');"
                 + "DELETE FROM \"FD_1\" WHERE \"MA_BIEU\" = '" + key + "'; DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = '" + key + "';"
                 + "DELETE FROM \"DM_CTLQ\" WHERE \"MA_CTU\" = '" + key + "'; DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = '" + key + "';"
+                + "DELETE FROM \"POS_ON_REPORT\" WHERE \"MA_BIEU\" = '" + key + "';"
                 + "DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = '" + key + "'");
         }
 
@@ -319,9 +372,8 @@ namespace IFS2008.Tests
         [Fact]
         public void R11_DefinitionExportedThenImportedUnderANewCodeAndTheDesignerOpens()
         {
-            string file = Path.Combine(Path.GetTempPath(), "B01_H.xml");
-            string copy = Path.Combine(Path.GetTempPath(), "B01_HZ.xml");
-            DropReport("B01_HZ");
+            string file = Path.Combine(Path.GetTempPath(), "B01_H_def.xml");
+            DropReport("B01_H_def");
             try
             {
                 using (frmTotalReport frm = new frmTotalReport())
@@ -332,8 +384,8 @@ namespace IFS2008.Tests
                     Call(frm, "saveFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
                     Assert.Contains("Kết xuất báo cáo thành công", said);
 
-                    File.WriteAllText(copy, File.ReadAllText(file).Replace(">B01_H<", ">B01_HZ<"));
-                    Get<OpenFileDialog>(frm, "openFileDialog1").FileName = copy;
+                    // The file, as exported, is imported under its own name as the new code.
+                    Get<OpenFileDialog>(frm, "openFileDialog1").FileName = file;
                     typeof(frmTotalReport).GetField("Status_DDImportCT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, "insert");
                     Call(frm, "openFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
                     Assert.Contains("Cập nhật thành công", said);
@@ -345,14 +397,26 @@ namespace IFS2008.Tests
                     Assert.EndsWith("B01_H.rdlc", designer.Text);
                     designer.Close();
                 }
-                foreach (string[] t in new[] { new[] { "FD_FLD", "MA_BIEU" }, new[] { "FD_1", "MA_BIEU" }, new[] { "DM_CTLQ", "MA_CTU" } })
-                    Assert.Equal(Count(t[0], t[1], "B01_H"), Count(t[0], t[1], "B01_HZ"));
-                Assert.Equal(4, Db.GetDataAsInt("SELECT count(*) FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'B01_HZ')"));
+                foreach (string[] t in new[] { new[] { "FD_FLD", "MA_BIEU" }, new[] { "FD_1", "MA_BIEU" }, new[] { "DM_CTLQ", "MA_CTU" }, new[] { "DM_BAOCAO", "KEY" } })
+                    Assert.Equal(Count(t[0], t[1], "B01_H"), Count(t[0], t[1], "B01_H_def"));
+                Assert.Equal(4, Db.GetDataAsInt("SELECT count(*) FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'B01_H_def')"));
+                Assert.NotEqual(0, Count("POS_ON_REPORT", "MA_BIEU", "B01_H_def"));
+                string[] columns = ColumnsOf("B01_H");
+                Assert.Equal(columns, ColumnsOf("B01_H_def"));
+                Assert.Contains("C04", columns);
             }
             finally
             {
-                DropReport("B01_HZ");
+                DropReport("B01_H_def");
             }
+        }
+
+        /// <summary>The data fields of the report's redrawn .rdlc.</summary>
+        private static string[] ColumnsOf(string mabieu)
+        {
+            using (frmRpViewer frm = Build(mabieu, true))
+                return System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(frm.rpViewer.LocalReport.ReportPath), "<Field Name=\"(\\w+)\">")
+                    .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToArray();
         }
 
         [Fact]
