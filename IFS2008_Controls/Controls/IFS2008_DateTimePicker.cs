@@ -17,6 +17,7 @@ namespace IFS2008_Controls
         private bool m_displayDateDefault = true;
         private bool m_settingDefault;
         private bool m_changed;
+        private bool m_selectOnMouseUp;
         private int m_year;
         private DateTime? m_lastDate;
 
@@ -29,6 +30,7 @@ namespace IFS2008_Controls
         {
             Mask = "00/00/0000";
             ValidatingType = typeof(DateTime);
+            ShowDefault();
         }
 
         /// <summary>Enter moves the focus to the next control.</summary>
@@ -191,17 +193,43 @@ namespace IFS2008_Controls
             }
         }
 
+        /// <summary>An empty box set while it has no focus shows today (set here, not in OnTextChanged: Mono's
+        /// MaskedTextBox keeps only its own text for a Text set from inside its TextChanged).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                if (!Focused) ShowDefault();
+            }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             if (Focused) m_changed = true;
             base.OnTextChanged(e);
-            if (!Focused) ShowDefault();
             DateTime? d = ParseDate(Text);
             if (d != m_lastDate)
             {
                 m_lastDate = d;
                 if (DateTimeChangerEventArgs != null) DateTimeChangerEventArgs(this);
             }
+        }
+
+        /// <summary>Entering the box (by key or click) selects its date, so that a typed date replaces it.</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            SelectAll();
+            m_selectOnMouseUp = MouseButtons != MouseButtons.None;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (m_selectOnMouseUp && SelectionLength == 0) SelectAll();
+            m_selectOnMouseUp = false;
         }
 
         protected override void OnLeave(EventArgs e)

@@ -57,6 +57,14 @@ namespace IFS2008.Tests
             return dt;
         }
 
+        /// <summary>Keys typed into a control that has the focus, as the keyboard sends them.</summary>
+        private static void Type(Control c, string keys)
+        {
+            c.Focus();
+            MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char ch in keys) onKeyPress.Invoke(c, new object[] { new KeyPressEventArgs(ch) });
+        }
+
         /// <summary>A voucher form by name (as OpenFormByName finds it), shown.</summary>
         private static Form Open(string name)
         {
@@ -142,7 +150,7 @@ namespace IFS2008.Tests
             Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
             ((IFS2008_cbbListview_Label)F(f, "cbbLoaiCTU")).Text = loai;
             ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
-            ((IFS2008_DateTextBox)F(f, "txtNgayCTU")).Date_DatabaseType = ngay;
+            Type((Control)F(f, "txtNgayCTU"), ngay.ToString("ddMMyyyy"));
             ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = ngay;
             ((TextBox)F(f, "txtNoiDung")).Text = "Thu bán hàng";
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
@@ -164,6 +172,7 @@ namespace IFS2008.Tests
             DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Rows[0].ItemArray));
+            Assert.Equal(new DateTime(2026, 3, 9), Sql("SELECT \"NGAY_CTU\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'").Rows[0][0]);
             Assert.Equal("PTN1", Sql("SELECT \"LAST_CTU\" FROM \"DM_SOCTU\" WHERE \"MA_CTU\" = 'PT' AND \"NAM\" = 2026").Rows[0][0]);
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
         }
