@@ -33,6 +33,7 @@ namespace IFS2008_Controls
 
         private readonly Dictionary<int, IFS2008_cbbListview> m_cbbCols = new Dictionary<int, IFS2008_cbbListview>();
         private readonly List<string> m_decimalCols = new List<string>();
+        private readonly Dictionary<string, int> m_decimalColIndex = new Dictionary<string, int>();
         private IFS2008_cbbListview m_cbbEditing;
         private int m_cbbRow = -1, m_cbbCol = -1;
         private DataRow m_footRow;
@@ -214,11 +215,12 @@ namespace IFS2008_Controls
                 number.HeaderText = col.HeaderText;
                 number.Width = col.Width;
                 number.Visible = col.Visible;
-                number.ReadOnly = col.ReadOnly;
+                number.ReadOnly = col.ReadOnly && !ReadOnly;
                 number.SortMode = col.SortMode;
                 number.DisplayIndex = col.DisplayIndex;
                 Columns.RemoveAt(colIndex);
                 Columns.Insert(colIndex, number);
+                m_decimalColIndex[number.Name] = colIndex;
                 col = number;
             }
             DataGridViewTextBoxNumberEditingControl ctr = ((DataGridViewTextboxNumberCell)col.CellTemplate).m_ctr;
@@ -476,8 +478,22 @@ namespace IFS2008_Controls
             return s.Equals("true", StringComparison.OrdinalIgnoreCase) || s == "1";
         }
 
+        /// <summary>
+        /// Mono's grid, binding again (a new source, its handle made), puts the columns that it did not make
+        /// before those it makes again: an amount column that addDecimalCol put in goes back to its index.
+        /// </summary>
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
+            List<KeyValuePair<string, int>> moved = new List<KeyValuePair<string, int>>(m_decimalColIndex);
+            moved.Sort((a, b) => b.Value.CompareTo(a.Value));
+            foreach (KeyValuePair<string, int> c in moved)
+            {
+                if (!Columns.Contains(c.Key) || Columns[c.Key].Index == c.Value || c.Value >= Columns.Count) continue;
+                DataGridViewColumn col = Columns[c.Key];
+                Columns.Remove(col);
+                col.DisplayIndex = c.Value;
+                Columns.Insert(c.Value, col);
+            }
             base.OnDataBindingComplete(e);
             foreach (DataGridViewRow row in Rows)
             {

@@ -144,7 +144,7 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K2 (or K3, same screen): one line debit tkNo / credit tkCo for tien, saved.</summary>
-        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien)
+        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien, Action<Form> vat = null)
         {
             Form f = Open(form);
             Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
@@ -156,15 +156,30 @@ namespace IFS2008.Tests
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
             ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = tkCo;
             ((IFS2008_TextBoxNumber)F(f, "txtTienVND")).Value = tien;
+            if (vat != null) vat(f);
             Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
             return f;
+        }
+
+        /// <summary>K2's VAT tab: a line of tax code VR3 (goods type 1) whose tax amount 50000 is typed.</summary>
+        private static void VatLine(Form f)
+        {
+            ((TabControl)F(f, "tabBottom")).SelectedTab = (TabPage)F(f, "tabKeKhaiThue");
+            IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgr_KKThue");
+            dgr.addNewRow();
+            dgr["MA_THUE", 0].Value = "VR3";
+            dgr["MA_LHHDV", 0].Value = "1";
+            dgr.CurrentCell = dgr["TIEN_THUE", 0];
+            dgr.BeginEdit(true);
+            dgr.EditingControl.Text = "50000";
+            dgr.EndEdit();
         }
 
         [Fact]
         public void K2_DebitCreditVoucherIsSavedAndListed()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
-            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m))
+            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m, VatLine))
             {
                 DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
@@ -172,9 +187,10 @@ namespace IFS2008.Tests
             DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Rows[0].ItemArray));
+            Assert.Equal(50000m, Sql("SELECT g.\"TIEN_THUE\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1'").Rows[0][0]);
             Assert.Equal(new DateTime(2026, 3, 9), Sql("SELECT \"NGAY_CTU\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'").Rows[0][0]);
             Assert.Equal("PTN1", Sql("SELECT \"LAST_CTU\" FROM \"DM_SOCTU\" WHERE \"MA_CTU\" = 'PT' AND \"NAM\" = 2026").Rows[0][0]);
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
         }
 
         [Fact]
