@@ -215,6 +215,7 @@ namespace IFS2008_Controls
                 number.HeaderText = col.HeaderText;
                 number.Width = col.Width;
                 number.Visible = col.Visible;
+                // A column of a read-only grid tells ReadOnly true: the new column takes the column's own.
                 number.ReadOnly = col.ReadOnly && !ReadOnly;
                 number.SortMode = col.SortMode;
                 number.DisplayIndex = col.DisplayIndex;
@@ -326,6 +327,7 @@ namespace IFS2008_Controls
             {
                 DataRow row = table.NewRow();
                 int foot = m_footRow != null ? table.Rows.IndexOf(m_footRow) : -1;
+                DataGridViewRow footRow = foot >= 0 && intFootRowIndex >= 0 ? Rows[intFootRowIndex] : null;
                 if (foot >= 0) table.Rows.InsertAt(row, foot);
                 else table.Rows.Add(row);
                 index = -1;
@@ -333,6 +335,16 @@ namespace IFS2008_Controls
                 {
                     DataRowView v = Rows[i].DataBoundItem as DataRowView;
                     if (v != null && v.Row == row) index = i;
+                }
+                // Mono's grid adds the row of a new item at its end and shows the items by position: the totals
+                // row's read-only and style stay with the row that now shows the new item, and go back to it.
+                if (footRow != null && index >= 0 && Rows[index] == footRow)
+                {
+                    DataGridViewRow now = Rows[intFootRowIndex];
+                    now.ReadOnly = footRow.ReadOnly;
+                    now.DefaultCellStyle = footRow.DefaultCellStyle;
+                    footRow.ReadOnly = false;
+                    footRow.DefaultCellStyle = new DataGridViewCellStyle();
                 }
             }
             else if (DataSource == null)

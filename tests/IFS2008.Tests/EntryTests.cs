@@ -221,13 +221,19 @@ namespace IFS2008.Tests
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
                 Call(f, "btnAdd_Click", null, EventArgs.Empty);
                 dgr["MA_TK", 0].Value = "0081";
-                dgr["QUY_1", 0].Value = "1000000";
+                foreach (string q in new[] { "QUY_1", "QUY_2" })
+                {
+                    dgr.CurrentCell = dgr[q, 0];
+                    dgr.EditingControl.Text = "500000";
+                    dgr.EndEdit();
+                }
                 Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
                 DataTable left = (DataTable)((IFS2008_DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.Equal("DT001", left.Rows[left.Rows.Count - 1]["SO_CTU"].ToString());
                 Assert.Equal("1000000", IFS2008_Util.CSupportMethod.removeSepaNumber(left.Rows[left.Rows.Count - 1]["TONGCONG"].ToString()));
             }
             Assert.Contains("Thêm mới thành công", msgs);
+            Assert.DoesNotContain(msgs, m => m.StartsWith("Object reference"));
             DataTable dt = Sql("SELECT \"MA_TK\", \"SO_TIEN\" FROM \"CTU_DT02\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTU_DT01\" WHERE \"SO_CTU\" = 'DT001')");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("0081", dt.Rows[0][0]);
