@@ -281,23 +281,30 @@ namespace IFS2008.Tests
         [Fact]
         public void R15_ApprovedToolVoucherIsMarkedInSlgoc()
         {
-            Sql("DELETE FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" = 77001; INSERT INTO \"SLGOC\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NO_CO\", \"SO_TIEN\", \"CTNXCCDC_ID\", \"DA_DUYET\", \"MA_DONVI\")"
-                + " VALUES (990001, 'CC01', 'CC0001', '" + frmParent.m_strNamBC + "-03-05', 'N', 100000, 77001, false, '" + frmParent.m_strMaDVthanhvien + "')");
+            string ngay = frmParent.m_strNamBC + "-03-05', 'N', 100000, ";
+            Sql("DELETE FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" IN (77001, 77002, 77003); INSERT INTO \"SLGOC\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NO_CO\", \"SO_TIEN\", \"CTNXCCDC_ID\", \"DA_DUYET\", \"MA_DONVI\")"
+                + " VALUES (990001, 'CC01', 'CC0001', '" + ngay + "77001, false, '" + frmParent.m_strMaDVthanhvien + "'),"
+                + " (990002, 'CC01', 'CC0002', '" + ngay + "77002, false, '" + frmParent.m_strMaDVthanhvien + "'),"
+                + " (990003, 'CC01', 'CC0003', '" + ngay + "77003, false, '" + frmParent.m_strMaDVthanhvien + "')");
             using (frmDuyetCTU_CCDC frm = new frmDuyetCTU_CCDC())
             {
                 frm.Show();
                 Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgrDetail");
-                DataGridViewRow row = null;
+                Assert.Equal(1, dgr.Columns["DA_DUYET"].Index);
+                int ticked = 0;
                 foreach (DataGridViewRow r in dgr.Rows)
-                    if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77001")
-                        row = r;
-                Assert.True(row != null, dgr.Rows.Count + " rows; " + string.Join(" | ", said));
-                row.Cells["DA_DUYET"].Value = true;
+                    if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77001" || r.Cells["CTNXCCDC_ID"].Value.ToString() == "77002")
+                    {
+                        Assert.False(r.Cells["DA_DUYET"].ReadOnly);
+                        r.Cells["DA_DUYET"].Value = true;
+                        ticked++;
+                    }
+                Assert.True(ticked == 2, dgr.Rows.Count + " rows; " + string.Join(" | ", said));
                 Call(frm, "btnOk_Click", null, EventArgs.Empty);
             }
             Assert.Contains("Dữ liệu đã được cập nhật thành công.", said);
-            Assert.Equal("True", Db.GetDataAsString("SELECT \"DA_DUYET\" FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" = 77001"));
+            Assert.Equal("77001 True;77002 True;77003 False", Db.GetDataAsString("SELECT string_agg(\"CTNXCCDC_ID\" || ' ' || initcap(\"DA_DUYET\"::text), ';' ORDER BY \"CTNXCCDC_ID\") FROM \"SLGOC\" WHERE \"CTNXCCDC_ID\" IN (77001, 77002, 77003)"));
         }
     }
 }
