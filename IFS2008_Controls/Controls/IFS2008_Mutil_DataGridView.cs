@@ -48,8 +48,7 @@ namespace IFS2008_Controls
                 m_child.IsChildDGV = true;
                 m_child.AllowUserToAddRows = false;
                 m_child.RowHeadersVisible = false;
-                m_child.Dock = DockStyle.Bottom;
-                m_child.Height = Math.Max(60, Height / 3);
+                PlaceChild();
                 m_child.Visible = m_childSource != null;
                 m_child.DataBindingComplete += Child_DataBindingComplete;
                 Controls.Add(m_child);
@@ -64,6 +63,9 @@ namespace IFS2008_Controls
             {
                 m_childSource = value;
                 if (m_child == null) return;
+                // The form points the same source at the lines of another relation (or at nothing and back):
+                // Mono's grid keeps the columns it made until its source is set again.
+                m_child.DataSource = null;
                 m_child.DataSource = value;
                 m_child.Visible = value != null;
             }
@@ -84,7 +86,15 @@ namespace IFS2008_Controls
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            if (m_child != null) m_child.Height = Math.Max(60, Height / 3);
+            PlaceChild();
+        }
+
+        /// <summary>The detail grid along the bottom, a third of the height (Mono lays out no docked control inside a grid).</summary>
+        private void PlaceChild()
+        {
+            if (m_child == null) return;
+            int height = Math.Max(60, Height / 3);
+            m_child.SetBounds(0, Height - height, Width, height);
         }
     }
 }

@@ -251,13 +251,16 @@ namespace IFS2008.Tests
             using (frmDUYET_CTU_GHICHI frm = new frmDUYET_CTU_GHICHI())
             {
                 frm.Show();
-                DataGridView dgr = Get<DataGridView>(frm, "dgr");
+                IFS2008_Mutil_DataGridView dgr = Get<IFS2008_Mutil_DataGridView>(frm, "dgr");
                 DataGridViewRow row = null;
                 foreach (DataGridViewRow r in dgr.Rows)
                     if (r.Cells["PR_KEY"].Value.ToString() == "880001")
                         row = r;
                 Assert.True(row != null, dgr.Rows.Count + " rows; " + string.Join(" | ", said));
                 Assert.Equal(false, row.Cells["Thuchi"].Value);
+                dgr.CurrentCell = row.Cells["MA_CTU"];
+                Assert.False(dgr.DGVChild.Bounds.IntersectsWith(dgr.GetCellDisplayRectangle(row.Cells["Thuchi"].ColumnIndex, row.Index, false)));
+                Assert.Equal("6422|111", dgr.DGVChild["TK_NO", 0].Value + "|" + dgr.DGVChild["TK_CO", 0].Value);
                 row.Cells["Thuchi"].Value = true;
                 Call(frm, "btnOk_Click", null, EventArgs.Empty);
             }
@@ -290,8 +293,12 @@ namespace IFS2008.Tests
             {
                 frm.Show();
                 Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
-                DataGridView dgr = Get<DataGridView>(frm, "dgrDetail");
+                IFS2008_Mutil_DataGridView dgr = Get<IFS2008_Mutil_DataGridView>(frm, "dgrDetail");
                 Assert.Equal(1, dgr.Columns["DA_DUYET"].Index);
+                foreach (DataGridViewRow r in dgr.Rows)
+                    if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77002")
+                        dgr.CurrentCell = r.Cells["SO_CTU"];
+                Assert.Equal("77002", string.Join(",", dgr.DGVChild.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CTNXCCDC_ID"].Value)));
                 int ticked = 0;
                 foreach (DataGridViewRow r in dgr.Rows)
                     if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77001" || r.Cells["CTNXCCDC_ID"].Value.ToString() == "77002")
