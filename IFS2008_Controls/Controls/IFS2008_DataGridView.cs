@@ -711,6 +711,21 @@ namespace IFS2008_Controls
             base.OnKeyDown(e);
         }
 
+        /// <summary>The key that starts the edit of a catalogue column comes to the grid under Mono, after the
+        /// catalogue box has been shown and focused: the box takes it.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (m_cbbEditing != null && m_cbbEditing.Focused && !char.IsControl(e.KeyChar))
+            {
+                int at = m_cbbEditing.SelectionStart;
+                m_cbbEditing.SelectedText = e.KeyChar.ToString();
+                m_cbbEditing.Select(at + 1, 0);
+                e.Handled = true;
+                return;
+            }
+            base.OnKeyPress(e);
+        }
+
         private int LastDataRow()
         {
             int last = RowCount - 1;
