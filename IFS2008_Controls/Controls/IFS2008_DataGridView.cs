@@ -222,6 +222,7 @@ namespace IFS2008_Controls
                 Columns.RemoveAt(colIndex);
                 Columns.Insert(colIndex, number);
                 m_decimalColIndex[number.Name] = colIndex;
+                ShowColumnsInOrder(colIndex);
                 col = number;
             }
             DataGridViewTextBoxNumberEditingControl ctr = ((DataGridViewTextboxNumberCell)col.CellTemplate).m_ctr;
@@ -229,6 +230,25 @@ namespace IFS2008_Controls
             ctr.AllowSoAm = allowNegative;
             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (!m_decimalCols.Contains(col.Name)) m_decimalCols.Add(col.Name);
+        }
+
+        /// <summary>
+        /// Shows the columns from the index on in the order of their indexes, when they are not: each is put last
+        /// in turn. A column put in between takes the DisplayIndex of one already there, and Mono's grid orders the
+        /// columns of equal DisplayIndex at random.
+        /// </summary>
+        private void ShowColumnsInOrder(int from)
+        {
+            bool inOrder = true;
+            for (int i = from; i < Columns.Count; i++)
+                if (Columns[i].DisplayIndex != i) inOrder = false;
+            for (int i = from; !inOrder && i < Columns.Count; i++)
+            {
+                DataGridViewColumn col = Columns[i];
+                Columns.Remove(col);
+                col.DisplayIndex = Columns.Count;
+                Columns.Insert(i, col);
+            }
         }
 
         /// <summary>Writes the cells of the amount columns again as text with frmParent's separators.</summary>
@@ -498,14 +518,16 @@ namespace IFS2008_Controls
         {
             List<KeyValuePair<string, int>> moved = new List<KeyValuePair<string, int>>(m_decimalColIndex);
             moved.Sort((a, b) => b.Value.CompareTo(a.Value));
+            int from = -1;
             foreach (KeyValuePair<string, int> c in moved)
             {
                 if (!Columns.Contains(c.Key) || Columns[c.Key].Index == c.Value || c.Value >= Columns.Count) continue;
                 DataGridViewColumn col = Columns[c.Key];
                 Columns.Remove(col);
-                col.DisplayIndex = c.Value;
                 Columns.Insert(c.Value, col);
+                from = c.Value;
             }
+            if (from >= 0) ShowColumnsInOrder(from);
             base.OnDataBindingComplete(e);
             foreach (DataGridViewRow row in Rows)
             {

@@ -178,7 +178,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K2_DebitCreditVoucherIsSavedAndListed()
         {
-            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            Sql("DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
             using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m, VatLine))
             {
                 DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
