@@ -33,6 +33,7 @@ namespace IFS2008_Controls
 
         private readonly Dictionary<int, IFS2008_cbbListview> m_cbbCols = new Dictionary<int, IFS2008_cbbListview>();
         private readonly List<string> m_decimalCols = new List<string>();
+        private readonly Dictionary<string, int> m_decimalColIndex = new Dictionary<string, int>();
         private IFS2008_cbbListview m_cbbEditing;
         private int m_cbbRow = -1, m_cbbCol = -1;
         private DataRow m_footRow;
@@ -214,11 +215,14 @@ namespace IFS2008_Controls
                 number.HeaderText = col.HeaderText;
                 number.Width = col.Width;
                 number.Visible = col.Visible;
-                number.ReadOnly = col.ReadOnly;
+                // A column of a read-only grid tells ReadOnly true: the new column takes the column's own.
+                number.ReadOnly = col.ReadOnly && !ReadOnly;
                 number.SortMode = col.SortMode;
                 number.DisplayIndex = col.DisplayIndex;
                 Columns.RemoveAt(colIndex);
                 Columns.Insert(colIndex, number);
+                m_decimalColIndex[number.Name] = colIndex;
+                ShowColumnsInOrder(colIndex);
                 col = number;
             }
             DataGridViewTextBoxNumberEditingControl ctr = ((DataGridViewTextboxNumberCell)col.CellTemplate).m_ctr;
@@ -226,6 +230,25 @@ namespace IFS2008_Controls
             ctr.AllowSoAm = allowNegative;
             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (!m_decimalCols.Contains(col.Name)) m_decimalCols.Add(col.Name);
+        }
+
+        /// <summary>
+        /// Shows the columns from the index on in the order of their indexes, when they are not: each is put last
+        /// in turn. A column put in between takes the DisplayIndex of one already there, and Mono's grid orders the
+        /// columns of equal DisplayIndex at random.
+        /// </summary>
+        private void ShowColumnsInOrder(int from)
+        {
+            bool inOrder = true;
+            for (int i = from; i < Columns.Count; i++)
+                if (Columns[i].DisplayIndex != i) inOrder = false;
+            for (int i = from; !inOrder && i < Columns.Count; i++)
+            {
+                DataGridViewColumn col = Columns[i];
+                Columns.Remove(col);
+                col.DisplayIndex = Columns.Count;
+                Columns.Insert(i, col);
+            }
         }
 
         /// <summary>Writes the cells of the amount columns again as text with frmParent's separators.</summary>
@@ -324,6 +347,7 @@ namespace IFS2008_Controls
             {
                 DataRow row = table.NewRow();
                 int foot = m_footRow != null ? table.Rows.IndexOf(m_footRow) : -1;
+                DataGridViewRow footRow = foot >= 0 && intFootRowIndex >= 0 ? Rows[intFootRowIndex] : null;
                 if (foot >= 0) table.Rows.InsertAt(row, foot);
                 else table.Rows.Add(row);
                 index = -1;
@@ -331,6 +355,16 @@ namespace IFS2008_Controls
                 {
                     DataRowView v = Rows[i].DataBoundItem as DataRowView;
                     if (v != null && v.Row == row) index = i;
+                }
+                // Mono's grid adds the row of a new item at its end and shows the items by position: the totals
+                // row's read-only and style stay with the row that now shows the new item, and go back to it.
+                if (footRow != null && index >= 0 && Rows[index] == footRow)
+                {
+                    DataGridViewRow now = Rows[intFootRowIndex];
+                    now.ReadOnly = footRow.ReadOnly;
+                    now.DefaultCellStyle = footRow.DefaultCellStyle;
+                    footRow.ReadOnly = false;
+                    footRow.DefaultCellStyle = new DataGridViewCellStyle();
                 }
             }
             else if (DataSource == null)
@@ -476,8 +510,24 @@ namespace IFS2008_Controls
             return s.Equals("true", StringComparison.OrdinalIgnoreCase) || s == "1";
         }
 
+        /// <summary>
+        /// Mono's grid, binding again (a new source, its handle made), puts the columns that it did not make
+        /// before those it makes again: an amount column that addDecimalCol put in goes back to its index.
+        /// </summary>
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
+            List<KeyValuePair<string, int>> moved = new List<KeyValuePair<string, int>>(m_decimalColIndex);
+            moved.Sort((a, b) => b.Value.CompareTo(a.Value));
+            int from = -1;
+            foreach (KeyValuePair<string, int> c in moved)
+            {
+                if (!Columns.Contains(c.Key) || Columns[c.Key].Index == c.Value || c.Value >= Columns.Count) continue;
+                DataGridViewColumn col = Columns[c.Key];
+                Columns.Remove(col);
+                Columns.Insert(c.Value, col);
+                from = c.Value;
+            }
+            if (from >= 0) ShowColumnsInOrder(from);
             base.OnDataBindingComplete(e);
             foreach (DataGridViewRow row in Rows)
             {
@@ -681,6 +731,21 @@ namespace IFS2008_Controls
                 return;
             }
             base.OnKeyDown(e);
+        }
+
+        /// <summary>The key that starts the edit of a catalogue column comes to the grid under Mono, after the
+        /// catalogue box has been shown and focused: the box takes it.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (m_cbbEditing != null && m_cbbEditing.Focused && !char.IsControl(e.KeyChar))
+            {
+                int at = m_cbbEditing.SelectionStart;
+                m_cbbEditing.SelectedText = e.KeyChar.ToString();
+                m_cbbEditing.Select(at + 1, 0);
+                e.Handled = true;
+                return;
+            }
+            base.OnKeyPress(e);
         }
 
         private int LastDataRow()

@@ -57,6 +57,14 @@ namespace IFS2008.Tests
             return dt;
         }
 
+        /// <summary>Keys typed into a control that has the focus, as the keyboard sends them.</summary>
+        private static void Type(Control c, string keys)
+        {
+            c.Focus();
+            MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char ch in keys) onKeyPress.Invoke(c, new object[] { new KeyPressEventArgs(ch) });
+        }
+
         /// <summary>A voucher form by name (as OpenFormByName finds it), shown.</summary>
         private static Form Open(string name)
         {
@@ -136,13 +144,13 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K2 (or K3, same screen): one line debit tkNo / credit tkCo for tien, saved.</summary>
-        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien)
+        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien, Action<Form> vat = null)
         {
             Form f = Open(form);
             Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
             ((IFS2008_cbbListview_Label)F(f, "cbbLoaiCTU")).Text = loai;
             ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
-            ((IFS2008_DateTextBox)F(f, "txtNgayCTU")).Date_DatabaseType = ngay;
+            Type((Control)F(f, "txtNgayCTU"), ngay.ToString("ddMMyyyy"));
             ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = ngay;
             ((TextBox)F(f, "txtNoiDung")).Text = "Thu bán hàng";
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
@@ -153,15 +161,30 @@ namespace IFS2008.Tests
             Call(f, "txtTienVND_KeyDown", txtTien, new KeyEventArgs(Keys.D0));
             Call(f, "txtTienVND_KeyUp", txtTien, new KeyEventArgs(Keys.D0));
             Call(f, "txt_Leave", txtTien, EventArgs.Empty);
+            if (vat != null) vat(f);
             Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
             return f;
+        }
+
+        /// <summary>K2's VAT tab: a line of tax code VR3 (goods type 1) whose tax amount 50000 is typed.</summary>
+        private static void VatLine(Form f)
+        {
+            ((TabControl)F(f, "tabBottom")).SelectedTab = (TabPage)F(f, "tabKeKhaiThue");
+            IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgr_KKThue");
+            dgr.addNewRow();
+            dgr["MA_THUE", 0].Value = "VR3";
+            dgr["MA_LHHDV", 0].Value = "1";
+            dgr.CurrentCell = dgr["TIEN_THUE", 0];
+            dgr.BeginEdit(true);
+            dgr.EditingControl.Text = "50000";
+            dgr.EndEdit();
         }
 
         [Fact]
         public void K2_DebitCreditVoucherIsSavedAndListed()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
-            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m))
+            Sql("DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m, VatLine))
             {
                 DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
@@ -169,8 +192,10 @@ namespace IFS2008.Tests
             DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Rows[0].ItemArray));
+            Assert.Equal(50000m, Sql("SELECT g.\"TIEN_THUE\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1'").Rows[0][0]);
+            Assert.Equal(new DateTime(2026, 3, 9), Sql("SELECT \"NGAY_CTU\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'").Rows[0][0]);
             Assert.Equal("PTN1", Sql("SELECT \"LAST_CTU\" FROM \"DM_SOCTU\" WHERE \"MA_CTU\" = 'PT' AND \"NAM\" = 2026").Rows[0][0]);
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
+            Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
         }
 
         [Fact]
@@ -206,13 +231,19 @@ namespace IFS2008.Tests
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
                 Call(f, "btnAdd_Click", null, EventArgs.Empty);
                 dgr["MA_TK", 0].Value = "0081";
-                dgr["QUY_1", 0].Value = "1000000";
+                foreach (string q in new[] { "QUY_1", "QUY_2" })
+                {
+                    dgr.CurrentCell = dgr[q, 0];
+                    dgr.EditingControl.Text = "500000";
+                    dgr.EndEdit();
+                }
                 Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
                 DataTable left = (DataTable)((IFS2008_DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.Equal("DT001", left.Rows[left.Rows.Count - 1]["SO_CTU"].ToString());
                 Assert.Equal("1000000", IFS2008_Util.CSupportMethod.removeSepaNumber(left.Rows[left.Rows.Count - 1]["TONGCONG"].ToString()));
             }
             Assert.Contains("Thêm mới thành công", msgs);
+            Assert.DoesNotContain(msgs, m => m.StartsWith("Object reference"));
             DataTable dt = Sql("SELECT \"MA_TK\", \"SO_TIEN\" FROM \"CTU_DT02\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTU_DT01\" WHERE \"SO_CTU\" = 'DT001')");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("0081", dt.Rows[0][0]);
