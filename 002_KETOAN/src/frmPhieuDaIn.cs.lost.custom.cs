@@ -363,10 +363,10 @@ namespace KETOAN
                 strFilter = strFilter + " and USERNAME like '%" + txtNguoiIn.Text.Trim().Replace("'", "''") + "%'";
             } 
             // The date range is always appended, so the filter is never empty and always starts
-            // with " and". GetDate swaps the first two parts, so "05/03/2024" becomes
-            // "03/05/2024". The end bound runs to 11:59:59 PM so records dated on the last day
+            // with " and". The dates go in as typed (dd/MM/yyyy), which the DataView reads with the
+            // thread's culture. The end bound runs to 11:59:59 PM so records dated on the last day
             // still match.
-            strFilter = strFilter + " and Convert(NGAY_CTU,'System.DateTime') >= '" + GetDate(txtTuNgay.Text,"MM/dd/yyyy") + " 00:00:00 AM' and Convert(NGAY_CTU,'System.DateTime') <= '" + GetDate(txtDenNgay.Text, "MM/dd/yyyy") + " 11:59:59 PM'";
+            strFilter = strFilter + " and Convert(NGAY_CTU,'System.DateTime') >= '" + txtTuNgay.Text + " 00:00:00 AM' and Convert(NGAY_CTU,'System.DateTime') <= '" + txtDenNgay.Text + " 11:59:59 PM'";
            
             
            

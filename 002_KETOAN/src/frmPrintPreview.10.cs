@@ -17,8 +17,8 @@ namespace KETOAN
         {
             System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             // The export builders format numbers under the current thread culture, so en-US forces
-            // a dot as the decimal separator. The saved culture is never put back on any path
-            // shown here.
+            // a dot as the decimal separator. The saved culture is put back on every way out, so
+            // the screens keep reading dates in the culture the start set.
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");// thiết lập dấu thập phân là dấu chấm
             try
             {
@@ -29,6 +29,7 @@ namespace KETOAN
                     if (!(sFileName.EndsWith(".xml") && (m_tyreport == TypeReport.Bangkechungtuthanhtoan || m_tyreport == TypeReport.DutoanngansachKiemChuyenkhoan || m_tyreport == TypeReport.GiayDeNghiThanhToanTamUngVDTC203 || m_tyreport == TypeReport.UyNhiemChi || m_tyreport == TypeReport.RutTienMat || m_tyreport == TypeReport.Rutvondautu || m_tyreport == TypeReport.GiayNopTraKinhPhiBangTienMat || m_tyreport == TypeReport.GiayDeNghiThanhToanTamUngVDTC302)))
                     {
                         alert.showDialog("Không hỗ trợ kết xuất chứng từ này", alertStyle.Warning);
+                        Thread.CurrentThread.CurrentCulture = culture;
                         return;
                     }
                 }
@@ -38,7 +39,7 @@ namespace KETOAN
                 Excel.Application oExcelKTra = new Excel.ApplicationClass();
                 if (oExcelKTra == null)
                 {
-                    alert.showDialog(msgNotFoundExcelApp, alertStyle.Warning); return;
+                    alert.showDialog(msgNotFoundExcelApp, alertStyle.Warning); Thread.CurrentThread.CurrentCulture = culture; return;
                 }
                 else
                 {
@@ -48,6 +49,7 @@ namespace KETOAN
             catch (Exception)
             {
                 alert.showDialog(msgNotFoundExcelApp, alertStyle.Warning);
+                Thread.CurrentThread.CurrentCulture = culture;
                 return;
             }
             // XML exports skip template copying. Their output is built from scratch in ExportXML.
@@ -229,12 +231,14 @@ namespace KETOAN
                     catch (Exception)
                     {
                         alert.showDialog("Nếu " + sFileName + " đang được mở bạn hãy đóng lại trước rồi mới Export !", alertStyle.Error);
+                        Thread.CurrentThread.CurrentCulture = culture;
                         return;
                     }
                 }
                 else
                 {
                     alert.showDialog("Không tìm thấy " + dir + fileNameXLS + " !", alertStyle.Error);
+                    Thread.CurrentThread.CurrentCulture = culture;
                     return;
                 }
             }
@@ -392,6 +396,7 @@ namespace KETOAN
                         ExportGDENGHITHANHTOANC302(sFileName, htbContainAllNewValue);
                     break;
             }
+            Thread.CurrentThread.CurrentCulture = culture;
         }
         /// <summary>
         /// Builds a java.beans XMLDecoder document from the XML\mapdatatojava.xml map entry named

@@ -25,7 +25,7 @@ namespace IFS2008.Tests
     public class PrintTests : IDisposable
     {
         private readonly List<string> msgs = new List<string>();
-        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14','DTP4'";
+        private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14','DTP4','BKP12'";
         private readonly string[] accounts, items;
 
         public PrintTests()
@@ -427,8 +427,9 @@ namespace IFS2008.Tests
         public void P12_InvestmentWithdrawal_ExportedAsTheTreasuryXmlZip()
         {
             string file = Path.Combine(Path.GetTempPath(), "GRUTVONDAUTU.xml");
-            string zip = file.Replace(".xml", ".zip");
+            string zip = file.Replace(".xml", ".zip"), bk = Path.Combine(Path.GetTempPath(), "BKP12.zip");
             if (File.Exists(zip)) File.Delete(zip);
+            Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\", \"PARENT\") VALUES ('6000', 'Tiền lương', NULL), ('6001', 'Lương ngạch bậc', '6000') ON CONFLICT DO NOTHING");
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -439,6 +440,9 @@ namespace IFS2008.Tests
                     IFS2008_CrystalReportViewer v = p.crystalReportViewer1;
                     Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", file, F(v, "htbContainAllNewValue"));
                 });
+                f = PrintNN(main, "frmCNCT_KT_NN", "PC", "BKP12", "6612", "111", 700000m, "6001");
+                Pick(f, "rdoBangke");
+                Preview(f, p => Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", bk.Replace(".zip", ".xml"), F(p.crystalReportViewer1, "htbContainAllNewValue")));
             }
             Assert.Contains("Kết xuất thành công.", msgs);
             Assert.False(File.Exists(file));
@@ -450,6 +454,10 @@ namespace IFS2008.Tests
                 Assert.Contains("<object class=\"kbnn.ChiTiet\">", xml);
                 Assert.Contains("<double>700000</double>", xml);
             }
+            using (ZipFile z = new ZipFile(bk))
+            using (StreamReader r = new StreamReader(z.GetInputStream(z.GetEntry("BKP12.xml"))))
+                Assert.Matches("\"ngayHoaDon\">\\s*<object class=\"java.sql.Timestamp\">\\s*<long>" + new DateTimeOffset(new DateTime(2026, 3, 12)).ToUnixTimeSeconds() + "</long>", r.ReadToEnd());
+            Assert.Equal(new DateTime(2026, 3, 12), DateTime.Parse("12/03/2026"));
         }
 
         [Fact]
@@ -469,9 +477,9 @@ namespace IFS2008.Tests
                 Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["CTKT_ID"].Value.ToString() == key);
                 Assert.Equal("Phiếu chi", row().Cells["TenLoaiPhieu"].Value);
                 ((ComboBox)F(f, "cbbLoaiCT")).SelectedValue = "2";
-                ((Control)F(f, "txtTuNgay")).Text = "12/03/2026";
-                ((Control)F(f, "txtDenNgay")).Text = "12/03/2026";
-                Call(f, "toolbar_tbbtnSearch_Click", null, EventArgs.Empty);
+                ((Control)F(f, "txtTuNgay")).Text = "13/01/2026";
+                Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), ((Control)F(f, "txtDenNgay")).Text);
+                ((IFS2008_ToolStrip_Standard)F(f, "toolbar")).tbbtnSearch.PerformClick();
                 Assert.NotNull(row());
                 Assert.All(((DataView)grid.DataSource).ToTable().Rows.Cast<DataRow>(), r => Assert.Equal(2, Convert.ToInt32(r["LOAI_PHIEU"])));
             }
