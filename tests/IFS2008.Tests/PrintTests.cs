@@ -429,6 +429,7 @@ namespace IFS2008.Tests
             string file = Path.Combine(Path.GetTempPath(), "GRUTVONDAUTU.xml");
             string zip = file.Replace(".xml", ".zip"), bk = Path.Combine(Path.GetTempPath(), "BKP12.zip");
             if (File.Exists(zip)) File.Delete(zip);
+            File.Delete(bk);
             Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\", \"PARENT\") VALUES ('6000', 'Tiền lương', NULL), ('6001', 'Lương ngạch bậc', '6000') ON CONFLICT DO NOTHING");
             using (frmMain main = new frmMain())
             {
