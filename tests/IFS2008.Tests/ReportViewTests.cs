@@ -299,6 +299,12 @@ namespace IFS2008.Tests
                             shown.Add(row.Cells["COMMENT"].Value.ToString());
                 });
                 Assert.Equal(new[] { "Người lập biểu ký tên", "Kế toán trưởng ký tên" }, shown);
+                // Both blocks reach the redrawn report (the first was typed in the row the editor shows at first).
+                Get<CheckBox>(frm, "ck_Draw").Checked = true;
+                Call(frm, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+                using (Get<frmRpViewer>(frm, "frmRPViewer")) { }
+                string rdl = File.ReadAllText(Path.Combine(frmParent.m_strBaobieuPath, "B01_H.rdlc"));
+                Assert.True(rdl.Contains("Người lập biểu ký tên") && rdl.Contains("Kế toán trưởng ký tên"), string.Join(" | ", said));
             }
             Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"COMMENT\" = 'Người lập biểu ký tên'"));
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
