@@ -126,6 +126,8 @@ namespace DynamicReport
             this.pnGrid.Controls.Add(this.pn_BIEU_CNO_AUTO);
             this.tabPage3.Text = "Trang in";
             this.tabPage4.Text = "Tài khoản tự động";
+            // the contra-account grid, between the account box and the Save button (its part 2 gives no bounds)
+            this.setBox(this.dgr_TK_TUDONG, "dgr_TK_TUDONG", 12, 40, 885, 295, 5, null);
 
             // the form
             this.Controls.Add(this.tab_main);

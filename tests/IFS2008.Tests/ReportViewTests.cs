@@ -323,6 +323,7 @@ namespace IFS2008.Tests
                 Call(frm, "btnInsert_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
                 Assert.Equal(4, dgr.Rows.Count);
+                Assert.True(dgr.Top > tkChon.Bottom && dgr.Width > 600, dgr.Bounds.ToString());
                 dgr["MA_TKDU", 2].Value = "6429";
                 dgr["MA_TKDU", 3].Value = "5119";
                 Call(frm, "btnSave_Click", null, EventArgs.Empty);
