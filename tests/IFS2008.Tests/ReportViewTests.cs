@@ -299,6 +299,12 @@ namespace IFS2008.Tests
                             shown.Add(row.Cells["COMMENT"].Value.ToString());
                 });
                 Assert.Equal(new[] { "Người lập biểu ký tên", "Kế toán trưởng ký tên" }, shown);
+                // Both blocks reach the redrawn report (the first was typed in the row the editor shows at first).
+                Get<CheckBox>(frm, "ck_Draw").Checked = true;
+                Call(frm, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+                using (Get<frmRpViewer>(frm, "frmRPViewer")) { }
+                string rdl = File.ReadAllText(Path.Combine(frmParent.m_strBaobieuPath, "B01_H.rdlc"));
+                Assert.True(rdl.Contains("Người lập biểu ký tên") && rdl.Contains("Kế toán trưởng ký tên"), string.Join(" | ", said));
             }
             Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"COMMENT\" = 'Người lập biểu ký tên'"));
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
@@ -317,6 +323,7 @@ namespace IFS2008.Tests
                 Call(frm, "btnInsert_Click", null, EventArgs.Empty);
                 DataGridView dgr = Get<DataGridView>(frm, "dgr_TK_TUDONG");
                 Assert.Equal(4, dgr.Rows.Count);
+                Assert.True(dgr.Top > tkChon.Bottom && dgr.Width > 600, dgr.Bounds.ToString());
                 dgr["MA_TKDU", 2].Value = "6429";
                 dgr["MA_TKDU", 3].Value = "5119";
                 Call(frm, "btnSave_Click", null, EventArgs.Empty);
