@@ -1,8 +1,9 @@
 // Stand-in for Microsoft ReportViewer (Microsoft.Reporting.WinForms): the ReportViewer control, LocalReport,
 // ReportDataSource, ReportParameter. It does not lay out the .rdlc; it keeps the report path, parameters and data
 // sources it is handed, shows them in grids, and renders them as plain files (Excel: .xls/.xlsx through NPOI,
-// Word: .docx through NPOI, PDF: a listing of the rows, Image: one page per file). A column that the report's table
-// fills through its code classes (=Code.Instance.Method(...), such as the account names) is worked out on each row;
+// Word: .docx through NPOI, PDF: a listing of the rows, Image: one page per file), each with only the data columns
+// that the report's body names (Fields!X.Value), in that order. A column that the report's table fills through its
+// code classes (=Code.Instance.Method(...), such as the account names) is worked out on each row;
 // in Excel, the text of a field that the definition types as a number is written as that number.
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,7 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Stubs;
@@ -220,8 +222,20 @@ namespace Microsoft.Reporting.WinForms
             });
             List<StubTable> tables = new List<StubTable>();
             foreach (ReportDataSource ds in sorted)
-                tables.Add(new StubTable(ds.Name, CodeColumns(rdl, ds.Name, StubFiles.ToTable(ds.Value))));
+                tables.Add(new StubTable(ds.Name, CodeColumns(rdl, ds.Name, Shown(rdl, StubFiles.ToTable(ds.Value)))));
             return tables;
+        }
+
+        /// <summary>The rows with only the columns that the definition's body names (Fields!X.Value), in the order it
+        /// first names them, as the report shows no others (all of them when it names none).</summary>
+        private static DataTable Shown(XmlDocument rdl, DataTable dt)
+        {
+            XmlNodeList body = rdl == null || dt == null ? null : rdl.GetElementsByTagName("Body");
+            if (body == null || body.Count == 0) return dt;
+            List<string> used = new List<string>();
+            foreach (Match m in Regex.Matches(body[0].InnerXml, @"Fields!(\w+)\.Value"))
+                if (dt.Columns.Contains(m.Groups[1].Value) && !used.Contains(m.Groups[1].Value)) used.Add(m.Groups[1].Value);
+            return new DataView(dt).ToTable(dt.TableName, false, used.ToArray());
         }
 
         /// <summary>
@@ -679,8 +693,15 @@ namespace Microsoft.Reporting.WinForms
             DisplayMode = mode;
         }
 
+        /// <summary>Shows the report on the viewer's own thread: the report views call this from the thread that builds
+        /// their data, and grids made there are never painted.</summary>
         public void RefreshReport()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(RefreshReport));
+                return;
+            }
             panel.ShowReport(localReport.Title, localReport.Tables(), localReport.ParameterValues());
         }
 

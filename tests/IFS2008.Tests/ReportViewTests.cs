@@ -221,6 +221,10 @@ namespace IFS2008.Tests
                 {
                     Assert.DoesNotContain("Fields!C04.Value", File.ReadAllText(frm.rpViewer.LocalReport.ReportPath));
                     Assert.Contains("Fields!C03.Value", File.ReadAllText(frm.rpViewer.LocalReport.ReportPath));
+                    // The viewer's Excel file holds the report's columns only.
+                    string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
+                    Assert.True(CSupportForDR.ExportToExcel_PDF(xls, frm.rpViewer, "A4", 2, 1, 1, 1, 0.5, "Excel"));
+                    Assert.Equal(new[] { "NHOM1", "CHI_TIEU", "C01", "C02", "C03" }, SheetRow(xls, "1119").Keys);
                 }
             }
             finally
