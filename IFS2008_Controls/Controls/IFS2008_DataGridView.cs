@@ -347,7 +347,6 @@ namespace IFS2008_Controls
             {
                 DataRow row = table.NewRow();
                 int foot = m_footRow != null ? table.Rows.IndexOf(m_footRow) : -1;
-                DataGridViewRow footRow = foot >= 0 && intFootRowIndex >= 0 ? Rows[intFootRowIndex] : null;
                 if (foot >= 0) table.Rows.InsertAt(row, foot);
                 else table.Rows.Add(row);
                 index = -1;
@@ -355,16 +354,6 @@ namespace IFS2008_Controls
                 {
                     DataRowView v = Rows[i].DataBoundItem as DataRowView;
                     if (v != null && v.Row == row) index = i;
-                }
-                // Mono's grid adds the row of a new item at its end and shows the items by position: the totals
-                // row's read-only and style stay with the row that now shows the new item, and go back to it.
-                if (footRow != null && index >= 0 && Rows[index] == footRow)
-                {
-                    DataGridViewRow now = Rows[intFootRowIndex];
-                    now.ReadOnly = footRow.ReadOnly;
-                    now.DefaultCellStyle = footRow.DefaultCellStyle;
-                    footRow.ReadOnly = false;
-                    footRow.DefaultCellStyle = new DataGridViewCellStyle();
                 }
             }
             else if (DataSource == null)
@@ -580,6 +569,19 @@ namespace IFS2008_Controls
 
         private void Cm_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // Mono's grid adds the row of an item put in between at its end and shows the items by position: the
+            // read-only and style of the rows from there on go down with their items (the totals row's bold).
+            int last = RowCount - (AllowUserToAddRows ? 2 : 1);
+            if (e.ListChangedType == ListChangedType.ItemAdded && !m_disposing && e.NewIndex >= 0 && e.NewIndex < last)
+            {
+                for (int i = last; i > e.NewIndex; i--)
+                {
+                    Rows[i].ReadOnly = (Rows[i - 1].State & DataGridViewElementStates.ReadOnly) != 0;
+                    Rows[i].DefaultCellStyle = Rows[i - 1].HasDefaultCellStyle ? Rows[i - 1].DefaultCellStyle : null;
+                }
+                Rows[e.NewIndex].ReadOnly = false;
+                Rows[e.NewIndex].DefaultCellStyle = null;
+            }
             if (e.ListChangedType != ListChangedType.ItemAdded || m_disposing || CurrentCell != null || e.NewIndex < 0 || e.NewIndex >= RowCount) return;
             foreach (DataGridViewColumn col in Columns)
                 if (col.Visible)

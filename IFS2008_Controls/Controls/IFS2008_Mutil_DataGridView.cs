@@ -66,7 +66,9 @@ namespace IFS2008_Controls
                 // The form points the same source at the lines of another relation (or at nothing and back):
                 // Mono's grid keeps the columns it made until its source is set again.
                 m_child.DataSource = null;
-                m_child.DataSource = value;
+                // With no master row to relate to, Mono's source lists IBindingList items (AllowNew, AllowEdit, ...)
+                // where .NET's lists no lines: the detail is left empty then.
+                m_child.DataSource = value != null && value.List is System.ComponentModel.ITypedList ? value : null;
                 m_child.Visible = value != null;
             }
         }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IFS2008_Controls;
@@ -229,6 +230,7 @@ namespace IFS2008.Tests
                 AddBalance(f, "111", 10000000m);
                 AddBalance(f, "112", 2000000m);
                 Assert.Equal(12000000m, Amount(g.Rows[g.Rows.Count - 1].Cells["NO_DKY"].Value));
+                Assert.Equal("False False True", string.Join(" ", g.Rows.Cast<DataGridViewRow>().Select(r => r.HasDefaultCellStyle && r.DefaultCellStyle.Font != null && r.DefaultCellStyle.Font.Bold)));
             }
             Assert.Equal("111|10000000.00|2026;112|2000000.00|2026", Rows(Sql("SELECT \"MA_TK\", \"NO_DKY\", \"NAM\" FROM \"SODU_DKY\"")));
         }

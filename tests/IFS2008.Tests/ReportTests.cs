@@ -329,8 +329,13 @@ namespace IFS2008.Tests
             using (frmDuyetCTU_CCDC frm = new frmDuyetCTU_CCDC())
             {
                 frm.Show();
-                Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
                 IFS2008_Mutil_DataGridView dgr = Get<IFS2008_Mutil_DataGridView>(frm, "dgrDetail");
+                Get<IFS2008_TextBox>(frm, "txtKTCB__DM_CTUKT").Text = "ZZ";
+                Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
+                Assert.Equal(0, dgr.Rows.Count);
+                Assert.Empty(dgr.DGVChild.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Get<IFS2008_TextBox>(frm, "txtKTCB__DM_CTUKT").Text = "";
+                Call(frm, "btnLocCtu_Click", null, EventArgs.Empty);
                 Assert.Equal(1, dgr.Columns["DA_DUYET"].Index);
                 foreach (DataGridViewRow r in dgr.Rows)
                     if (r.Cells["CTNXCCDC_ID"].Value.ToString() == "77002")
