@@ -276,7 +276,8 @@ INSERT INTO "DM_TK" ("MA_TK", "TEN_TK", "NAME", "PARENT", "LOAI_TK", "DANG_SODU"
     ('6422', 'Chi phí quản lý doanh nghiệp', 'Administrative expenses', '', '6', 'N', false, 1),
     ('008', 'Dự toán chi hoạt động', 'Operating budget estimate', '', '0', 'N', true, 1),
     ('0081', 'Dự toán chi thường xuyên', 'Recurrent expenditure estimate', '008', '0', 'N', false, 2),
-    ('0082', 'Dự toán chi không thường xuyên', 'Non-recurrent expenditure estimate', '008', '0', 'N', false, 2);
+    ('0082', 'Dự toán chi không thường xuyên', 'Non-recurrent expenditure estimate', '008', '0', 'N', false, 2),
+    ('009', 'Dự toán chi đầu tư XDCB', 'Capital investment estimate', '', '0', 'N', false, 1);
 
 INSERT INTO "DM_TTE" ("MA_NTE", "TEN_NTE", "TYGIA_HT", "NAME") VALUES ('USD', 'Đô la Mỹ', 25000, 'US dollar');
 
