@@ -658,11 +658,11 @@ namespace KETOAN
         }
         private long ConvertToTimestamp(DateTime value)
         {
-            // Converts to Unix seconds: 621355968000000000 is the tick count of 1970-01-01 00:00
-            // UTC and 10000000 ticks make one second. Example: 1970-01-02 00:00 UTC gives 86400.
-            // Converting to UTC first means a local date is shifted by the machine's offset, and
-            // integer division drops any fraction of a second.
-            return (value.ToUniversalTime().Ticks - 621355968000000000) / 10000000;
+            // Converts to Unix milliseconds, as java.sql.Timestamp(long) takes them: 621355968000000000 is the
+            // tick count of 1970-01-01 00:00 UTC and 10000 ticks make one millisecond. Example: 1970-01-02 00:00
+            // UTC gives 86400000. Converting to UTC first means a local date is shifted by the machine's offset
+            // (read back in the same time zone it is that date again), and integer division drops any fraction.
+            return (value.ToUniversalTime().Ticks - 621355968000000000) / 10000;
         }
         private string GetFileOther()
         {

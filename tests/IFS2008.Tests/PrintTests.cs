@@ -457,7 +457,7 @@ namespace IFS2008.Tests
             }
             using (ZipFile z = new ZipFile(bk))
             using (StreamReader r = new StreamReader(z.GetInputStream(z.GetEntry("BKP12.xml"))))
-                Assert.Matches("\"ngayHoaDon\">\\s*<object class=\"java.sql.Timestamp\">\\s*<long>" + new DateTimeOffset(new DateTime(2026, 3, 12)).ToUnixTimeSeconds() + "</long>", r.ReadToEnd());
+                Assert.Equal(new DateTime(2026, 3, 12), DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(System.Text.RegularExpressions.Regex.Match(r.ReadToEnd(), "\"ngayHoaDon\">\\s*<object class=\"java.sql.Timestamp\">\\s*<long>(-?\\d+)</long>").Groups[1].Value)).LocalDateTime);
             Assert.Equal(new DateTime(2026, 3, 12), DateTime.Parse("12/03/2026"));
         }
 
