@@ -279,6 +279,30 @@ INSERT INTO "DM_TK" ("MA_TK", "TEN_TK", "NAME", "PARENT", "LOAI_TK", "DANG_SODU"
     ('0082', 'Dự toán chi không thường xuyên', 'Non-recurrent expenditure estimate', '008', '0', 'N', false, 2),
     ('009', 'Dự toán chi đầu tư XDCB', 'Capital investment estimate', '', '0', 'N', false, 1);
 
+-- The accounts the voucher forms (P2-P10) take; 6612 asks for a budget item (DM_KMCP).
+INSERT INTO "DM_TK" ("MA_TK", "TEN_TK", "NAME", "PARENT", "LOAI_TK", "DANG_SODU", "SPLITS", "CAP_TK", "DM_KMCP") VALUES
+    ('2411', 'Mua sắm TSCĐ', 'Purchase of fixed assets', '', '2', 'N', false, 1, false),
+    ('3311', 'Phải trả người cung cấp', 'Payables to suppliers', '', '3', 'C', false, 1, false),
+    ('3371', 'Tạm thu kinh phí hoạt động bằng tiền', 'Operating funds received in cash', '', '3', 'C', false, 1, false),
+    ('3373', 'Tạm thu phí, lệ phí', 'Fees and charges received', '', '3', 'C', false, 1, false),
+    ('3664', 'Kinh phí đầu tư XDCB nhận trước', 'Capital investment funds received', '', '3', 'C', false, 1, false),
+    ('6612', 'Chi hoạt động năm nay', 'Operating expenditure, current year', '', '6', 'N', false, 1, true);
+
+-- Budget items (P10's payment list subtotals each under its parent), the treasury (P6) and the
+-- transaction codes that R14 writes (KB1, also every line's default; KB5, R14's default view).
+INSERT INTO "DM_KMCP" ("MA_KMCP", "TEN_KMCP", "PARENT", "SPLITS") VALUES
+    ('6000', 'Tiền lương', NULL, true),
+    ('6001', 'Lương ngạch bậc', '6000', false),
+    ('6050', 'Tiền công', NULL, true),
+    ('6051', 'Tiền công hợp đồng', '6050', false);
+
+INSERT INTO "DM_DTPN" ("MA_DTPN", "TEN_DTPN", "PARENT", "TEN_KHOBAC", "SO_TAIKHOAN") VALUES
+    ('KB01', 'KBNN Quận 1', 'NHKB', 'KBNN Quận 1', '9523.1.1234567');
+
+INSERT INTO "DM_NVU" ("MA_NVU", "TEN_NVU") VALUES
+    ('KB1', 'Đã ghi thu ghi chi'),
+    ('KB5', 'Chưa ghi thu ghi chi');
+
 INSERT INTO "DM_TTE" ("MA_NTE", "TEN_NTE", "TYGIA_HT", "NAME") VALUES ('USD', 'Đô la Mỹ', 25000, 'US dollar');
 
 INSERT INTO "DM_LOAIDT" ("MA_LOAIDT", "TEN_LOAIDT", "NAME") VALUES

@@ -334,7 +334,7 @@ namespace IFS2008.Tests
             BKchungTu bk = new BKchungTu();
             DataTable below = tb.Copy();
             bk.RunToTalbk(ref below, "MA_KMCP ASC", new ArrayList { "MA_KMCP" }, false);
-            Assert.Equal("1|6001|Lương|100;3|6001|Lương|200;-2|6001||300;2|6051|Tiền công|300;-2|6051||300",
+            Assert.Equal("1|6001|Lương|100;3|6001|Lương|200;-2|6001|Lương ngạch bậc|300;2|6051|Tiền công|300;-2|6051|Tiền công hợp đồng|300",
                 string.Join(";", Array.ConvertAll(below.Select(), r => string.Join("|", r.ItemArray))));
             DataTable above = tb.Copy();
             bk.RunToTalbk(ref above, "MA_KMCP ASC", new ArrayList { "MA_KMCP" }, true);

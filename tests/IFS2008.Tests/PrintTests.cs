@@ -26,18 +26,13 @@ namespace IFS2008.Tests
     {
         private readonly List<string> msgs = new List<string>();
         private static readonly string Vouchers = "'PTP1','BLP2','DTP3','VDP5','UNP6','RTP7','NTP8','NVP8','KTP9','BKP10','BKP10N','T97501','T97601','T97701','UNP6N','PCP13','PTP14','DTP4','BKP12'";
-        private readonly string[] accounts, items;
 
         public PrintTests()
         {
             alert.TestAnswer = m => { msgs.Add(m); return DialogResult.Yes; };
-            accounts = Missing("DM_TK", "MA_TK", "008", "0081", "2411", "3311", "3371", "3373", "3664", "5111", "6612");
-            foreach (string tk in accounts)
-                Sql("INSERT INTO \"DM_TK\" (\"MA_TK\", \"TEN_TK\", \"DM_KMCP\") VALUES ('" + tk + "', 'TK " + tk + "', " + (tk == "6612" ? "true" : "false") + ")");
-            items = Missing("DM_KMCP", "MA_KMCP", "6000", "6001", "6050", "6051");
         }
 
-        /// <summary>The test's vouchers, postings, logs and the catalogue rows it added go again.</summary>
+        /// <summary>The test's vouchers, postings and logs go again.</summary>
         public void Dispose()
         {
             alert.TestAnswer = null;
@@ -48,15 +43,7 @@ namespace IFS2008.Tests
                 "DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" IN (" + Vouchers + "));" +
                 "DELETE FROM \"CTBL\" WHERE \"SO_CTU\" IN (" + Vouchers + "); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN (" + Vouchers + ");" +
                 "DELETE FROM \"CTKT_NN\" WHERE \"FR_KEY\" IN (" + keys + "); DELETE FROM \"CTKT_CT\" WHERE \"FR_KEY\" IN (" + keys + ");" +
-                "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + "); DELETE FROM \"DM_DTPN\" WHERE \"MA_DTPN\" = 'KB01'");
-            foreach (string tk in accounts) Sql("DELETE FROM \"DM_TK\" WHERE \"MA_TK\" = '" + tk + "'");
-            foreach (string km in items) Sql("DELETE FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '" + km + "'");
-        }
-
-        private static string[] Missing(string table, string column, params string[] codes)
-        {
-            DataTable dt = Sql("SELECT \"" + column + "\" FROM \"" + table + "\"");
-            return codes.Where(c => !dt.Rows.Cast<DataRow>().Any(r => r[0].ToString() == c)).ToArray();
+                "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + Vouchers + ")");
         }
 
         private static object F(object o, string name)
@@ -305,8 +292,6 @@ namespace IFS2008.Tests
         [Fact]
         public void P6_PaymentOrder_TreasuryCodeFillsTheTreasuryAndItsAccount()
         {
-            Sql("DELETE FROM \"DM_DTPN\" WHERE \"MA_DTPN\" = 'KB01'; INSERT INTO \"DM_DTPN\" (\"MA_DTPN\", \"TEN_DTPN\", \"PARENT\", \"TEN_KHOBAC\", \"SO_TAIKHOAN\")" +
-                " VALUES ('KB01', 'KBNN Quận 1', 'NHKB', 'KBNN Quận 1', '9523.1.1234567')");
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -383,8 +368,6 @@ namespace IFS2008.Tests
         [Fact]
         public void P10_PaymentList_SumsEachItemUnderItsSubtotalAndSaysWhenEmpty()
         {
-            Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\", \"PARENT\") VALUES ('6000', 'Tiền lương', NULL), ('6001', 'Lương ngạch bậc', '6000')," +
-                " ('6050', 'Tiền công', NULL), ('6051', 'Tiền công hợp đồng', '6050') ON CONFLICT DO NOTHING");
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -430,7 +413,6 @@ namespace IFS2008.Tests
             string zip = file.Replace(".xml", ".zip"), bk = Path.Combine(Path.GetTempPath(), "BKP12.zip");
             if (File.Exists(zip)) File.Delete(zip);
             File.Delete(bk);
-            Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\", \"PARENT\") VALUES ('6000', 'Tiền lương', NULL), ('6001', 'Lương ngạch bậc', '6000') ON CONFLICT DO NOTHING");
             using (frmMain main = new frmMain())
             {
                 main.Show();
