@@ -359,6 +359,7 @@ namespace KETOAN
             this.cbbTKNB_NO.Location = new Point(90, 196);
             this.cbbTKNB_NO.Size = new Size(280, 22);
             this.cbbTKNB_NO.TabIndex = 17;
+            this.cbbTKNB_NO.Visible = false;
             this.cbbTKNB_NO.VisibleChanged += new EventHandler(this.cbbTKNB_NO_VisibleChanged);
             this.lblTKNB_CO.Name = "lblTKNB_CO";
             this.lblTKNB_CO.Text = "TK có đồng thời";
@@ -369,6 +370,7 @@ namespace KETOAN
             this.cbbTKNB_CO.Location = new Point(460, 196);
             this.cbbTKNB_CO.Size = new Size(288, 22);
             this.cbbTKNB_CO.TabIndex = 18;
+            this.cbbTKNB_CO.Visible = false;
             this.cbbTKNB_CO.VisibleChanged += new EventHandler(this.cbbTKNB_CO_VisibleChanged);
             this.ucTK_MaDM_Left.Name = "ucTK_MaDM_Left";
             this.ucTK_MaDM_Left.Location = new Point(4, 222);

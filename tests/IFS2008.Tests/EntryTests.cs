@@ -199,6 +199,34 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void K2_BudgetCodeRowOf6612ShowsBelowTKNoAndItsItemIsSaved()
+        {
+            bool tk = Sql("SELECT 1 FROM \"DM_TK\" WHERE \"MA_TK\" = '6612'").Rows.Count == 0, km = Sql("SELECT 1 FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '6001'").Rows.Count == 0;
+            if (tk) Sql("INSERT INTO \"DM_TK\" (\"MA_TK\", \"TEN_TK\", \"DM_KMCP\") VALUES ('6612', 'Chi hoạt động', true)");
+            if (km) Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\") VALUES ('6001', 'Lương ngạch bậc')");
+            string clean = "DELETE FROM \"KSKT\"; DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PCN1'";
+            Sql(clean);
+            try
+            {
+                // SUDUNG_DINHKHOAN_DONGTHOI is off: the budget-code row takes the hidden inner-account row, under TK nợ.
+                using (Form f = SaveNN("frmCNCT_KT_NN", "PC", "PCN1", new DateTime(2026, 3, 13), "6612", "111", 700000m, k2 =>
+                {
+                    ucTK_MaDM left = (ucTK_MaDM)F(k2, "ucTK_MaDM_Left");
+                    Control tkNo = (Control)F(k2, "cbbTKNO");
+                    Assert.True(left.cbbKMCP.Visible && left.Top >= tkNo.Bottom && left.Top < tkNo.Bottom + 23, left.Top + " / " + tkNo.Bottom);
+                    left.cbbKMCP.Text = "6001";
+                })) { }
+                Assert.Equal("6001", Sql("SELECT n.\"KMCP_NO\" FROM \"CTKT_NN\" n JOIN \"CTKT\" c ON c.\"PR_KEY\" = n.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PCN1'").Rows[0][0]);
+            }
+            finally
+            {
+                Sql(clean);
+                if (tk) Sql("DELETE FROM \"DM_TK\" WHERE \"MA_TK\" = '6612'");
+                if (km) Sql("DELETE FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '6001'");
+            }
+        }
+
+        [Fact]
         public void K3_TwoTypedReceiptsAddCTBLRowsAndZeroIsRefused()
         {
             string clean = "DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'";
