@@ -201,9 +201,6 @@ namespace IFS2008.Tests
         [Fact]
         public void K2_BudgetCodeRowOf6612ShowsBelowTKNoAndItsItemIsSaved()
         {
-            bool tk = Sql("SELECT 1 FROM \"DM_TK\" WHERE \"MA_TK\" = '6612'").Rows.Count == 0, km = Sql("SELECT 1 FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '6001'").Rows.Count == 0;
-            if (tk) Sql("INSERT INTO \"DM_TK\" (\"MA_TK\", \"TEN_TK\", \"DM_KMCP\") VALUES ('6612', 'Chi hoạt động', true)");
-            if (km) Sql("INSERT INTO \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\") VALUES ('6001', 'Lương ngạch bậc')");
             string clean = "DELETE FROM \"KSKT\"; DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PCN1'";
             Sql(clean);
             try
@@ -221,8 +218,6 @@ namespace IFS2008.Tests
             finally
             {
                 Sql(clean);
-                if (tk) Sql("DELETE FROM \"DM_TK\" WHERE \"MA_TK\" = '6612'");
-                if (km) Sql("DELETE FROM \"DM_KMCP\" WHERE \"MA_KMCP\" = '6001'");
             }
         }
 
