@@ -400,7 +400,7 @@ CREATE TABLE "DM_DVT" (
 CREATE TABLE "DM_THUE" (
     "MA_THUE" character varying(50) PRIMARY KEY,
     "TEN_THUE" character varying(500),
-    "THUE_XUAT" numeric(18,4),
+    "THUE_XUAT" integer,
     "VAT_TTIEP" boolean DEFAULT false,
     "VAT_DAUVAO" boolean DEFAULT false,
     "DSO_VAT" character varying(50),

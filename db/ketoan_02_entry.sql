@@ -146,7 +146,7 @@ CREATE TABLE "CTU_GTGT" (
     "MA_THUE" character varying(50),
     "TEN_HHDV" character varying(500),
     "DVT" character varying(50),
-    "THUE_XUAT" numeric(18,4),
+    "THUE_XUAT" integer,
     "DON_GIA" numeric(18,4),
     "SO_LUONG" numeric(18,4),
     "TIEN_HANG" numeric(18,2),

@@ -102,9 +102,9 @@ namespace KETOAN
             dgrChiTiet_Bind(key);           
             TinhTong();
 
-            // Tax rows are reloaded only when a toolbar action is in progress and it is not Copy,
-            // so a copied voucher starts without the source voucher's tax rows.
-            if (action != ToolbarClick.Default && action != ToolbarClick.Copy)
+            // Tax rows are not reloaded when adding or copying, so the rows typed for a new voucher
+            // are the ones saved and a copied voucher starts without the source voucher's tax rows.
+            if (action != ToolbarClick.Add && action != ToolbarClick.Copy)
             {
                 binGridThueData(key);
             }

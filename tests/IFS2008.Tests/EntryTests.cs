@@ -166,18 +166,25 @@ namespace IFS2008.Tests
             return f;
         }
 
-        /// <summary>K2's VAT tab: a line of tax code VR3 (goods type 1) whose tax amount 50000 is typed.</summary>
+        /// <summary>K2 or K3: a second line 111/3331 of 50000, then on the VAT tab a line of goods 500000 (type 1)
+        /// whose tax code VR3 is typed into its MA_THUE cell's box and taken by Enter (the form works the tax out).</summary>
         private static void VatLine(Form f)
         {
+            Call(f, "btnAdd_Click", null, EventArgs.Empty);
+            ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = "3331";
+            IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(f, "txtTienVND");
+            txtTien.Value = 50000m;
+            Call(f, "txt_Leave", txtTien, EventArgs.Empty);
             ((TabControl)F(f, "tabBottom")).SelectedTab = (TabPage)F(f, "tabKeKhaiThue");
             IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgr_KKThue");
             dgr.addNewRow();
-            dgr["MA_THUE", 0].Value = "VR3";
             dgr["MA_LHHDV", 0].Value = "1";
-            dgr.CurrentCell = dgr["TIEN_THUE", 0];
+            dgr["TIEN_HANG", 0].Value = "500000";
+            dgr.CurrentCell = dgr["MA_THUE", 0];
             dgr.BeginEdit(true);
-            dgr.EditingControl.Text = "50000";
-            dgr.EndEdit();
+            IFS2008_cbbListview cbb = (IFS2008_cbbListview)F(f, "cbbDM_THUE");
+            cbb.Text = "VR3";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cbb, new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
         [Fact]
@@ -190,9 +197,10 @@ namespace IFS2008.Tests
                 Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
             }
             DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Rows[0].ItemArray));
-            Assert.Equal(50000m, Sql("SELECT g.\"TIEN_THUE\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1'").Rows[0][0]);
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("111|5111|500000.00|111|5111|500000.00", string.Join("|", dt.Select("TK_CO = '5111'")[0].ItemArray));
+            Assert.DoesNotContain(msgs, m => m.StartsWith("Input string") || m.StartsWith("Bạn tính thuế không đúng"));
+            Assert.Equal("10|50000.00|500000.00", string.Join("|", Sql("SELECT g.\"THUE_XUAT\", g.\"TIEN_THUE\", g.\"DSOCHUAVAT\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1'").Rows[0].ItemArray));
             Assert.Equal(new DateTime(2026, 3, 9), Sql("SELECT \"NGAY_CTU\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'").Rows[0][0]);
             Assert.Equal("PTN1", Sql("SELECT \"LAST_CTU\" FROM \"DM_SOCTU\" WHERE \"MA_CTU\" = 'PT' AND \"NAM\" = 2026").Rows[0][0]);
             Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
@@ -201,10 +209,10 @@ namespace IFS2008.Tests
         [Fact]
         public void K3_TwoTypedReceiptsAddCTBLRowsAndZeroIsRefused()
         {
-            string clean = "DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'";
+            string clean = "DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'";
             Sql(clean);
             int before = Sql("SELECT 1 FROM \"CTBL\"").Rows.Count;
-            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 120000m))
+            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 500000m, VatLine))
             {
                 Assert.Equal(1, ((DataTable)((DataGridView)F(f, "dgrLeft")).DataSource).Select("SO_CTU = 'BLT1'").Length);
             }
@@ -212,8 +220,9 @@ namespace IFS2008.Tests
             using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT3", new DateTime(2026, 3, 12), "111", "5111", 0m)) { }
             Assert.Contains("Bạn hãy nhập số tiền khác 0.", msgs);
             Assert.Equal(before + 2, Sql("SELECT 1 FROM \"CTBL\"").Rows.Count);
-            DataTable dt = Sql("SELECT c.\"SO_CTU\", n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" LIKE 'BLT_' ORDER BY 1");
-            Assert.Equal("BLT1|111|5111|120000.00;BLT2|111|5111|250000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => string.Join("|", r.ItemArray))));
+            DataTable dt = Sql("SELECT c.\"SO_CTU\", n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" LIKE 'BLT_' ORDER BY 1, 3");
+            Assert.Equal("BLT1|111|3331|50000.00;BLT1|111|5111|500000.00;BLT2|111|5111|250000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => string.Join("|", r.ItemArray))));
+            Assert.Equal("10|50000.00|500000.00", string.Join("|", Sql("SELECT g.\"THUE_XUAT\", g.\"TIEN_THUE\", g.\"DSOCHUAVAT\" FROM \"CTU_GTGT\" g JOIN \"CTBL\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'BLT1'").Rows[0].ItemArray));
             Sql(clean);
         }
 
