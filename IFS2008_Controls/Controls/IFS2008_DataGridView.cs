@@ -548,6 +548,26 @@ namespace IFS2008_Controls
             base.OnRowsRemoved(e);
         }
 
+        /// <summary>Rows.Remove/RemoveAt of a bound row delete its item from the list, as .NET's grid does (Mono's
+        /// took the row out of the grid only: K2's removed lines came back with the table).</summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView grid) : base(grid) { }
+
+            public override void Remove(DataGridViewRow row)
+            {
+                DataGridView g = DataGridView;
+                CurrencyManager cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
+                if (cm != null && !row.IsNewRow && row.Index >= 0 && row.Index < cm.Count) cm.RemoveAt(row.Index);
+                else base.Remove(row);
+            }
+        }
+
         /// <summary>
         /// A bound grid without a current cell takes the first row added to its list as current, as .NET's grid
         /// does when its list's position moves to that row (Mono's does not; the forms read CurrentRow after
@@ -638,6 +658,7 @@ namespace IFS2008_Controls
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
+            if (CurrentCell == null) m_lastRow = null; // no row is current now: the next RowEnter sees none, as in .NET
             if (GetHelpEventArgs == null || CurrentCell == null) return;
             int c = CurrentCell.ColumnIndex;
             object v = CurrentCell.Value;

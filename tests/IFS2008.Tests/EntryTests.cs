@@ -305,5 +305,21 @@ namespace IFS2008.Tests
             Assert.StartsWith("Bản dùng thử", frmParent.messageThongBaoHetHan);
             Assert.Equal(0, Sql("SELECT 1 FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTZ0', 'PTZ1')").Rows.Count);
         }
+
+        [Fact]
+        public void K2_LinesRemovedWithXoaDongStayRemovedOnSave()
+        {
+            string clean = "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTX1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTX1'";
+            Sql("DELETE FROM \"KSKT\"; " + clean);
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTX1", new DateTime(2026, 3, 9), "111", "5111", 500000m, k2 =>
+            {
+                foreach (string b in new[] { "btnAdd_Click", "btnAdd_Click", "btnDelete_Click", "btnDelete_Click" }) Call(k2, b, null, EventArgs.Empty);
+                Assert.Equal(1, ((DataTable)((DataGridView)F(k2, "dgrChiTiet")).DataSource).Rows.Count);
+            })) { }
+            Assert.Contains("Chứng từ đã thêm mới thành công.", msgs);
+            DataTable dt = Sql("SELECT n.\"SO_TIEN\" FROM \"CTKT_NN\" n JOIN \"CTKT\" c ON c.\"PR_KEY\" = n.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTX1'");
+            Assert.Equal("500000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => r[0].ToString())));
+            Sql(clean);
+        }
     }
 }
