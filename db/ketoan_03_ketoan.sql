@@ -141,5 +141,13 @@ INSERT INTO "DM_THUE" ("MA_THUE", "TEN_THUE", "THUE_XUAT", "VAT_DAUVAO") VALUES
     ('VK7', 'Không phải tổng hợp trên tờ khai 01/GTGT', NULL, true)
     ON CONFLICT ("MA_THUE") DO NOTHING;
 
+-- The goods/services types that K2/K3 ask of an input-VAT line and K11's purchase list groups by
+-- ('01'-'04', named as the list's groups 1-4).
+INSERT INTO "DM_LHHDV" ("MA_LHHDV", "TEN_LHHDV") VALUES
+    ('01', 'Hàng hoá, dịch vụ dùng riêng cho SXKD chịu thuế GTGT đủ điều kiện khấu trừ thuế'),
+    ('02', 'Hàng hoá, dịch vụ dùng riêng cho SXKD không chịu thuế GTGT'),
+    ('03', 'Hàng hoá, dịch vụ dùng chung cho SXKD chịu thuế và không chịu thuế đủ điều kiện khấu trừ thuế'),
+    ('04', 'Hàng hoá, dịch vụ dùng cho dự án đầu tư đủ điều kiện khấu trừ thuế');
+
 -- K13 (UcLocCTKT.search) compares CTKT."NN_1N" with the numbers 1 and 2; K2 writes it as a number.
 ALTER TABLE "CTKT" ALTER COLUMN "NN_1N" TYPE integer USING "NN_1N"::text::integer;

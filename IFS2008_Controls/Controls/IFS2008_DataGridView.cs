@@ -715,6 +715,12 @@ namespace IFS2008_Controls
                 }
                 return ProcessTabKey(Keys.Tab);
             }
+            if (key == Keys.Tab && m_cbbEditing != null)
+            {
+                // Tab in a catalogue box (Mono moves the current cell but leaves the box focused): its code goes into the cell first, as on Enter.
+                CommitCbb();
+                Focus();
+            }
             return base.ProcessDialogKey(keyData);
         }
 

@@ -242,6 +242,13 @@ namespace IFS2008_Controls
             if (lostFocusDelegate != null) lostFocusDelegate(this);
         }
 
+        /// <summary>Mono raises no Leave when the focused box is hidden (the grid hides it as its code goes into the cell): its list goes with it.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible) HideList();
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode != Keys.None && e.KeyCode == CtlUtil.ParseKey(keyName) && kpFunc != null)

@@ -206,6 +206,59 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
         }
 
+        /// <summary>K2: PC 6422/111 with a line 1331/111 of 100000; on the VAT tab goods of 1000000, VK3 typed in the
+        /// MA_THUE cell's box and left by Tab (the keys reach the grid as dialog keys), the type typed in MA_LHHDV's box
+        /// ("0" lists the sample types) and taken by Enter; K11 lists the line in its purchase group 1 (type 01).</summary>
+        [Fact]
+        public void K2_InputVatLineLeftByTabIsWorkedOutAndK11ListsItUnderItsType()
+        {
+            string clean = "DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCV1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCV1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PCV1'";
+            Sql(clean);
+            MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PC", "PCV1", new DateTime(2026, 3, 14), "6422", "111", 1000000m, k2 =>
+            {
+                Call(k2, "btnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(k2, "cbbTKNO")).Text = "1331";
+                IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(k2, "txtTienVND");
+                txtTien.Value = 100000m;
+                Call(k2, "txt_Leave", txtTien, EventArgs.Empty);
+                ((TabControl)F(k2, "tabBottom")).SelectedTab = (TabPage)F(k2, "tabKeKhaiThue");
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(k2, "dgr_KKThue");
+                dgr.addNewRow();
+                dgr["NGAYHD_KH", 0].Value = new DateTime(2026, 3, 14);
+                dgr["TIEN_HANG", 0].Value = "1000000";
+                dgr.CurrentCell = dgr["MA_THUE", 0];
+                dgr.BeginEdit(true);
+                IFS2008_cbbListview thue = (IFS2008_cbbListview)F(k2, "cbbDM_THUE");
+                thue.Text = "VK3";
+                dialogKey.Invoke(thue, new object[] { Keys.Tab });
+                Assert.Equal("VK3|10", dgr["MA_THUE", 0].Value + "|" + dgr["THUE_XUAT", 0].Value);
+                dgr.CurrentCell = dgr["MA_LHHDV", 0];
+                dgr.BeginEdit(true);
+                IFS2008_cbbListview loai = (IFS2008_cbbListview)F(k2, "cbbDM_LHHDV");
+                List<Control> shown = new List<Control>();
+                foreach (Control c in k2.Controls) if (c.Visible) shown.Add(c);
+                loai.Text = "0";
+                ListView list = null;
+                foreach (Control c in k2.Controls) if (c is ListView && c.Visible && !shown.Contains(c)) list = (ListView)c;
+                Assert.NotNull(list);
+                string listed = "";
+                foreach (ListViewItem i in list.Items) listed += i.Text + " ";
+                Assert.Equal("01 02 03 04 ", listed);
+                loai.Text = "01";
+                dialogKey.Invoke(loai, new object[] { Keys.Enter });
+                Assert.False(list.Visible, "the list stays on screen");
+            })) { }
+            Assert.DoesNotContain(msgs, m => m.StartsWith("Bạn tính thuế không đúng") || m.StartsWith("Index"));
+            Assert.Equal("10|100000.00|1000000.00|01", string.Join("|", Sql("SELECT g.\"THUE_XUAT\", g.\"TIEN_THUE\", g.\"DSOCHUAVAT\", g.\"MA_LHHDV\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PCV1'").Rows[0].ItemArray));
+            using (frmExportThueToExcel k11 = new frmExportThueToExcel())
+            {
+                typeof(frmExportThueToExcel).GetField("Month", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(k11, 3);
+                Assert.Single(((DataTable)Call(k11, "tblExportExcel", "SXKD_ChiuThue")).Select("GHICHU LIKE 'PC-PCV1-%'"));
+            }
+            Sql(clean);
+        }
+
         [Fact]
         public void K2_BudgetCodeRowOf6612ShowsBelowTKNoAndItsItemIsSaved()
         {
