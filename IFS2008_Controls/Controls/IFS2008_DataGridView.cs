@@ -149,7 +149,13 @@ namespace IFS2008_Controls
             DataTable shown = numberCols != null && dt != null ? formatCols_ToString(dt, numberCols) : dt;
             dtGoc = shown;
             m_footRow = null;
+            // Mono's grid makes the columns of a new source afresh; .NET's keeps those of the same fields as they
+            // were: a column hidden stays hidden (K2's detail showed CHUONG_NO... after a save).
+            DataGridViewColumn[] before = new DataGridViewColumn[Columns.Count];
+            Columns.CopyTo(before, 0);
             DataSource = shown;
+            foreach (DataGridViewColumn c in before)
+                if (Columns.Contains(c.Name) && Columns[c.Name] != c) Columns[c.Name].Visible = c.Visible;
             if (numberCols != null)
                 foreach (object c in numberCols)
                     if (Columns.Contains(c.ToString())) addDecimalCol(Columns[c.ToString()].Index, 17, true);

@@ -195,6 +195,11 @@ namespace IFS2008.Tests
             {
                 DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
+                // The saved voucher's lines are bound again: the columns hidden at the start stay hidden.
+                DataGridViewColumnCollection cols = ((DataGridView)F(f, "dgrChiTiet")).Columns;
+                string[] shown = new string[cols.Count];
+                foreach (DataGridViewColumn c in cols) shown[c.DisplayIndex] = c.Visible ? c.Name : "";
+                Assert.StartsWith("MA_NVU DIEN_GIAI TK_NO TK_CO TKNB_NO TKNB_CO SO_TIEN ", string.Join(" ", Array.FindAll(shown, n => n != "")));
             }
             DataTable dt = Sql("SELECT n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\", s.\"TK_NO\", s.\"TK_CO\", s.\"SO_TIEN\" FROM \"CTKT\" c JOIN \"CTKT_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" JOIN \"SLGOC\" s ON s.\"CTKT_ID\" = c.\"PR_KEY\" AND s.\"CTKT_NN_ID\" = n.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1' AND c.\"NN_1N\" = 1");
             Assert.Equal(2, dt.Rows.Count);
