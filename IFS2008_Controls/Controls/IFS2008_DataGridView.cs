@@ -149,17 +149,28 @@ namespace IFS2008_Controls
             DataTable shown = numberCols != null && dt != null ? formatCols_ToString(dt, numberCols) : dt;
             dtGoc = shown;
             m_footRow = null;
-            // Mono's grid makes the columns of a new source afresh; .NET's keeps those of the same fields as they
-            // were: a column hidden stays hidden (K2's detail showed CHUONG_NO... after a save).
-            DataGridViewColumn[] before = new DataGridViewColumn[Columns.Count];
-            Columns.CopyTo(before, 0);
-            DataSource = shown;
-            foreach (DataGridViewColumn c in before)
-                if (Columns.Contains(c.Name) && Columns[c.Name] != c) Columns[c.Name].Visible = c.Visible;
+            KeepHidden(() => DataSource = shown);
             if (numberCols != null)
                 foreach (object c in numberCols)
                     if (Columns.Contains(c.ToString())) addDecimalCol(Columns[c.ToString()].Index, 17, true);
             if (m_keepFootRow) EnsureFootRow();
+        }
+
+        /// <summary>Mono's grid makes the columns of its source afresh when it binds again (a new source; its handle
+        /// made, as when a tab is first shown); .NET's keeps those of the same fields as they were: a column hidden
+        /// stays hidden (K2's detail showed CHUONG_NO... after a save, its VAT grid PR_KEY and FR_KEY).</summary>
+        private void KeepHidden(Action bind)
+        {
+            DataGridViewColumn[] before = new DataGridViewColumn[Columns.Count];
+            Columns.CopyTo(before, 0);
+            bind();
+            foreach (DataGridViewColumn c in before)
+                if (Columns.Contains(c.Name) && Columns[c.Name] != c) Columns[c.Name].Visible = c.Visible;
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            KeepHidden(() => base.OnHandleCreated(e));
         }
 
         /// <summary>A copy of dt whose columns named in cols are text: the amounts with frmParent's separators.</summary>
@@ -534,6 +545,10 @@ namespace IFS2008_Controls
                 if (!string.IsNullOrEmpty(ColSplitsName) && v.Row.Table.Columns.Contains(ColSplitsName) && IsTrue(v.Row[ColSplitsName]))
                     row.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
             }
+            // Mono's grid tells no RowsAdded for the rows it binds; .NET's does (K2's line count).
+            if (RowCount > 0) OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, RowCount));
+            // Mono's binding (again when the handle is made) puts its own list handler after Cm_ListChanged: it goes last again.
+            if (m_cm != null) { m_cm.ListChanged -= Cm_ListChanged; m_cm.ListChanged += Cm_ListChanged; }
         }
 
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
@@ -608,6 +623,15 @@ namespace IFS2008_Controls
                 Rows[e.NewIndex].ReadOnly = false;
                 Rows[e.NewIndex].DefaultCellStyle = null;
             }
+            // Nor for the rows of its list's items, added or reset; .NET's tells a reset's before a row is current
+            // again (the VAT grids' RowsAdded copies the current line's invoice into the added one).
+            if (e.ListChangedType == ListChangedType.Reset && RowCount > 0 && !m_disposing)
+            {
+                m_inReset = true;
+                try { OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, RowCount)); }
+                finally { m_inReset = false; }
+            }
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < RowCount && !m_disposing) OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
             if (e.ListChangedType != ListChangedType.ItemAdded || m_disposing || CurrentCell != null || e.NewIndex < 0 || e.NewIndex >= RowCount) return;
             foreach (DataGridViewColumn col in Columns)
                 if (col.Visible)
@@ -625,13 +649,14 @@ namespace IFS2008_Controls
         {
             get
             {
+                if (m_inReset) return null;
                 if (!m_inRowEnter) return base.CurrentRow;
                 return m_lastRow != null && m_lastRow.DataGridView == this && m_lastRow.Index >= 0 ? m_lastRow : null;
             }
         }
 
         private DataGridViewRow m_lastRow;
-        private bool m_inRowEnter;
+        private bool m_inRowEnter, m_inReset;
 
         protected override void OnRowEnter(DataGridViewCellEventArgs e)
         {

@@ -191,8 +191,15 @@ namespace IFS2008.Tests
         public void K2_DebitCreditVoucherIsSavedAndListed()
         {
             Sql("DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTN1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTN1'");
-            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m, VatLine))
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTN1", new DateTime(2026, 3, 9), "111", "5111", 500000m, k2 =>
             {
+                VatLine(k2);
+                // The VAT tab shown first made the grid's handle: its keys stay hidden.
+                DataGridViewColumnCollection vat = ((DataGridView)F(k2, "dgr_KKThue")).Columns;
+                Assert.False(vat["PR_KEY"].Visible || vat["FR_KEY"].Visible || vat["MA_LHHDV"].Visible);
+            }))
+            {
+                Assert.Equal("2", ((Label)F(f, "lblSoDong")).Text);
                 DataTable left = (DataTable)((DataGridView)F(f, "dgrLeft")).DataSource;
                 Assert.True(left.Select("SO_CTU = 'PTN1'").Length == 1, string.Join(" / ", msgs));
                 // The saved voucher's lines are bound again: the columns hidden at the start stay hidden.
