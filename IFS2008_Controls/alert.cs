@@ -71,11 +71,23 @@ namespace IFS2008_Controls
                     icon = MessageBoxIcon.Question;
                     break;
             }
+            Control focused = null;
+            foreach (Form f in Application.OpenForms) focused = focused ?? FocusedIn(f);
             DialogResult result = MessageBox.Show(Form.ActiveForm, message, "Thông báo", buttons, icon);
+            // Mono gives the focus back to no control when the box closes (Windows to the one that had it).
+            if (focused != null && !focused.IsDisposed && focused.CanFocus) focused.Focus();
             // The callers of an OK/Cancel question read the agreement as Yes.
             if (buttons == MessageBoxButtons.OKCancel && result == DialogResult.OK)
                 result = DialogResult.Yes;
             return result;
+        }
+
+        private static Control FocusedIn(Control c)
+        {
+            if (c.Focused) return c;
+            Control focused = null;
+            foreach (Control k in c.Controls) focused = focused ?? FocusedIn(k);
+            return focused;
         }
     }
 }

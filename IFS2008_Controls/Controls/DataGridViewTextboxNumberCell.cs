@@ -25,7 +25,10 @@ namespace IFS2008_Controls
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell puts a plain text box of its own in place of the number box that the grid made
+            // for EditType (m_ctr then never followed the typing): the number box is kept.
+            if (!(DataGridView.EditingControl is DataGridViewTextBoxNumberEditingControl))
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewTextBoxNumberEditingControl box = DataGridView.EditingControl as DataGridViewTextBoxNumberEditingControl;
             if (box == null || box == m_ctr) return;
             box.Source = null;
@@ -57,6 +60,11 @@ namespace IFS2008_Controls
 
         /// <summary>The column's box, whose Text follows this one's while it edits.</summary>
         internal DataGridViewTextBoxNumberEditingControl Source;
+
+        public DataGridViewTextBoxNumberEditingControl()
+        {
+            booAlowSendTabByKeyArrow = false; // Up and Down move the grid's current cell (Mono hands them to the box as well)
+        }
 
         public bool IsShowMessage
         {

@@ -705,7 +705,7 @@ namespace IFS2008_Controls
         {
             CommitCbb();
             Focus();
-            ProcessTabKey(Keys.Tab);
+            ProcessDialogKey(Keys.Enter);
         }
 
         /// <summary>Writes the code of the catalogue box being used into its cell and hides the box.</summary>
@@ -726,6 +726,8 @@ namespace IFS2008_Controls
         protected override bool ProcessDialogKey(Keys keyData)
         {
             Keys key = keyData & Keys.KeyCode;
+            if (key == Keys.Enter && m_cbbEditing != null && m_cbbEditing.Focused)
+                return false; // the box's own Enter takes the code its list highlights, then CbbEnter
             if (key == Keys.Enter && CurrentCell != null)
             {
                 endEdit();

@@ -245,9 +245,29 @@ namespace IFS2008.Tests
                 string listed = "";
                 foreach (ListViewItem i in list.Items) listed += i.Text + " ";
                 Assert.Equal("01 02 03 04 ", listed);
-                loai.Text = "01";
-                dialogKey.Invoke(loai, new object[] { Keys.Enter });
+                // Enter as the message loop hands it on: the box's KeyDown gets it unless a dialog key handler took it; the box takes 01, its list's first
+                Message enter = Message.Create(loai.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                if (!loai.PreProcessMessage(ref enter)) typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loai, new object[] { new KeyEventArgs(Keys.Enter) });
                 Assert.False(list.Visible, "the list stays on screen");
+                // A second line: its typed amount is seen when it is left (no save question); an emptied one is asked about in a real box, answered
+                // No, and the grid has the focus again. The line is removed.
+                dgr.addNewRow();
+                dgr.CurrentCell = dgr["TIEN_HANG", 1];
+                dgr.BeginEdit(true);
+                dgr.EditingControl.Text = "500000";
+                dgr.CurrentCell = dgr["MA_THUE", 1];
+                Assert.DoesNotContain("Bạn có muốn lưu không", msgs);
+                dgr.CurrentCell = dgr["TIEN_HANG", 1];
+                dgr.BeginEdit(true);
+                dgr.EditingControl.Text = "";
+                Func<string, DialogResult> answer = alert.TestAnswer;
+                alert.TestAnswer = null;
+                Timer no = new Timer { Interval = 500, Enabled = true };
+                no.Tick += delegate { no.Stop(); for (int i = Application.OpenForms.Count - 1; i >= 0; i--) if (Application.OpenForms[i].Text == "Thông báo") Application.OpenForms[i].DialogResult = DialogResult.No; };
+                dgr.CurrentCell = dgr["MA_THUE", 1];
+                alert.TestAnswer = answer;
+                Assert.True(dgr.Focused, "the focus is not given back");
+                Call(k2, "btnDelete_Click", null, EventArgs.Empty);
             })) { }
             Assert.DoesNotContain(msgs, m => m.StartsWith("Bạn tính thuế không đúng") || m.StartsWith("Index"));
             Assert.Equal("10|100000.00|1000000.00|01", string.Join("|", Sql("SELECT g.\"THUE_XUAT\", g.\"TIEN_THUE\", g.\"DSOCHUAVAT\", g.\"MA_LHHDV\" FROM \"CTU_GTGT\" g JOIN \"CTKT\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PCV1'").Rows[0].ItemArray));
