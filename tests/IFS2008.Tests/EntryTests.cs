@@ -166,18 +166,26 @@ namespace IFS2008.Tests
             return f;
         }
 
-        /// <summary>K2 or K3: a second line 111/3331 of 50000, then on the VAT tab a line of goods 500000 (type 1)
-        /// whose tax code VR3 is typed into its MA_THUE cell's box and taken by Enter (the form works the tax out).</summary>
-        private static void VatLine(Form f)
+        /// <summary>K2 or K3: a second line whose account box (cbbTKNO or cbbTKCO) takes tk, of the amount, then a new
+        /// line on the VAT tab.</summary>
+        private static IFS2008_DataGridView VatRow(Form f, string box, string tk, decimal amount)
         {
             Call(f, "btnAdd_Click", null, EventArgs.Empty);
-            ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = "3331";
+            ((IFS2008_cbbListview_Label)F(f, box)).Text = tk;
             IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(f, "txtTienVND");
-            txtTien.Value = 50000m;
+            txtTien.Value = amount;
             Call(f, "txt_Leave", txtTien, EventArgs.Empty);
             ((TabControl)F(f, "tabBottom")).SelectedTab = (TabPage)F(f, "tabKeKhaiThue");
             IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgr_KKThue");
             dgr.addNewRow();
+            return dgr;
+        }
+
+        /// <summary>K2 or K3: a second line 111/3331 of 50000, then on the VAT tab a line of goods 500000 (type 1)
+        /// whose tax code VR3 is typed into its MA_THUE cell's box and taken by Enter (the form works the tax out).</summary>
+        private static void VatLine(Form f)
+        {
+            IFS2008_DataGridView dgr = VatRow(f, "cbbTKCO", "3331", 50000m);
             dgr["MA_LHHDV", 0].Value = "1";
             dgr["TIEN_HANG", 0].Value = "500000";
             dgr.CurrentCell = dgr["MA_THUE", 0];
@@ -229,14 +237,7 @@ namespace IFS2008.Tests
             MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
             using (Form f = SaveNN("frmCNCT_KT_NN", "PC", "PCV1", new DateTime(2026, 3, 14), "6422", "111", 1000000m, k2 =>
             {
-                Call(k2, "btnAdd_Click", null, EventArgs.Empty);
-                ((IFS2008_cbbListview_Label)F(k2, "cbbTKNO")).Text = "1331";
-                IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(k2, "txtTienVND");
-                txtTien.Value = 100000m;
-                Call(k2, "txt_Leave", txtTien, EventArgs.Empty);
-                ((TabControl)F(k2, "tabBottom")).SelectedTab = (TabPage)F(k2, "tabKeKhaiThue");
-                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(k2, "dgr_KKThue");
-                dgr.addNewRow();
+                IFS2008_DataGridView dgr = VatRow(k2, "cbbTKNO", "1331", 100000m);
                 dgr["NGAYHD_KH", 0].Value = new DateTime(2026, 3, 14);
                 dgr["TIEN_HANG", 0].Value = "1000000";
                 dgr.CurrentCell = dgr["MA_THUE", 0];
