@@ -1622,8 +1622,10 @@ namespace DynamicReport
                 // and the unit names are overwritten.
                 if (masodvPrint == "A999999")
                 {
-                    tbbtnExportToExcel.Enabled = false;
-                    tbbtnExportToWord.Enabled = false;
+                    // The report is built on a worker thread: the buttons are switched off on the viewer's own
+                    // thread (Mono's tool strip redraws them as they change).
+                    MethodInvoker exportOff = delegate { tbbtnExportToExcel.Enabled = false; tbbtnExportToWord.Enabled = false; };
+                    if (InvokeRequired) Invoke(exportOff); else exportOff();
                     if (dtUnitPrint.Rows.Count > 0)
                     {
                         dtUnitPrint.Rows[0]["TEN_DONVI"] = "Example Support Center - Tel: 555-0100 Fax: 555-0101";

@@ -444,6 +444,8 @@ namespace IFS2008.Tests
                 Assert.True(frm.Enabled && main.Enabled);
                 Assert.True(File.Exists(rdlc), string.Join(" | ", said));
                 Assert.Equal(rdlc, frm.rpViewer.LocalReport.ReportPath);
+                // Settings.xml has no unit id: the export buttons are off, switched off from the building thread.
+                Assert.False(Get<ToolStripButton>(frm, "tbbtnExportToExcel").Enabled);
                 DataTable dt = (DataTable)frm.rpViewer.LocalReport.DataSources["dsAll"].Value;
                 Assert.Equal(3, dt.Rows.Count);
                 string xls = Path.Combine(Path.GetTempPath(), "Report B01_H.xls");
