@@ -623,16 +623,17 @@ namespace IFS2008_Controls
                 Rows[e.NewIndex].ReadOnly = false;
                 Rows[e.NewIndex].DefaultCellStyle = null;
             }
-            // Nor for the rows of its list's items, added or reset; .NET's tells a reset's before a row is current
-            // again (the VAT grids' RowsAdded copies the current line's invoice into the added one).
+            // Mono's grid tells no RowsAdded for the rows of its list's items, added or reset; .NET's tells a reset's
+            // before a row is current again (the VAT grids' RowsAdded copies the current line's invoice into the added one).
             if (e.ListChangedType == ListChangedType.Reset && RowCount > 0 && !m_disposing)
             {
                 m_inReset = true;
                 try { OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, RowCount)); }
                 finally { m_inReset = false; }
             }
-            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < RowCount && !m_disposing) OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
-            if (e.ListChangedType != ListChangedType.ItemAdded || m_disposing || CurrentCell != null || e.NewIndex < 0 || e.NewIndex >= RowCount) return;
+            if (e.ListChangedType != ListChangedType.ItemAdded || m_disposing || e.NewIndex < 0 || e.NewIndex >= RowCount) return;
+            OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
+            if (CurrentCell != null || e.NewIndex >= RowCount) return;
             foreach (DataGridViewColumn col in Columns)
                 if (col.Visible)
                 {
