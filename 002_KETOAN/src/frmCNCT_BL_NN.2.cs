@@ -498,9 +498,13 @@ namespace KETOAN
                     }
                     else
                     {
+                        iCurRow = dgrChiTiet.CurrentCell.RowIndex;
+                        iCurCol = dgrChiTiet.CurrentCell.ColumnIndex;
                         this._boolHandleRowEnter = true;
                         dgrChiTiet.Rows.Remove(dgrChiTiet.CurrentRow);
                         this._boolHandleRowEnter = false;
+                        dgrChiTiet.CurrentCell = null;
+                        dgrChiTiet.CurrentCell = dgrChiTiet.Rows[iCurRow].Cells[iCurCol];
                     }
 
             // Totals are recalculated after any detail removal.

@@ -478,7 +478,7 @@ namespace KETOAN
             }
             else
             {
-                // The next three cases place the cursor after a removal: on the row that moves
+                // Each case places the cursor after a removal: on the row that moves
                 // into the gap, or on the row above when the last row is removed.
                 if (dgrChiTiet.CurrentRow.Index == dgrChiTiet.Rows.Count - 2 && dgrChiTiet.Rows.Count > 2)
                 {
@@ -516,9 +516,13 @@ namespace KETOAN
                         }
                         else
                         {
+                            currRow = dgrChiTiet.CurrentCell.RowIndex;
+                            currCol = dgrChiTiet.CurrentCell.ColumnIndex;
                             _boolHandleRowEnter = true;
                             dgrChiTiet.Rows.Remove(dgrChiTiet.CurrentRow);
                             _boolHandleRowEnter = false;
+                            dgrChiTiet.CurrentCell = null;
+                            dgrChiTiet.CurrentCell = dgrChiTiet.Rows[currRow].Cells[currCol];
                         }
                     }
                 }

@@ -427,16 +427,27 @@ namespace IFS2008.Tests
         [Fact]
         public void K2_LinesRemovedWithXoaDongStayRemovedOnSave()
         {
-            string clean = "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTX1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTX1'";
+            string clean = "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PCX1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PCX1'";
             Sql("DELETE FROM \"KSKT\"; " + clean);
-            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTX1", new DateTime(2026, 3, 9), "111", "5111", 500000m, k2 =>
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PC", "PCX1", new DateTime(2026, 3, 9), "6612", "111", 200000m, k2 =>
             {
                 foreach (string b in new[] { "btnAdd_Click", "btnAdd_Click", "btnDelete_Click", "btnDelete_Click" }) Call(k2, b, null, EventArgs.Empty);
-                Assert.Equal(1, ((DataTable)((DataGridView)F(k2, "dgrChiTiet")).DataSource).Rows.Count);
+                DataGridView dgr = (DataGridView)F(k2, "dgrChiTiet");
+                Assert.Equal(1, ((DataTable)dgr.DataSource).Rows.Count);
+                // Line 1 item 6051, line 2 300000 item 6001; line 1 clicked and deleted: line 2 is what is saved.
+                ucTK_MaDM left = (ucTK_MaDM)F(k2, "ucTK_MaDM_Left");
+                left.cbbKMCP.Text = "6051";
+                Call(k2, "btnAdd_Click", null, EventArgs.Empty);
+                IFS2008_TextBoxNumber txtTien = (IFS2008_TextBoxNumber)F(k2, "txtTienVND");
+                txtTien.Value = 300000m;
+                Call(k2, "txt_Leave", txtTien, EventArgs.Empty);
+                left.cbbKMCP.Text = "6001";
+                dgr.CurrentCell = dgr["TK_NO", 0];
+                Call(k2, "btnDelete_Click", null, EventArgs.Empty);
             })) { }
             Assert.Contains("Chứng từ đã thêm mới thành công.", msgs);
-            DataTable dt = Sql("SELECT n.\"SO_TIEN\" FROM \"CTKT_NN\" n JOIN \"CTKT\" c ON c.\"PR_KEY\" = n.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PTX1'");
-            Assert.Equal("500000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => r[0].ToString())));
+            DataTable dt = Sql("SELECT n.\"SO_TIEN\", n.\"KMCP_NO\" FROM \"CTKT_NN\" n JOIN \"CTKT\" c ON c.\"PR_KEY\" = n.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'PCX1'");
+            Assert.Equal("300000.00|6001", string.Join(";", Array.ConvertAll(dt.Select(), r => string.Join("|", r.ItemArray))));
             Sql(clean);
         }
     }
