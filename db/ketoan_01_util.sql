@@ -1170,17 +1170,20 @@ ALTER TABLE "LIST_ID" ADD PRIMARY KEY ("TABLES", "FIELD_NAME");
 
 -- A new primary key for table $2, key column $1: one more than both the largest key in the table
 -- and the last one given out (LIST_ID), so that keys taken before their rows are committed stay distinct.
+-- CTKT and CTBL share one count (LIST_ID's CTKT row, over the keys of both): CTU_GTGT.FR_KEY holds a key of either.
 CREATE FUNCTION getprkey(character varying, character varying) RETURNS integer AS $$
 DECLARE
     m integer;
     n integer;
+    t character varying := CASE WHEN $2 = 'CTBL' THEN 'CTKT' ELSE $2 END;
 BEGIN
     EXECUTE format('SELECT COALESCE(MAX(%I), 0) FROM %I', $1, $2) INTO m;
+    IF t = 'CTKT' THEN m := GREATEST(m, (SELECT MAX("PR_KEY") FROM "CTKT"), (SELECT MAX("PR_KEY") FROM "CTBL")); END IF;
     UPDATE "LIST_ID" SET "LASTID" = GREATEST(COALESCE("LASTID", 0), m) + 1
-        WHERE "TABLES" = $2 AND "FIELD_NAME" = $1 RETURNING "LASTID" INTO n;
+        WHERE "TABLES" = t AND "FIELD_NAME" = $1 RETURNING "LASTID" INTO n;
     IF n IS NULL THEN
         n := m + 1;
-        INSERT INTO "LIST_ID" ("TABLES", "FIELD_NAME", "LASTID") VALUES ($2, $1, n);
+        INSERT INTO "LIST_ID" ("TABLES", "FIELD_NAME", "LASTID") VALUES (t, $1, n);
     END IF;
     RETURN n;
 END

@@ -315,15 +315,27 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>K3: two receipts, one with a VAT line, saved after a K2 voucher PTB1 with a VAT line (the counts of CTKT
+        /// and CTBL levelled first, as on a fresh database where both start at 1); each form's VAT grid holds only its own line.</summary>
         [Fact]
         public void K3_TwoTypedReceiptsAddCTBLRowsAndZeroIsRefused()
         {
-            string clean = "DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'";
+            string clean = "DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL_NN\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'); DELETE FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" LIKE 'BLT_'"
+                + "; DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTB1'); DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTB1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTB1'";
             Sql(clean);
+            Sql("INSERT INTO \"LIST_ID\" SELECT t, 'PR_KEY', (SELECT COALESCE(MAX(k), 0) FROM (SELECT \"PR_KEY\" k FROM \"CTKT\" UNION ALL SELECT \"PR_KEY\" FROM \"CTBL\" UNION ALL SELECT \"LASTID\" FROM \"LIST_ID\" WHERE \"TABLES\" IN ('CTKT', 'CTBL')) a) FROM unnest(ARRAY['CTKT', 'CTBL']) t"
+                + " ON CONFLICT (\"TABLES\", \"FIELD_NAME\") DO UPDATE SET \"LASTID\" = EXCLUDED.\"LASTID\"");
             int before = Sql("SELECT 1 FROM \"CTBL\"").Rows.Count;
-            using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 500000m, VatLine))
+            using (Form k2 = SaveNN("frmCNCT_KT_NN", "PT", "PTB1", new DateTime(2026, 3, 10), "111", "5111", 400000m, VatLine))
             {
-                Assert.Equal(1, ((DataTable)((DataGridView)F(f, "dgrLeft")).DataSource).Select("SO_CTU = 'BLT1'").Length);
+                using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT1", new DateTime(2026, 3, 10), "111", "5111", 500000m, VatLine))
+                {
+                    Assert.Equal(1, ((DataTable)((DataGridView)F(f, "dgrLeft")).DataSource).Select("SO_CTU = 'BLT1'").Length);
+                    Assert.Equal(1, ((DataGridView)F(f, "dgr_KKThue")).Rows.Count);
+                }
+                DataGridView left = (DataGridView)F(k2, "dgrLeft");
+                foreach (DataGridViewRow r in left.Rows) if (r.Cells["SO_CTU"].Value.Equals("PTB1")) Call(k2, "dgrLeft_RowEnter", left, new DataGridViewCellEventArgs(0, r.Index));
+                Assert.Equal(1, ((DataGridView)F(k2, "dgr_KKThue")).Rows.Count);
             }
             using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT2", new DateTime(2026, 3, 11), "111", "5111", 250000m)) { }
             using (Form f = SaveNN("frmCNCT_BL_NN", "BL1", "BLT3", new DateTime(2026, 3, 12), "111", "5111", 0m)) { }
