@@ -140,7 +140,11 @@ namespace KETOAN
         public string TK_THUE_DAURA = "";
         public string TK_THUE_DAUVAO = "";
         public string HINHTHUCTT = "";
-        public string ngayctu = "";
+        /// <summary>
+        /// NGAY_CTU: the date of the voucher being printed (a DateTime, as the print form's htbParam["NgayCT"] holds it).
+        /// Shared: frmPhieu and frmPhieuNN set it as they build the preview, and GetBienHeThong reads it.
+        /// </summary>
+        public static object ngayctu = "";
         /// <summary>
         /// These check markers are plain strings rather than bools, so their meaning depends on
         /// what the printing code compares them with.

@@ -792,9 +792,6 @@ namespace KETOAN
                 frmIn.MdiParent = this.ParentForm;
                 frmIn.DINGDANG_NTE = txtTienNTE.DecimalDigits;
                 frmIn.DINGDANG_VND = txtTienVND.DecimalDigits;
-                // The date is set on a new instance that is not kept. It only has an effect if
-                // ngayctu is shared, for example static.
-                new PhieuCNCTKT().ngayctu =this.txtNgayCTU.Text;
                 frmIn.Show();
 
                

@@ -135,6 +135,7 @@ namespace KETOAN
             frmPrintPreview Frmprt = new frmPrintPreview();
 
             Frmprt.hstChucDanh = _hstChucDanh;
+            PhieuCNCTKT.ngayctu = htbParam["NgayCT"];
             if (cbbCapNhatChucDanh.Checked)
             {
                 frmPrintPreview.isCapNhatChucDanh = true;

@@ -302,13 +302,11 @@ namespace KETOAN
             objThongTinIn.MA_DTPN_NT_CQT = ucDutoanNganSachKiemLTM_Moi.txMA_DTPN_NT_CQT.Text;
             objThongTinIn.TEN_DONVI_NT_CQT = ucDutoanNganSachKiemLTM_Moi.txtTEN_DONVI_NT_CQT.Text;
             objThongTinIn.TEN_DONVI_NT_KHOBAC = ucDutoanNganSachKiemLTM_Moi.txtTEN_DONVI_NT_KHOBAC.Text;
-            //lay ngay ct vao phieu nn
-            objThongTinIn.ngayctu = htbParam["NgayCT"].ToString();
             // NGAY_CTU is added to the parent's shared table only the first time. Later calls keep
             // the first date even if NgayCT changes.
             if (!frmParent.m_htBienht.Contains("NGAY_CTU"))
             {
-                frmParent.m_htBienht.Add("NGAY_CTU", objThongTinIn.ngayctu);
+                frmParent.m_htBienht.Add("NGAY_CTU", htbParam["NgayCT"].ToString());
             }
             objThongTinIn.TK_THUE_DAURA = TK_THUE_DAURA;
             objThongTinIn.TK_THUE_DAUVAO = TK_THUE_DAUVAO;

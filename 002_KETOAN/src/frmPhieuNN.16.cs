@@ -200,12 +200,11 @@ namespace KETOAN
                 p.MA_DTPN_NT_CQT = ucUyNhiemChi2008.txMA_DTPN_NT_CQT.Text;
                 p.TEN_DONVI_NT_CQT = ucUyNhiemChi2008.txtTEN_DONVI_NT_CQT.Text;
                 p.TEN_DONVI_NT_KHOBAC = ucUyNhiemChi2008.txtTEN_DONVI_NT_KHOBAC.Text;
-                p.ngayctu = htbParam["NgayCT"].ToString();
                 // Hashtable.Add throws on a duplicate key, so NGAY_CTU is stored only the first
                 // time. Later calls leave the first document date in place even if NgayCT has
                 // changed.
                 if (!frmParent.m_htBienht.Contains("NGAY_CTU"))
-                    frmParent.m_htBienht.Add("NGAY_CTU", p.ngayctu);
+                    frmParent.m_htBienht.Add("NGAY_CTU", htbParam["NgayCT"].ToString());
             }
             else
             {
@@ -240,9 +239,8 @@ namespace KETOAN
                 p.MA_DTPN_NT_CQT = ucUyNhiemChi2008.txMA_DTPN_NT_CQT.Text;
                 p.TEN_DONVI_NT_CQT = ucUyNhiemChi2008.txtTEN_DONVI_NT_CQT.Text;
                 p.TEN_DONVI_NT_KHOBAC = ucUyNhiemChi2008.txtTEN_DONVI_NT_KHOBAC.Text;
-                p.ngayctu = htbParam["NgayCT"].ToString();
                 if (!frmParent.m_htBienht.Contains("NGAY_CTU"))
-                    frmParent.m_htBienht.Add("NGAY_CTU", p.ngayctu);
+                    frmParent.m_htBienht.Add("NGAY_CTU", htbParam["NgayCT"].ToString());
             }
             p.htbTIENMATCHUYENKHOAN = htbTIENMATCHUYENKHOAN;
             objParama = p;

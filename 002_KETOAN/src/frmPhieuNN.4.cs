@@ -132,6 +132,7 @@ namespace KETOAN
             }
             frmPrintPreview f = new frmPrintPreview();
             f.hstChucDanh = _hstChucDanh;
+            PhieuCNCTKT.ngayctu = htbParam["NgayCT"];
 
             // Only ever set to true here, so once checked it stays on in frmPrintPreview for later
             // prints in this session.

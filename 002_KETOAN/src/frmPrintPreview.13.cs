@@ -140,9 +140,9 @@ namespace KETOAN
                 addParam("LBNGUOILAPBIEU", hstDonVi["CHUCDANH_NLB"], ref paramFields, ref doc, isParame);
                 addParam("LBKETOANTRUONG", hstDonVi["CHUCDANH_KTT"], ref paramFields, ref doc, isParame);
                 addParam("LBGIAMDOC", hstDonVi["CHUCDANH_GD"], ref paramFields, ref doc, isParame);
-                // NGAY_CTU is taken from a new PhieuCNCTKT after the switch. For the voucher types
-                // above, this comes after the value read from the unit table.
-                addParam("NGAY_CTU", new PhieuCNCTKT().ngayctu, ref paramFields, ref doc, isParame);
+                // NGAY_CTU, the date of the voucher being printed, is added after the switch. For the
+                // voucher types above, this comes after the value read from the unit table.
+                addParam("NGAY_CTU", PhieuCNCTKT.ngayctu, ref paramFields, ref doc, isParame);
             }
             catch (Exception ex)
             {

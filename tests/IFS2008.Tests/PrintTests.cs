@@ -77,8 +77,8 @@ namespace IFS2008.Tests
             ((RadioButton)F(f, radio)).Checked = true;
         }
 
-        /// <summary>K2 or K3: one line debit tkNo / credit tkCo saved, then the Print button.</summary>
-        private static frmPhieuNN PrintNN(frmMain main, string form, string loai, string soCTU, string tkNo, string tkCo, decimal tien, string kmcp = null)
+        /// <summary>K2 or K3: one line debit tkNo / credit tkCo saved (dated 12/03/2026 unless ngay is given), then the Print button.</summary>
+        private static frmPhieuNN PrintNN(frmMain main, string form, string loai, string soCTU, string tkNo, string tkCo, decimal tien, string kmcp = null, DateTime? ngay = null)
         {
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = '" + soCTU + "'; DELETE FROM \"CTBL\" WHERE \"SO_CTU\" = '" + soCTU + "'");
             Form f = (Form)Activator.CreateInstance(typeof(frmPhieuNN).Assembly.GetType("KETOAN." + form, true));
@@ -87,8 +87,8 @@ namespace IFS2008.Tests
             Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
             ((IFS2008_cbbListview_Label)F(f, "cbbLoaiCTU")).Text = loai;
             ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
-            ((IFS2008_DateTextBox)F(f, "txtNgayCTU")).Date_DatabaseType = new DateTime(2026, 3, 12);
-            ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = new DateTime(2026, 3, 12);
+            ((IFS2008_DateTextBox)F(f, "txtNgayCTU")).Date_DatabaseType = ngay ?? new DateTime(2026, 3, 12);
+            ((IFS2008_DateTextBox)F(f, "txtNgayHT")).Date_DatabaseType = ngay ?? new DateTime(2026, 3, 12);
             ((TextBox)F(f, "txtNoiDung")).Text = "Nội dung";
             ((IFS2008_cbbListview_Label)F(f, "cbbTKNO")).Text = tkNo;
             ((IFS2008_cbbListview_Label)F(f, "cbbTKCO")).Text = tkCo;
@@ -423,12 +423,14 @@ namespace IFS2008.Tests
                     IFS2008_CrystalReportViewer v = p.crystalReportViewer1;
                     Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", file, F(v, "htbContainAllNewValue"));
                 });
-                f = PrintNN(main, "frmCNCT_KT_NN", "PC", "BKP12", "6612", "111", 700000m, "6001");
+                f = PrintNN(main, "frmCNCT_KT_NN", "PC", "BKP12", "6612", "111", 700000m, "6001", new DateTime(2026, 3, 20));
                 Pick(f, "rdoBangke");
                 Preview(f, p => Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", bk.Replace(".zip", ".xml"), F(p.crystalReportViewer1, "htbContainAllNewValue")));
             }
             Assert.Contains("Kết xuất thành công.", msgs);
             Assert.False(File.Exists(file));
+            // A date property of the XML: java.sql.Timestamp milliseconds, read back as the local date.
+            Func<string, string, DateTime> stamp = (xml, name) => DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(System.Text.RegularExpressions.Regex.Match(xml, "\"" + name + "\">\\s*<object class=\"java.sql.Timestamp\">\\s*<long>(-?\\d+)</long>").Groups[1].Value)).LocalDateTime;
             using (ZipFile z = new ZipFile(zip))
             using (StreamReader r = new StreamReader(z.GetInputStream(z.GetEntry("GRUTVONDAUTU.xml"))))
             {
@@ -436,10 +438,15 @@ namespace IFS2008.Tests
                 Assert.StartsWith("<java class=\"java.beans.XMLDecoder\"", xml.Split('\n')[1].Trim());
                 Assert.Contains("<object class=\"kbnn.ChiTiet\">", xml);
                 Assert.Contains("<double>700000</double>", xml);
+                Assert.Equal(new DateTime(2026, 3, 12), stamp(xml, "ngayChungTu"));
             }
             using (ZipFile z = new ZipFile(bk))
             using (StreamReader r = new StreamReader(z.GetInputStream(z.GetEntry("BKP12.xml"))))
-                Assert.Equal(new DateTime(2026, 3, 12), DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(System.Text.RegularExpressions.Regex.Match(r.ReadToEnd(), "\"ngayHoaDon\">\\s*<object class=\"java.sql.Timestamp\">\\s*<long>(-?\\d+)</long>").Groups[1].Value)).LocalDateTime);
+            {
+                string xml = r.ReadToEnd();
+                Assert.Equal(new DateTime(2026, 3, 20), stamp(xml, "ngayHoaDon"));
+                Assert.Equal(new DateTime(2026, 3, 20), stamp(xml, "ngayChungTu"));
+            }
             Assert.Equal(new DateTime(2026, 3, 12), DateTime.Parse("12/03/2026"));
         }
 
