@@ -570,7 +570,9 @@ namespace IFS2008_Controls
         }
 
         /// <summary>Rows.Remove/RemoveAt of a bound row delete its item from the list, as .NET's grid does (Mono's
-        /// took the row out of the grid only: K2's removed lines came back with the table).</summary>
+        /// took the row out of the grid only: K2's removed lines came back with the table). The current row is left
+        /// before its item goes and the row then in its place entered, as in .NET (Mono's entered the row below while
+        /// it showed the item after that one: none below the last, so K3's delete bound a blank row).</summary>
         protected override DataGridViewRowCollection CreateRowsInstance()
         {
             return new BoundRowCollection(this);
@@ -584,7 +586,14 @@ namespace IFS2008_Controls
             {
                 DataGridView g = DataGridView;
                 CurrencyManager cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
-                if (cm != null && !row.IsNewRow && row.Index >= 0 && row.Index < cm.Count) cm.RemoveAt(row.Index);
+                int index = row.Index, col = g.CurrentCell != null && g.CurrentCell.RowIndex == index ? g.CurrentCell.ColumnIndex : -1;
+                if (cm != null && !row.IsNewRow && row.Index >= 0 && row.Index < cm.Count)
+                {
+                    if (col >= 0) g.CurrentCell = null;
+                    cm.RemoveAt(index);
+                    int last = g.RowCount - (g.AllowUserToAddRows ? 2 : 1);
+                    if (col >= 0 && last >= 0) g.CurrentCell = g[col, Math.Min(index, last)];
+                }
                 else base.Remove(row);
             }
         }

@@ -316,7 +316,8 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K3: two receipts, one with a VAT line, saved after a K2 voucher PTB1 with a VAT line (the counts of CTKT
-        /// and CTBL levelled first, as on a fresh database where both start at 1); each form's VAT grid holds only its own line.</summary>
+        /// and CTBL levelled first, as on a fresh database where both start at 1); each form's VAT grid holds only its own line; BLT1 deleted
+        /// from the list of both with the toolbar's Xóa.</summary>
         [Fact]
         public void K3_TwoTypedReceiptsAddCTBLRowsAndZeroIsRefused()
         {
@@ -344,6 +345,18 @@ namespace IFS2008.Tests
             DataTable dt = Sql("SELECT c.\"SO_CTU\", n.\"TK_NO\", n.\"TK_CO\", n.\"SO_TIEN\" FROM \"CTBL\" c JOIN \"CTBL_NN\" n ON n.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" LIKE 'BLT_' ORDER BY 1, 3");
             Assert.Equal("BLT1|111|3331|50000.00;BLT1|111|5111|500000.00;BLT2|111|5111|250000.00", string.Join(";", Array.ConvertAll(dt.Select(), r => string.Join("|", r.ItemArray))));
             Assert.Equal("10|50000.00|500000.00", string.Join("|", Sql("SELECT g.\"THUE_XUAT\", g.\"TIEN_THUE\", g.\"DSOCHUAVAT\" FROM \"CTU_GTGT\" g JOIN \"CTBL\" c ON c.\"PR_KEY\" = g.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'BLT1'").Rows[0].ItemArray));
+            // Both found (as Tìm lists them) and BLT1, the first, deleted: the form shows BLT2, the row then current.
+            using (Form f = Open("frmCNCT_BL_NN"))
+            {
+                ((frmCNCT_BL_NN)f).loadDataToDgrLeft(Sql("SELECT \"PR_KEY\" FROM \"CTBL\" WHERE \"SO_CTU\" LIKE 'BLT_'"));
+                DataGridView left = (DataGridView)F(f, "dgrLeft");
+                left.Sort(left.Columns["SO_CTU"], System.ComponentModel.ListSortDirection.Ascending);
+                left.CurrentCell = left["SO_CTU", 0];
+                Assert.Equal("BLT1|2", left.CurrentCell.Value + "|" + left.RowCount);
+                Call(f, "toolbar_tbbtnDel_Click", null, EventArgs.Empty);
+                Assert.Equal("BLT2|BLT2", ((TextBox)F(f, "txtSoCTU")).Text + "|" + left.CurrentRow.Cells["SO_CTU"].Value);
+            }
+            Assert.Equal(0, Sql("SELECT 1 FROM \"CTBL\" WHERE \"SO_CTU\" = 'BLT1'").Rows.Count);
             Sql(clean);
         }
 
