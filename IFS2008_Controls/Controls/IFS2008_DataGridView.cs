@@ -587,7 +587,7 @@ namespace IFS2008_Controls
                 DataGridView g = DataGridView;
                 CurrencyManager cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
                 int index = row.Index, col = g.CurrentCell != null && g.CurrentCell.RowIndex == index ? g.CurrentCell.ColumnIndex : -1;
-                if (cm != null && !row.IsNewRow && row.Index >= 0 && row.Index < cm.Count)
+                if (cm != null && !row.IsNewRow && index >= 0 && index < cm.Count)
                 {
                     if (col >= 0) g.CurrentCell = null;
                     cm.RemoveAt(index);
