@@ -570,9 +570,8 @@ namespace IFS2008_Controls
         }
 
         /// <summary>Rows.Remove/RemoveAt of a bound row delete its item from the list, as .NET's grid does (Mono's
-        /// took the row out of the grid only: K2's removed lines came back with the table). The current row is left
-        /// before its item goes and the row then in its place entered, as in .NET (Mono's entered the row below while
-        /// it showed the item after that one: none below the last, so K3's delete bound a blank row).</summary>
+        /// took the row out of the grid only: K2's removed lines came back with the table); the current row then
+        /// moves as for any deleted item (SetCurrentCellAddressCore).</summary>
         protected override DataGridViewRowCollection CreateRowsInstance()
         {
             return new BoundRowCollection(this);
@@ -586,14 +585,8 @@ namespace IFS2008_Controls
             {
                 DataGridView g = DataGridView;
                 CurrencyManager cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
-                int index = row.Index, col = g.CurrentCell != null && g.CurrentCell.RowIndex == index ? g.CurrentCell.ColumnIndex : -1;
-                if (cm != null && !row.IsNewRow && index >= 0 && index < cm.Count)
-                {
-                    if (col >= 0) g.CurrentCell = null;
-                    cm.RemoveAt(index);
-                    int last = g.RowCount - (g.AllowUserToAddRows ? 2 : 1);
-                    if (col >= 0 && last >= 0) g.CurrentCell = g[col, Math.Min(index, last)];
-                }
+                int index = row.Index;
+                if (cm != null && !row.IsNewRow && index >= 0 && index < cm.Count) cm.RemoveAt(index);
                 else base.Remove(row);
             }
         }
@@ -619,9 +612,15 @@ namespace IFS2008_Controls
 
         private void Cm_ListChanged(object sender, ListChangedEventArgs e)
         {
+            int last = RowCount - (AllowUserToAddRows ? 2 : 1);
+            // A deleted item's row out, the cell left in SetCurrentCellAddressCore is entered again: in the row left, or
+            // when that row went, in the row then in its place (the one above when it was the last).
+            DataGridViewRow left = m_leftRow;
+            m_leftRow = null;
+            int to = left == null ? -1 : left.DataGridView == this ? left.Index : Math.Min(e.NewIndex, last);
+            if (to >= 0 && CurrentCell == null) CurrentCell = this[m_leftCol, to];
             // Mono's grid adds the row of an item put in between at its end and shows the items by position: the
             // read-only and style of the rows from there on go down with their items (the totals row's bold).
-            int last = RowCount - (AllowUserToAddRows ? 2 : 1);
             if (e.ListChangedType == ListChangedType.ItemAdded && !m_disposing && e.NewIndex >= 0 && e.NewIndex < last)
             {
                 for (int i = last; i > e.NewIndex; i--)
@@ -649,6 +648,23 @@ namespace IFS2008_Controls
                     CurrentCell = Rows[e.NewIndex].Cells[col.Index];
                     break;
                 }
+        }
+
+        private DataGridViewRow m_leftRow;
+        private int m_leftCol;
+
+        /// <summary>Mono's grid, told that an item of its list was deleted, moves its current cell before it takes the
+        /// item's row out, while that row and those below show the items after theirs (none below the last: K12's Xóa
+        /// read a blank row and showed "Object reference not set"). .NET's enters the row then in its place once the
+        /// row is out: here the cell is left without telling CurrentCellChanged, and Cm_ListChanged enters it.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (m_cm == null || CurrentCell == null || m_cm.Count >= RowCount - (AllowUserToAddRows ? 1 : 0))
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            m_leftCol = CurrentCell.ColumnIndex;
+            m_leftRow = base.CurrentRow;
+            base.SetCurrentCellAddressCore(-1, -1, setAnchorCellAddress, false, false);
+            return false;
         }
 
         /// <summary>
@@ -698,7 +714,7 @@ namespace IFS2008_Controls
 
         protected override void OnCurrentCellChanged(EventArgs e)
         {
-            base.OnCurrentCellChanged(e);
+            if (m_leftRow == null || CurrentCell != null) base.OnCurrentCellChanged(e); // not told while a deleted item's row is left
             if (CurrentCell == null) m_lastRow = null; // no row is current now: the next RowEnter sees none, as in .NET
             if (GetHelpEventArgs == null || CurrentCell == null) return;
             int c = CurrentCell.ColumnIndex;

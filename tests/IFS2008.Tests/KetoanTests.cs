@@ -320,6 +320,24 @@ namespace IFS2008.Tests
             Assert.Equal("Phiếu chi|(NOT)ALL|111", Rows(dt));
         }
 
+        /// <summary>K12: 15 of 15 and 16 deleted with the toolbar's Xóa: no error, the boxes show 16, the row then current.</summary>
+        [Fact]
+        public void K12_DeleteATypeNotTheLastShowsTheNext()
+        {
+            Sql("DELETE FROM \"LOAIPHIEU\" WHERE \"MA_PHIEU\" > 14; INSERT INTO \"LOAIPHIEU\" (\"MA_PHIEU\", \"TEN_PHIEU\", \"TK_NO\", \"TK_CO\") VALUES (15, NULL, '112', ''), (16, 'Phieu thu NH thu', '112', '5111')");
+            using (frmLOAIPHIEU f = new frmLOAIPHIEU())
+            {
+                f.Show();
+                DataGridView g = ((IFS2008_panDgr)F(f, "panDgr")).dgr;
+                g.CurrentCell = g["MA_PHIEU", g.RowCount - 2];
+                Call(f, "tbbtnDel_Click", null, EventArgs.Empty);
+                Assert.Equal("16|Phieu thu NH thu|16", ((TextBox)F(f, "txtLOAIPHIEU__MA_PHIEU")).Text + "|" + ((TextBox)F(f, "txtLOAIPHIEU__TEN_PHIEU")).Text + "|" + g.CurrentRow.Cells["MA_PHIEU"].Value);
+            }
+            Assert.Single(msgs); // the question only: no error box
+            Assert.Equal(0, Sql("SELECT 1 FROM \"LOAIPHIEU\" WHERE \"MA_PHIEU\" = 15").Rows.Count);
+            Sql("DELETE FROM \"LOAIPHIEU\" WHERE \"MA_PHIEU\" > 14");
+        }
+
         [Fact]
         public void K14_PaymentListGetsASubtotalRowPerBudgetItem()
         {
