@@ -146,6 +146,9 @@ namespace IFS2008_Controls
 
         public void dataBinding(DataTable dt, ArrayList numberCols)
         {
+            // Mono's grid, as .NET's, ends its own edit before it shows a new source, not the catalogue box's shown in its
+            // place: the box's text of the old rows went into the new table's row of that index (K4's delete).
+            CommitCbb();
             DataTable shown = numberCols != null && dt != null ? formatCols_ToString(dt, numberCols) : dt;
             dtGoc = shown;
             m_footRow = null;
@@ -158,7 +161,9 @@ namespace IFS2008_Controls
 
         /// <summary>Mono's grid makes the columns of its source afresh when it binds again (a new source; its handle
         /// made, as when a tab is first shown); .NET's keeps those of the same fields as they were: a column hidden
-        /// stays hidden (K2's detail showed CHUONG_NO... after a save, its VAT grid PR_KEY and FR_KEY).</summary>
+        /// stays hidden (K2's detail showed CHUONG_NO... after a save, its VAT grid PR_KEY and FR_KEY). Mono's binding
+        /// makes the first column's cell current (.NET's the first shown one): an editor a form opens there is closed
+        /// once its column is hidden again (Mono's leaves it open; K1's showed the hidden line key after a delete).</summary>
         private void KeepHidden(Action bind)
         {
             DataGridViewColumn[] before = new DataGridViewColumn[Columns.Count];
@@ -166,6 +171,7 @@ namespace IFS2008_Controls
             bind();
             foreach (DataGridViewColumn c in before)
                 if (Columns.Contains(c.Name) && Columns[c.Name] != c) Columns[c.Name].Visible = c.Visible;
+            if (IsCurrentCellInEditMode && !CurrentCell.Visible) CancelEdit();
         }
 
         protected override void OnHandleCreated(EventArgs e)

@@ -393,6 +393,44 @@ namespace IFS2008.Tests
             Assert.Equal(1000000m, (decimal)dt.Rows[0][1]);
         }
 
+        /// <summary>K4: DT01 (one line) deleted before DT02 (two lines): the form shows DT02's lines, and Sửa → Lưu
+        /// saves them with their accounts.</summary>
+        [Fact]
+        public void K4_DeletingAOneLineEstimateShowsTheNextWithItsAccounts()
+        {
+            Sql("DELETE FROM \"CTU_DT01\"");
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail"), left = (IFS2008_DataGridView)F(f, "dgrLeft");
+                foreach (string[] dt in new[] { new[] { "DT01", "5", "0081" }, new[] { "DT02", "10", "0081", "0082" } })
+                {
+                    Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                    ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
+                    ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = dt[0];
+                    ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, int.Parse(dt[1]));
+                    for (int i = 0; i + 2 < dt.Length; i++)
+                    {
+                        Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                        dgr["MA_TK", i].Value = dt[i + 2];
+                        dgr.CurrentCell = dgr["QUY_1", i];
+                        dgr.EditingControl.Text = "500000";
+                        dgr.EndEdit();
+                    }
+                    Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                }
+                left.CurrentCell = left["SO_CTU", 0];
+                Assert.Equal("DT01|2", left.CurrentCell.Value + "|" + dgr.RowCount);
+                Call(f, "tbbtnDel_Click", null, EventArgs.Empty);
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Assert.Equal("DT02|0081|0082", left.CurrentRow.Cells["SO_CTU"].Value + "|" + dgr["MA_TK", 0].Value + "|" + dgr["MA_TK", 1].Value);
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("Cập nhật thành công", msgs);
+            DataTable lines = Sql("SELECT d.\"MA_TK\" FROM \"CTU_DT02\" d JOIN \"CTU_DT01\" c ON c.\"PR_KEY\" = d.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'DT02' ORDER BY 1");
+            Assert.Equal("0081;0082|DT02", string.Join(";", Array.ConvertAll(lines.Select(), r => r[0].ToString())) + "|" + Sql("SELECT \"SO_CTU\" FROM \"CTU_DT01\"").Rows[0][0]);
+        }
+
         [Fact]
         public void K8_LockedMarchRefusesEditingAMarchPTVoucherInK2()
         {
