@@ -1636,7 +1636,7 @@ namespace DynamicReport
 
                 #region Lay thong tin don vi
                 string bietenpos = "";
-                string bietenpos1 = "";
+                string bietenpos1 = (dtUnitPrint.Rows.Count > 0 ? dtUnitPrint.Rows[0]["TEN_DONVI"].ToString() : "");
                 string bietenpos2 = "";
                 ArrayList arrHeaderDynamic = new ArrayList();
                 #endregion

@@ -156,6 +156,14 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void R5_HeaderCarriesTheUnitName()
+        {
+            // Settings.xml has no unit id: the sample unit's example name.
+            using (frmRpViewer frm = Build("B01_H", false))
+                Assert.Equal("Example Support Center - Tel: 555-0100 Fax: 555-0101", Get<System.Collections.Hashtable>(frm, "htParams")["TenDonvi"]);
+        }
+
+        [Fact]
         public void R6_AnAccountOpensItsLedgerAndAVoucherLineOpensTheVoucher()
         {
             using (Form main = new Form { IsMdiContainer = true })
