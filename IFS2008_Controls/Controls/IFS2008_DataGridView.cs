@@ -152,6 +152,9 @@ namespace IFS2008_Controls
             DataTable shown = numberCols != null && dt != null ? formatCols_ToString(dt, numberCols) : dt;
             dtGoc = shown;
             m_footRow = null;
+            // .NET's grid, given a new source, clears its rows (RowsRemoved told while their columns stand) before it makes
+            // the columns again; Mono's drops the columns first (K4's RowsRemoved on Thoát → Cancel found no MA_CTMT).
+            if (shown != DataSource) Rows.Clear();
             KeepHidden(() => DataSource = shown);
             if (numberCols != null)
                 foreach (object c in numberCols)

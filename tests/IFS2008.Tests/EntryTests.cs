@@ -393,6 +393,35 @@ namespace IFS2008.Tests
             Assert.Equal(1000000m, (decimal)dt.Rows[0][1]);
         }
 
+        /// <summary>K4: Thêm, then Thoát answered Cancel to "Bạn có muốn lưu dữ liệu lại không?": the form shows the
+        /// estimate again and closes, with no error box.</summary>
+        [Fact]
+        public void K4_ClosingWithCancelWhileAddingShowsNoError()
+        {
+            Sql("DELETE FROM \"CTU_DT01\"");
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
+                ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = "DT001";
+                ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, 10);
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["MA_TK", 0].Value = "0081";
+                dgr.CurrentCell = dgr["QUY_1", 0];
+                dgr.EditingControl.Text = "500000";
+                dgr.EndEdit();
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                alert.TestAnswer = m => { msgs.Add(m); return DialogResult.Cancel; };
+                Call(f, "tbbtnExit_Click", null, EventArgs.Empty);
+                Assert.True(f.IsDisposed);
+            }
+            Assert.Contains("Bạn có muốn lưu dữ liệu lại không?", msgs);
+            Assert.DoesNotContain(msgs, m => m.StartsWith("Object reference"));
+        }
+
         /// <summary>K4: DT01 (one line) deleted before DT02 (two lines): the form shows DT02's lines, and Sửa → Lưu
         /// saves them with their accounts.</summary>
         [Fact]
