@@ -662,7 +662,8 @@ namespace IFS2008_Controls
         /// <summary>Mono's grid, told that an item of its list was deleted, moves its current cell before it takes the
         /// item's row out, while that row and those below show the items after theirs (none below the last: K12's Xóa
         /// read a blank row and showed "Object reference not set"). .NET's enters the row then in its place once the
-        /// row is out: here the cell is left without telling CurrentCellChanged, and Cm_ListChanged enters it.</summary>
+        /// row is out: here the cell is left without telling CurrentCellChanged, CellLeave and RowLeave (.NET's tells none:
+        /// K1's CellLeave asked "Bạn có muốn lưu không?" while its save took out an empty line), and Cm_ListChanged enters it.</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             if (m_cm == null || CurrentCell == null || m_cm.Count >= RowCount - (AllowUserToAddRows ? 1 : 0))
@@ -671,6 +672,16 @@ namespace IFS2008_Controls
             m_leftRow = base.CurrentRow;
             base.SetCurrentCellAddressCore(-1, -1, setAnchorCellAddress, false, false);
             return false;
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (m_leftRow == null) base.OnCellLeave(e);
+        }
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            if (m_leftRow == null) base.OnRowLeave(e);
         }
 
         /// <summary>

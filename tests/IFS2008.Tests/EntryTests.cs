@@ -107,6 +107,30 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTK1'");
         }
 
+        /// <summary>K1: Sửa, a line of 250000, then an empty line whose amount is current; Lưu saves the voucher once
+        /// (the empty line taken out is not left through CellLeave, whose save question saved it again).</summary>
+        [Fact]
+        public void K1_EditWithAnEmptyLastLineCurrentSavesOnce()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
+            using (Form f = SaveK1("PTE1", new DateTime(2026, 3, 8), "400000"))
+            {
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["TK_DOI_UNG", 1].Value = "6422";
+                dgr["SO_TIEN", 1].Value = "250000";
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.CurrentCell = dgr["SO_TIEN", 2];
+                dgr.BeginEdit(true);
+                msgs.Clear();
+                Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("Cập nhật chứng từ thành công", string.Join(" / ", msgs));
+            Assert.Equal("1|650000.00", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTE1'").Rows[0].ItemArray));
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
+        }
+
         [Fact]
         public void K1_NextVoucherOfTheTypeProposesTheFollowingNumber()
         {
