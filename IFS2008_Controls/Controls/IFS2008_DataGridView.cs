@@ -666,11 +666,13 @@ namespace IFS2008_Controls
         /// item's row out, while that row and those below show the items after theirs (none below the last: K12's Xóa
         /// read a blank row and showed "Object reference not set"). .NET's enters the row then in its place once the
         /// row is out: here the cell is left without telling CurrentCellChanged, CellLeave and RowLeave (.NET's tells none:
-        /// K1's CellLeave asked "Bạn có muốn lưu không?" while its save took out an empty line), and Cm_ListChanged enters it.</summary>
+        /// K1's CellLeave asked "Bạn có muốn lưu không?" while its save took out an empty line), and Cm_ListChanged enters it.
+        /// Mono's begins an edit on a click of the current cell whatever EditMode says; .NET's not while it is
+        /// EditProgrammatically (K1's list showed an edit box, left over its deleted voucher).</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             if (m_cm == null || CurrentCell == null || m_cm.Count >= RowCount - (AllowUserToAddRows ? 1 : 0))
-                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
             m_leftCol = CurrentCell.ColumnIndex;
             m_leftRow = base.CurrentRow;
             base.SetCurrentCellAddressCore(-1, -1, setAnchorCellAddress, false, false);

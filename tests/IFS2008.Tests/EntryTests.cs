@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using IFS2008_Controls;
@@ -73,11 +74,10 @@ namespace IFS2008.Tests
             return f;
         }
 
-        /// <summary>K1: type PT (account 111), one line on 6422, saved.</summary>
-        private frmCNCT_KT SaveK1(string soCTU, DateTime ngay, string tien)
+        /// <summary>K1: type PT (account 111), one line on 6422, saved (in f when given, a new form otherwise).</summary>
+        private frmCNCT_KT SaveK1(string soCTU, DateTime ngay, string tien, frmCNCT_KT f = null)
         {
-            frmCNCT_KT f = new frmCNCT_KT();
-            f.Show();
+            if (f == null) (f = new frmCNCT_KT()).Show();
             Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
             ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
             ((TextBox)F(f, "txtSoCTU")).Text = soCTU;
@@ -129,6 +129,26 @@ namespace IFS2008.Tests
             Assert.Equal("Cập nhật chứng từ thành công", string.Join(" / ", msgs));
             Assert.Equal("1|650000.00", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTE1'").Rows[0].ItemArray));
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
+        }
+
+        /// <summary>K1: PTX2 and PTX3 saved, PTX3's number clicked twice in the list (EditProgrammatically: no edit box,
+        /// as .NET), Xóa: no edit box is left and PTX2 is shown.</summary>
+        [Fact]
+        public void K1_DeleteAfterTwoClicksOnTheListedNumberShowsTheVoucherAbove()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3'); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3')");
+            using (frmCNCT_KT f = SaveK1("PTX2", new DateTime(2026, 3, 20), "400000"))
+            {
+                SaveK1("PTX3", new DateTime(2026, 3, 20), "300000", f);
+                IFS2008_DataGridView left = (IFS2008_DataGridView)F(f, "dgrleft");
+                Rectangle r = left.GetCellDisplayRectangle(left.Columns["SCT"].Index, left.CurrentCell.RowIndex, true);
+                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int i = 0; i < 2; i++) onMouseDown.Invoke(left, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + 5, 0) });
+                Call(f, "tbMain_tbbtnDel_Click", null, EventArgs.Empty);
+                Assert.Null(left.EditingControl);
+                Assert.Equal("PTX2", ((TextBox)F(f, "txtSoCTU")).Text);
+            }
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3'); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3')");
         }
 
         [Fact]
