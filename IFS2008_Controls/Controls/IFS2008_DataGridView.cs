@@ -670,22 +670,37 @@ namespace IFS2008_Controls
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             if (m_cm == null || CurrentCell == null || m_cm.Count >= RowCount - (AllowUserToAddRows ? 1 : 0))
-                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            {
+                Point to = m_to;
+                m_to = new Point(columnIndex, rowIndex);
+                try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                catch (MoveStopped) { return false; }
+                finally { m_to = to; }
+            }
             m_leftCol = CurrentCell.ColumnIndex;
             m_leftRow = base.CurrentRow;
             base.SetCurrentCellAddressCore(-1, -1, setAnchorCellAddress, false, false);
             return false;
         }
 
+        /// <summary>.NET's grid, once CellLeave and RowLeave are told, stops the move (returns false) when the cell moved to
+        /// is no longer there; Mono's enters it still (K1's Tab out of an empty amount: CellLeave's save took that line
+        /// out, OnCellEnter threw ArgumentOutOfRangeException). The move here stops after either when its cell is gone.</summary>
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
         {
             if (m_leftRow == null) base.OnCellLeave(e);
+            if (m_leftRow == null && (m_to.X >= ColumnCount || m_to.Y >= RowCount)) throw new MoveStopped();
         }
 
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
             if (m_leftRow == null) base.OnRowLeave(e);
+            if (m_leftRow == null && (m_to.X >= ColumnCount || m_to.Y >= RowCount)) throw new MoveStopped();
         }
+
+        private Point m_to = new Point(-1, -1);
+
+        private class MoveStopped : Exception { }
 
         /// <summary>
         /// .NET's grid tells RowEnter before its current row moves (the forms compare CurrentRow with the row

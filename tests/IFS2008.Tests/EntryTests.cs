@@ -131,6 +131,27 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
         }
 
+        /// <summary>K1: Sửa, an empty line whose amount is current, Tab: "Bạn có muốn lưu không?", Yes saves once and the
+        /// grid goes on (the Tab's move stops, its cell's line having been taken out by the save).</summary>
+        [Fact]
+        public void K1_TabOutOfAnEmptyLastAmountSavesAndGoesOn()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTT1'");
+            using (Form f = SaveK1("PTT1", new DateTime(2026, 3, 9), "400000"))
+            {
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.CurrentCell = dgr["SO_TIEN", 1];
+                dgr.BeginEdit(true);
+                msgs.Clear();
+                Call(dgr, "ProcessDialogKey", Keys.Tab);
+            }
+            Assert.Equal("Bạn có muốn lưu không? / Cập nhật chứng từ thành công", string.Join(" / ", msgs));
+            Assert.Equal("1|400000.00", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTT1'").Rows[0].ItemArray));
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTT1'");
+        }
+
         [Fact]
         public void K1_NextVoucherOfTheTypeProposesTheFollowingNumber()
         {
