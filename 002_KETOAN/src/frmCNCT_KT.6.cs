@@ -398,8 +398,8 @@ namespace KETOAN
         }
 
         /// <summary>
-        /// Walks the rows from the bottom up so RemoveAt does not shift the indexes still to be
-        /// visited. Grid rows are assumed to match the DataTable rows by index.
+        /// Walks the rows from the bottom up so a removal does not shift the indexes still to be
+        /// visited. Each grid row's own DataRow is read: a line deleted (Xóa dòng) stays in the table.
         /// </summary>
         private void RemoveRowsEmpty()
         {
@@ -410,28 +410,29 @@ namespace KETOAN
                 ArrayList arrList = getArrColNotSearch(dtbGrdDetail);
                 for (int i = dgrDetail.RowCount - 1; i >= 0; i--)
                 {
-                    string txtSoTien = dtbGrdDetail.Rows[i]["SO_TIEN"].ToString();
+                    DataRow row = ((DataRowView)dgrDetail.Rows[i].DataBoundItem).Row;
+                    string txtSoTien = row["SO_TIEN"].ToString();
                     // An amount with no digit from 1 to 9, such as "0", "0.00" or "", is set to
                     // DBNull first, so a zero amount alone does not make a row count as filled in.
                     Regex regex = new Regex("[1-9]+");
                     if (!regex.IsMatch(txtSoTien))
                     {
-                        dtbGrdDetail.Rows[i]["SO_TIEN"] = DBNull.Value;
+                        row["SO_TIEN"] = DBNull.Value;
                     }
-                    if (CSupportMethod.checkRowHasData(dtbGrdDetail.Rows[i], arrList) == false)
+                    if (CSupportMethod.checkRowHasData(row, arrList) == false)
                     {
                         if ("Edit".Equals(strAction))
                         {
                             // With ||, this is true whenever PR_KEY is not DBNull, even if it is
                             // an empty string. The delete is sent inside the current transaction.
-                            if (dtbGrdDetail.Rows[i]["PR_KEY"] != DBNull.Value || !"".Equals(dtbGrdDetail.Rows[i]["PR_KEY"].ToString()))
+                            if (row["PR_KEY"] != DBNull.Value || !"".Equals(row["PR_KEY"].ToString()))
                             {
                                 m_updateData.Delete("CTKT_CT",
-                                                    string.Format("\"PR_KEY\" = {0}", dtbGrdDetail.Rows[i]["PR_KEY"].ToString()), m_updateData.m_dbConn, ref transaction);                           
+                                                    string.Format("\"PR_KEY\" = {0}", row["PR_KEY"].ToString()), m_updateData.m_dbConn, ref transaction);                           
                             }
                         }
 
-                        dtbGrdDetail.Rows.RemoveAt(i);
+                        dtbGrdDetail.Rows.Remove(row);
                     }
                 }
                 dgrDetail.Refresh();

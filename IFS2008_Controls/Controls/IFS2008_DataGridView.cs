@@ -667,6 +667,8 @@ namespace IFS2008_Controls
         /// read a blank row and showed "Object reference not set"). .NET's enters the row then in its place once the
         /// row is out: here the cell is left without telling CurrentCellChanged, CellLeave and RowLeave (.NET's tells none:
         /// K1's CellLeave asked "Bạn có muốn lưu không?" while its save took out an empty line), and Cm_ListChanged enters it.
+        /// An edit of that cell is cancelled: Mono's would end it into the item then in its place (K1's Xóa dòng of a line
+        /// whose amount was being edited gave that amount to the next line).
         /// Mono's begins an edit on a click of the current cell whatever EditMode says; .NET's not while it is
         /// EditProgrammatically (K1's list showed an edit box, left over its deleted voucher).</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
@@ -681,6 +683,7 @@ namespace IFS2008_Controls
             }
             m_leftCol = CurrentCell.ColumnIndex;
             m_leftRow = base.CurrentRow;
+            if (IsCurrentCellInEditMode) CancelEdit();
             base.SetCurrentCellAddressCore(-1, -1, setAnchorCellAddress, false, false);
             return false;
         }

@@ -131,6 +131,31 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
         }
 
+        /// <summary>K1: Sửa, a line of 200000 and an empty line added, the saved line deleted (Xóa dòng), Lưu: no error
+        /// box, and only the 200000 line is kept (the empty one is taken out).</summary>
+        [Fact]
+        public void K1_DeletingASavedLineThenSavingKeepsOnlyTheFilledLines()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTD1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTD1'");
+            using (Form f = SaveK1("PTD1", new DateTime(2026, 3, 10), "100000"))
+            {
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["TK_DOI_UNG", 1].Value = "6422";
+                dgr["SO_TIEN", 1].Value = "200000";
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.Focus();
+                dgr.CurrentCell = dgr["SO_TIEN", 0];
+                Call(f, "btnDel_Click", null, EventArgs.Empty);
+                msgs.Clear();
+                Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("Cập nhật chứng từ thành công", string.Join(" / ", msgs));
+            Assert.Equal("1|200000.00", string.Join("|", Sql("SELECT COUNT(*), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTD1'").Rows[0].ItemArray));
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTD1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTD1'");
+        }
+
         /// <summary>K1: PTX2 and PTX3 saved, PTX3's number clicked twice in the list (EditProgrammatically: no edit box,
         /// as .NET), Xóa: no edit box is left and PTX2 is shown.</summary>
         [Fact]
