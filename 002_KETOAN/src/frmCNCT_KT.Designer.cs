@@ -108,6 +108,8 @@ namespace KETOAN
             this.dgrleft.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.dgrleft.AllowUserToAddRows = false;
             this.dgrleft.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgrleft.RowHeadersVisible = false;
+            this.dgrleft.Size = new Size(230, 470);
             // 
             // ifS2008_Panel2: the voucher header
             // 

@@ -134,14 +134,17 @@ namespace KETOAN
             dt.AcceptChanges();
             dtSource = dt;
 
-            bool booOld = dgrDetail.booHandeCellValueChange;
-            dgrDetail.booHandeCellValueChange = true;
+            // The rows that the binding takes out and puts in are a load, as the list's (booHandeAutoChangeState): the
+            // grid handlers leave the total read from CTKT.SO_TIEN (Khôi reloads while strAction is still Edit).
+            bool booOld = dgrDetail.booHandeCellValueChange, booOldState = booHandeAutoChangeState;
+            dgrDetail.booHandeCellValueChange = booHandeAutoChangeState = true;
             ArrayList arrlstNumberCol = new ArrayList();
             arrlstNumberCol.Add("SO_TIEN");
             arrlstNumberCol.Add("NGOAI_TE");
             dgrDetail.dataBinding(dtSource, arrlstNumberCol);
             dtSource = (DataTable)dgrDetail.DataSource;
             dgrDetail.booHandeCellValueChange = booOld;
+            booHandeAutoChangeState = booOldState;
 
             if (!booControlIsAdded)
             {

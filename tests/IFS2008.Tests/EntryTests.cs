@@ -172,6 +172,37 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTT1'");
         }
 
+        /// <summary>K1: a saved voucher's amount (CTKT.SO_TIEN) is shown whole in the list's "Số tiền" column (the column
+        /// fills the list's width left after SCT and NGAY: no row headers, the list's width read at Load).</summary>
+        [Fact]
+        public void K1_SavedVoucherShowsItsAmountInTheList()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTL1'");
+            using (Form f = SaveK1("PTL1", new DateTime(2026, 3, 15), "400000"))
+            {
+                IFS2008_DataGridView left = (IFS2008_DataGridView)F(f, "dgrleft");
+                DataGridViewCell cell = left["TIEN", left.CurrentCell.RowIndex];
+                Assert.Equal("400000", cell.FormattedValue);
+                Assert.InRange(left.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Right, 0, left.ClientSize.Width - 1);
+            }
+            Assert.Equal("400000.00", Sql("SELECT \"SO_TIEN\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'").Rows[0][0].ToString());
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTL1'");
+        }
+
+        /// <summary>K1: Sửa, then Khôi shows the voucher's total again (the reload's rows removed do not sum the lines).</summary>
+        [Fact]
+        public void K1_CancelOfAnEditShowsTheVoucherTotal()
+        {
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTC1'");
+            using (Form f = SaveK1("PTC1", new DateTime(2026, 3, 15), "400000"))
+            {
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Call(f, "tbMain_tbbtnCancel_Click", null, EventArgs.Empty);
+                Assert.Equal("400,000", ((Label)F(f, "lblTongTien")).Text);
+            }
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTC1'");
+        }
+
         [Fact]
         public void K1_NextVoucherOfTheTypeProposesTheFollowingNumber()
         {
