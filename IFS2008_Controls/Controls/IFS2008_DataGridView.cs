@@ -182,6 +182,19 @@ namespace IFS2008_Controls
             KeepHidden(() => base.OnHandleCreated(e));
         }
 
+        /// <summary>.NET's grid, bound before it is shown, makes its first cell current (SelectionChanged told) as it is
+        /// shown; Mono's does so in the binding itself: the selection is told again as the grid is first shown (K4's Load
+        /// binds its list while it ignores the list's selection, and no estimate was loaded).</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible || m_shown) return;
+            m_shown = true;
+            if (CurrentCell != null) OnSelectionChanged(EventArgs.Empty);
+        }
+
+        private bool m_shown;
+
         /// <summary>A copy of dt whose columns named in cols are text: the amounts with frmParent's separators.</summary>
         public DataTable formatCols_ToString(DataTable dt, ArrayList cols)
         {

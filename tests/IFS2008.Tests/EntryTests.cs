@@ -581,6 +581,38 @@ namespace IFS2008.Tests
             Assert.Equal("0081;0082|DT02", string.Join(";", Array.ConvertAll(lines.Select(), r => r[0].ToString())) + "|" + Sql("SELECT \"SO_CTU\" FROM \"CTU_DT01\"").Rows[0][0]);
         }
 
+        /// <summary>K4 opened with two estimates saved shows the first listed with its line, and Sửa on.</summary>
+        [Fact]
+        public void K4_OpeningShowsTheFirstListedEstimate()
+        {
+            Sql("DELETE FROM \"CTU_DT01\"");
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                foreach (string so in new[] { "DT01", "DT02" })
+                {
+                    Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                    ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
+                    ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = so;
+                    ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, 10);
+                    Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                    dgr["MA_TK", 0].Value = "0081";
+                    dgr.CurrentCell = dgr["QUY_1", 0];
+                    dgr.EditingControl.Text = "500000";
+                    dgr.EndEdit();
+                    Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                }
+            }
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                IFS2008_DataGridView left = (IFS2008_DataGridView)F(f, "dgrLeft"), dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Assert.Equal(left["SO_CTU", 0].Value + "|1|True", ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text + "|" + (dgr.RowCount - 1)
+                    + "|" + ((IFS2008_ToolStrip_Standard)F(f, "tbMain")).tbbtnEdit.Enabled);
+            }
+        }
+
         [Fact]
         public void K8_LockedMarchRefusesEditingAMarchPTVoucherInK2()
         {
