@@ -706,13 +706,18 @@ namespace IFS2008_Controls
         /// out, OnCellEnter threw ArgumentOutOfRangeException). The move here stops after either when its cell is gone.</summary>
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
         {
-            if (m_leftRow == null) base.OnCellLeave(e);
-            if (m_leftRow == null && (m_to.X >= ColumnCount || m_to.Y >= RowCount)) throw new MoveStopped();
+            TellLeave(() => base.OnCellLeave(e));
         }
 
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
-            if (m_leftRow == null) base.OnRowLeave(e);
+            TellLeave(() => base.OnRowLeave(e));
+        }
+
+        private void TellLeave(Action tell)
+        {
+            if (m_leftRow != null) return;
+            tell();
             if (m_leftRow == null && (m_to.X >= ColumnCount || m_to.Y >= RowCount)) throw new MoveStopped();
         }
 

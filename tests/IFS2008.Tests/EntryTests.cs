@@ -74,6 +74,13 @@ namespace IFS2008.Tests
             return f;
         }
 
+        /// <summary>K1's vouchers of these numbers and their ledger lines, deleted.</summary>
+        private static void DropK1(params string[] soCTU)
+        {
+            string list = "'" + string.Join("', '", soCTU) + "'";
+            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN (" + list + "); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN (" + list + ")");
+        }
+
         /// <summary>K1: type PT (account 111), one line on 6422, saved (in f when given, a new form otherwise).</summary>
         private frmCNCT_KT SaveK1(string soCTU, DateTime ngay, string tien, frmCNCT_KT f = null)
         {
@@ -112,7 +119,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K1_EditWithAnEmptyLastLineCurrentSavesOnce()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
+            DropK1("PTE1");
             using (Form f = SaveK1("PTE1", new DateTime(2026, 3, 8), "400000"))
             {
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
@@ -128,7 +135,7 @@ namespace IFS2008.Tests
             }
             Assert.Equal("Cập nhật chứng từ thành công", string.Join(" / ", msgs));
             Assert.Equal("1|650000.00", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTE1'").Rows[0].ItemArray));
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTE1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTE1'");
+            DropK1("PTE1");
         }
 
         /// <summary>K1: Sửa, a line of 200000 and an empty line added, the saved line deleted (Xóa dòng), Lưu: no error
@@ -136,7 +143,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K1_DeletingASavedLineThenSavingKeepsOnlyTheFilledLines()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTD1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTD1'");
+            DropK1("PTD1");
             using (Form f = SaveK1("PTD1", new DateTime(2026, 3, 10), "100000"))
             {
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
@@ -153,7 +160,7 @@ namespace IFS2008.Tests
             }
             Assert.Equal("Cập nhật chứng từ thành công", string.Join(" / ", msgs));
             Assert.Equal("1|200000.00", string.Join("|", Sql("SELECT COUNT(*), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTD1'").Rows[0].ItemArray));
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTD1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTD1'");
+            DropK1("PTD1");
         }
 
         /// <summary>K1: PTX2 and PTX3 saved, PTX3's number clicked twice in the list (EditProgrammatically: no edit box,
@@ -161,7 +168,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K1_DeleteAfterTwoClicksOnTheListedNumberShowsTheVoucherAbove()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3'); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3')");
+            DropK1("PTX2", "PTX3");
             using (frmCNCT_KT f = SaveK1("PTX2", new DateTime(2026, 3, 20), "400000"))
             {
                 SaveK1("PTX3", new DateTime(2026, 3, 20), "300000", f);
@@ -173,7 +180,7 @@ namespace IFS2008.Tests
                 Assert.Null(left.EditingControl);
                 Assert.Equal("PTX2", ((TextBox)F(f, "txtSoCTU")).Text);
             }
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3'); DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" IN ('PTX2', 'PTX3')");
+            DropK1("PTX2", "PTX3");
         }
 
         /// <summary>K1: Sửa, an empty line whose amount is current, Tab: "Bạn có muốn lưu không?", Yes saves once and the
@@ -181,7 +188,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K1_TabOutOfAnEmptyLastAmountSavesAndGoesOn()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTT1'");
+            DropK1("PTT1");
             using (Form f = SaveK1("PTT1", new DateTime(2026, 3, 9), "400000"))
             {
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
@@ -194,7 +201,7 @@ namespace IFS2008.Tests
             }
             Assert.Equal("Bạn có muốn lưu không? / Cập nhật chứng từ thành công", string.Join(" / ", msgs));
             Assert.Equal("1|400000.00", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTT1'").Rows[0].ItemArray));
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTT1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTT1'");
+            DropK1("PTT1");
         }
 
         /// <summary>K1: a saved voucher's amount (CTKT.SO_TIEN) is shown whole in the list's "Số tiền" column (the column
@@ -202,7 +209,7 @@ namespace IFS2008.Tests
         [Fact]
         public void K1_SavedVoucherShowsItsAmountInTheList()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTL1'");
+            DropK1("PTL1");
             using (Form f = SaveK1("PTL1", new DateTime(2026, 3, 15), "400000"))
             {
                 IFS2008_DataGridView left = (IFS2008_DataGridView)F(f, "dgrleft");
@@ -211,21 +218,21 @@ namespace IFS2008.Tests
                 Assert.InRange(left.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Right, 0, left.ClientSize.Width - 1);
             }
             Assert.Equal("400000.00", Sql("SELECT \"SO_TIEN\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'").Rows[0][0].ToString());
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTL1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTL1'");
+            DropK1("PTL1");
         }
 
         /// <summary>K1: Sửa, then Khôi shows the voucher's total again (the reload's rows removed do not sum the lines).</summary>
         [Fact]
         public void K1_CancelOfAnEditShowsTheVoucherTotal()
         {
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTC1'");
+            DropK1("PTC1");
             using (Form f = SaveK1("PTC1", new DateTime(2026, 3, 15), "400000"))
             {
                 Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
                 Call(f, "tbMain_tbbtnCancel_Click", null, EventArgs.Empty);
                 Assert.Equal("400,000", ((Label)F(f, "lblTongTien")).Text);
             }
-            Sql("DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTC1'");
+            DropK1("PTC1");
         }
 
         [Fact]
