@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace IFS2008_Controls
@@ -851,7 +853,7 @@ namespace IFS2008_Controls
                     addNewRow();
                     return true;
                 }
-                return ProcessTabKey(Keys.Tab);
+                return ProcessDataGridViewKey(new KeyEventArgs(Keys.Tab));
             }
             if (key == Keys.Tab && m_cbbEditing != null)
             {
@@ -861,6 +863,35 @@ namespace IFS2008_Controls
             }
             return base.ProcessDialogKey(keyData);
         }
+
+        /// <summary>.NET's grid, after a keyboard move, scrolls sideways only when the new current cell is not wholly shown,
+        /// and then just far enough to show it; hidden columns take no room. Mono's counts their widths as shown ones and
+        /// scrolls after its edit box is placed (K1's Tab from "Số tiền" scrolled every column before "Số hóa đơn" out of
+        /// sight, its edit box left where that column had stood). The first shown column is set here as .NET's would be,
+        /// and the edit box put over the current cell.</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            int first = s_firstCol == null ? 0 : (int)s_firstCol.GetValue(this);
+            bool done = base.ProcessDataGridViewKey(e);
+            if (s_firstCol == null || CurrentCell == null) return done;
+            List<DataGridViewColumn> cols = new List<DataGridViewColumn>(Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex));
+            Func<int, int, int> width = (from, to) => cols.Skip(from).Take(to - from + 1).Where(c => c.Visible).Sum(c => c.Width);
+            int area = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0);
+            int cur = cols.IndexOf(CurrentCell.OwningColumn), at = Math.Min(first, cur);
+            while (at < cur && width(at, cur) > area) at++;
+            while (at > 0 && width(at - 1, cols.Count - 1) <= area) at--;
+            s_firstCol.SetValue(this, at);
+            HorizontalScrollingOffset = width(0, at - 1);
+            HorizontalScrollBar.Value = Math.Min(HorizontalScrollingOffset, HorizontalScrollBar.Maximum);
+            Invalidate();
+            Rectangle r = GetCellDisplayRectangle(CurrentCell.ColumnIndex, CurrentCell.RowIndex, false);
+            if (m_cbbEditing != null) m_cbbEditing.SetBounds(r.X, r.Y, r.Width, r.Height);
+            else if (IsCurrentCellInEditMode) CurrentCell.PositionEditingControl(true, true, r, r, CurrentCell.InheritedStyle, false, false, false, false);
+            return done;
+        }
+
+        /// <summary>Mono's first shown column (its place in display order); none in .NET's grid.</summary>
+        private static readonly FieldInfo s_firstCol = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

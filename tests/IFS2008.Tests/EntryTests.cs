@@ -204,6 +204,27 @@ namespace IFS2008.Tests
             DropK1("PTT1");
         }
 
+        /// <summary>K1: Tab from "Số tiền" to "Số hóa đơn", while the line grid's shown columns fit, scrolls nothing (its
+        /// hidden columns take no room) and the edit box lies over the current cell.</summary>
+        [Fact]
+        public void K1_TabFromTheAmountKeepsTheLineInView()
+        {
+            using (frmCNCT_KT f = new frmCNCT_KT())
+            {
+                f.Show();
+                f.WindowState = FormWindowState.Maximized;
+                Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.CurrentCell = dgr["SO_TIEN", 0];
+                dgr.BeginEdit(true);
+                Call(dgr, "ProcessDialogKey", Keys.Tab);
+                Assert.Equal("SO_HDON", dgr.CurrentCell.OwningColumn.Name);
+                Assert.Equal(0, dgr.HorizontalScrollingOffset);
+                Assert.Equal(dgr.GetCellDisplayRectangle(dgr.CurrentCell.ColumnIndex, 0, false).X + 3, dgr.EditingControl.Left);
+            }
+        }
+
         /// <summary>K1: a saved voucher's amount (CTKT.SO_TIEN) is shown whole in the list's "Số tiền" column (the column
         /// fills the list's width left after SCT and NGAY: no row headers, the list's width read at Load).</summary>
         [Fact]
