@@ -868,14 +868,27 @@ namespace IFS2008_Controls
         /// and then just far enough to show it; hidden columns take no room. Mono's counts their widths as shown ones and
         /// scrolls after its edit box is placed (K1's Tab from "Số tiền" scrolled every column before "Số hóa đơn" out of
         /// sight, its edit box left where that column had stood). The first shown column is set here as .NET's would be,
-        /// and the edit box put over the current cell.</summary>
+        /// and the edit box put over the current cell. Tab, Shift+Tab, Left and Right move to the shown column beside, as
+        /// .NET's do; Mono's went from a hidden one on to the next shown (Shift+Tab and Left stayed where they were) or
+        /// to none (Tab from the last shown column left no cell current).</summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            int first = s_firstCol == null ? 0 : (int)s_firstCol.GetValue(this);
-            bool done = base.ProcessDataGridViewKey(e);
-            if (s_firstCol == null || CurrentCell == null) return done;
-            List<DataGridViewColumn> cols = new List<DataGridViewColumn>(Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex));
-            Func<int, int, int> width = (from, to) => cols.Skip(from).Take(to - from + 1).Where(c => c.Visible).Sum(c => c.Width);
+            if (s_firstCol == null || CurrentCell == null) return base.ProcessDataGridViewKey(e);
+            List<DataGridViewColumn> cols = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+            List<DataGridViewColumn> shown = cols.Where(c => c.Visible).ToList();
+            int first = (int)s_firstCol.GetValue(this), row = CurrentCell.RowIndex;
+            int step = e.KeyData == Keys.Tab || e.KeyData == Keys.Right ? 1 : e.KeyData == (Keys.Tab | Keys.Shift) || e.KeyData == Keys.Left ? -1 : 0;
+            int to = shown.IndexOf(CurrentCell.OwningColumn) + step;
+            if (e.KeyCode == Keys.Tab && (to < 0 || to >= shown.Count))
+            {
+                row += step;
+                to = step > 0 ? 0 : shown.Count - 1;
+            }
+            if (step != 0 && (to < 0 || to >= shown.Count || row < 0 || row >= RowCount)) return false;
+            if (step != 0) CurrentCell = this[shown[to].Index, row];
+            else if (!base.ProcessDataGridViewKey(e)) return false;
+            if (CurrentCell == null) return true;
+            Func<int, int, int> width = (from, last) => cols.Skip(from).Take(last - from + 1).Where(c => c.Visible).Sum(c => c.Width);
             int area = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0);
             int cur = cols.IndexOf(CurrentCell.OwningColumn), at = Math.Min(first, cur);
             while (at < cur && width(at, cur) > area) at++;
@@ -887,7 +900,7 @@ namespace IFS2008_Controls
             Rectangle r = GetCellDisplayRectangle(CurrentCell.ColumnIndex, CurrentCell.RowIndex, false);
             if (m_cbbEditing != null) m_cbbEditing.SetBounds(r.X, r.Y, r.Width, r.Height);
             else if (IsCurrentCellInEditMode) CurrentCell.PositionEditingControl(true, true, r, r, CurrentCell.InheritedStyle, false, false, false, false);
-            return done;
+            return true;
         }
 
         /// <summary>Mono's first shown column (its place in display order); none in .NET's grid.</summary>

@@ -205,7 +205,8 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K1: Tab from "Số tiền" to "Số hóa đơn", while the line grid's shown columns fit, scrolls nothing (its
-        /// hidden columns take no room) and the edit box lies over the current cell.</summary>
+        /// hidden columns take no room) and the edit box lies over the current cell; Shift+Tab goes back over the hidden
+        /// columns between, and Tab from the last shown column goes on to the next line's first.</summary>
         [Fact]
         public void K1_TabFromTheAmountKeepsTheLineInView()
         {
@@ -222,6 +223,11 @@ namespace IFS2008.Tests
                 Assert.Equal("SO_HDON", dgr.CurrentCell.OwningColumn.Name);
                 Assert.Equal(0, dgr.HorizontalScrollingOffset);
                 Assert.Equal(dgr.GetCellDisplayRectangle(dgr.CurrentCell.ColumnIndex, 0, false).X + 3, dgr.EditingControl.Left);
+                Call(dgr, "ProcessDialogKey", Keys.Tab | Keys.Shift);
+                Assert.Equal("SO_TIEN", dgr.CurrentCell.OwningColumn.Name);
+                dgr.CurrentCell = dgr["NGAY_HDON", 0];
+                Call(dgr, "ProcessDialogKey", Keys.Tab);
+                Assert.Equal("1 NGHIEP_VU", dgr.CurrentCell.RowIndex + " " + dgr.CurrentCell.OwningColumn.Name);
             }
         }
 
