@@ -906,6 +906,14 @@ namespace IFS2008_Controls
         /// <summary>Mono's first shown column (its place in display order); none in .NET's grid.</summary>
         private static readonly FieldInfo s_firstCol = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
+        /// <summary>.NET's edit box has the focus while a cell is edited and hands Enter on to the grid's ProcessDialogKey (the
+        /// next cell); Mono's grid keeps the focus and sends the box its keys: Enter, an input key of the grid, went to the
+        /// box (K1's amount box moved the focus on to "Thêm dòng") and then down a line. While a cell is edited it is not.</summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return !(IsCurrentCellInEditMode && (keyData & Keys.KeyCode) == Keys.Enter) && base.IsInputKey(keyData);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Insert && booAllowAddRowByHotKey && !ReadOnly)

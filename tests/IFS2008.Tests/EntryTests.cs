@@ -205,8 +205,8 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K1: Tab from "Số tiền" to "Số hóa đơn", while the line grid's shown columns fit, scrolls nothing (its
-        /// hidden columns take no room) and the edit box lies over the current cell; Shift+Tab goes back over the hidden
-        /// columns between, and Tab from the last shown column goes on to the next line's first.</summary>
+        /// hidden columns take no room) and the edit box lies over the current cell, as on Enter; Shift+Tab goes back over
+        /// the hidden columns between, and Tab from the last shown column goes on to the next line's first.</summary>
         [Fact]
         public void K1_TabFromTheAmountKeepsTheLineInView()
         {
@@ -219,6 +219,7 @@ namespace IFS2008.Tests
                 Call(f, "btnAdd_Click", null, EventArgs.Empty);
                 dgr.CurrentCell = dgr["SO_TIEN", 0];
                 dgr.BeginEdit(true);
+                Assert.False((bool)Call(dgr, "IsInputKey", Keys.Enter)); // Enter goes to ProcessDialogKey: the next cell
                 Call(dgr, "ProcessDialogKey", Keys.Tab);
                 Assert.Equal("SO_HDON", dgr.CurrentCell.OwningColumn.Name);
                 Assert.Equal(0, dgr.HorizontalScrollingOffset);
