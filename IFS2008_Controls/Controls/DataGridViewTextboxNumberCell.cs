@@ -130,6 +130,7 @@ namespace IFS2008_Controls
 
         public void PrepareEditingControlForEdit(bool selectAll)
         {
+            Focus(); // .NET's grid gives its edit box the focus, Mono's leaves that to the box: Enter and the arrows went to the grid
             if (selectAll) SelectAll();
             else SelectionStart = Text.Length;
         }

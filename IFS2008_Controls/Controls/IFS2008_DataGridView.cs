@@ -868,9 +868,9 @@ namespace IFS2008_Controls
         /// and then just far enough to show it; hidden columns take no room. Mono's counts their widths as shown ones and
         /// scrolls after its edit box is placed (K1's Tab from "Số tiền" scrolled every column before "Số hóa đơn" out of
         /// sight, its edit box left where that column had stood). The first shown column is set here as .NET's would be,
-        /// and the edit box put over the current cell. Tab, Shift+Tab, Left and Right move to the shown column beside, as
-        /// .NET's do; Mono's went from a hidden one on to the next shown (Shift+Tab and Left stayed where they were) or
-        /// to none (Tab from the last shown column left no cell current).</summary>
+        /// and the edit box put over the current cell. Tab, Shift+Tab, Left and Right move to the shown column beside, End to
+        /// the last shown, as .NET's do; Mono's went from a hidden one on to the next shown (Shift+Tab and Left stayed where
+        /// they were: K4's hidden months before QUY_1) or to none (Tab or End from the last shown column left no cell current).</summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (s_firstCol == null || CurrentCell == null) return base.ProcessDataGridViewKey(e);
@@ -878,14 +878,15 @@ namespace IFS2008_Controls
             List<DataGridViewColumn> shown = cols.Where(c => c.Visible).ToList();
             int first = (int)s_firstCol.GetValue(this), row = CurrentCell.RowIndex;
             int step = e.KeyData == Keys.Tab || e.KeyData == Keys.Right ? 1 : e.KeyData == (Keys.Tab | Keys.Shift) || e.KeyData == Keys.Left ? -1 : 0;
-            int to = shown.IndexOf(CurrentCell.OwningColumn) + step;
+            int to = e.KeyData == Keys.End ? shown.Count - 1 : shown.IndexOf(CurrentCell.OwningColumn) + step;
             if (e.KeyCode == Keys.Tab && (to < 0 || to >= shown.Count))
             {
                 row += step;
                 to = step > 0 ? 0 : shown.Count - 1;
             }
-            if (step != 0 && (to < 0 || to >= shown.Count || row < 0 || row >= RowCount)) return false;
-            if (step != 0) CurrentCell = this[shown[to].Index, row];
+            bool move = step != 0 || e.KeyData == Keys.End;
+            if (move && (to < 0 || to >= shown.Count || row < 0 || row >= RowCount)) return false;
+            if (move) CurrentCell = this[shown[to].Index, row];
             else if (!base.ProcessDataGridViewKey(e)) return false;
             if (CurrentCell == null) return true;
             Func<int, int, int> width = (from, last) => cols.Skip(from).Take(last - from + 1).Where(c => c.Visible).Sum(c => c.Width);
@@ -905,14 +906,6 @@ namespace IFS2008_Controls
 
         /// <summary>Mono's first shown column (its place in display order); none in .NET's grid.</summary>
         private static readonly FieldInfo s_firstCol = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
-
-        /// <summary>.NET's edit box has the focus while a cell is edited and hands Enter on to the grid's ProcessDialogKey (the
-        /// next cell); Mono's grid keeps the focus and sends the box its keys: Enter, an input key of the grid, went to the
-        /// box (K1's amount box moved the focus on to "Thêm dòng") and then down a line. While a cell is edited it is not.</summary>
-        protected override bool IsInputKey(Keys keyData)
-        {
-            return !(IsCurrentCellInEditMode && (keyData & Keys.KeyCode) == Keys.Enter) && base.IsInputKey(keyData);
-        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -219,7 +219,7 @@ namespace IFS2008.Tests
                 Call(f, "btnAdd_Click", null, EventArgs.Empty);
                 dgr.CurrentCell = dgr["SO_TIEN", 0];
                 dgr.BeginEdit(true);
-                Assert.False((bool)Call(dgr, "IsInputKey", Keys.Enter)); // Enter goes to ProcessDialogKey: the next cell
+                Assert.True(dgr.EditingControl.Focused); // its Enter goes to the grid's ProcessDialogKey (the next cell), arrows move the caret
                 Call(dgr, "ProcessDialogKey", Keys.Tab);
                 Assert.Equal("SO_HDON", dgr.CurrentCell.OwningColumn.Name);
                 Assert.Equal(0, dgr.HorizontalScrollingOffset);
