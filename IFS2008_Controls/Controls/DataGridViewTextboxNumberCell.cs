@@ -123,6 +123,11 @@ namespace IFS2008_Controls
                 case Keys.End:
                 case Keys.Delete:
                     return true;
+                case Keys.Up:
+                case Keys.Down:
+                case Keys.PageUp:
+                case Keys.PageDown:
+                    return false; // the grid's moves (Mono's grid asks with dataGridViewWantsInputKey false)
                 default:
                     return !dataGridViewWantsInputKey;
             }

@@ -232,6 +232,27 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>K1: Down and Up in an edited amount (its box focused) go to the line below and back, as before the box
+        /// took the focus.</summary>
+        [Fact]
+        public void K1_DownAndUpInTheAmountMoveTheLine()
+        {
+            using (frmCNCT_KT f = new frmCNCT_KT())
+            {
+                f.Show();
+                Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.CurrentCell = dgr["SO_TIEN", 0];
+                dgr.BeginEdit(true);
+                Call(dgr, "ProcessKeyPreview", Message.Create(dgr.EditingControl.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero));
+                Assert.Equal("1 SO_TIEN", dgr.CurrentCell.RowIndex + " " + dgr.CurrentCell.OwningColumn.Name);
+                Call(dgr, "ProcessKeyPreview", Message.Create(dgr.EditingControl.Handle, 0x100, (IntPtr)Keys.Up, IntPtr.Zero));
+                Assert.Equal(0, dgr.CurrentCell.RowIndex);
+            }
+        }
+
         /// <summary>K1: a saved voucher's amount (CTKT.SO_TIEN) is shown whole in the list's "Số tiền" column (the column
         /// fills the list's width left after SCT and NGAY: no row headers, the list's width read at Load).</summary>
         [Fact]
