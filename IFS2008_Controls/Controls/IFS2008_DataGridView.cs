@@ -812,6 +812,14 @@ namespace IFS2008_Controls
             cbb.Leave += Cbb_Leave;
         }
 
+        /// <summary>.NET's grid, made read-only, ends the edit of its current cell: the catalogue box shown in its place is
+        /// closed as well (K4's Khôi left the account box open over the totals row, a code typed there went into it).</summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (ReadOnly) CommitCbb();
+            base.OnReadOnlyChanged(e);
+        }
+
         private void Cbb_Leave(object sender, EventArgs e)
         {
             CommitCbb();

@@ -570,6 +570,32 @@ namespace IFS2008.Tests
             Assert.Equal(1000000m, (decimal)dt.Rows[0][1]);
         }
 
+        /// <summary>K4: Sửa, then Khôi: the grid, read-only again, shows no catalogue box (Mono's left the account box open
+        /// over the totals row, and a code typed there went into it).</summary>
+        [Fact]
+        public void K4_CancellingAnEditLeavesNoCatalogueBoxOpen()
+        {
+            Sql("DELETE FROM \"CTU_DT01\"");
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
+                ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = "DT001";
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["MA_TK", 0].Value = "0081";
+                dgr.CurrentCell = dgr["QUY_1", 0];
+                dgr.EditingControl.Text = "500000";
+                dgr.EndEdit();
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                Call(f, "tbbtnCancel_Click", null, EventArgs.Empty);
+                Assert.True(dgr.ReadOnly);
+                foreach (Control c in dgr.Controls) Assert.False(c is IFS2008_cbbListview && c.Visible, c.Name);
+            }
+        }
+
         /// <summary>K4: Thêm, then Thoát answered Cancel to "Bạn có muốn lưu dữ liệu lại không?": the form shows the
         /// estimate again and closes, with no error box.</summary>
         [Fact]
