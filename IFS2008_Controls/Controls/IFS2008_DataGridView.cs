@@ -882,8 +882,7 @@ namespace IFS2008_Controls
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (s_firstCol == null || CurrentCell == null) return base.ProcessDataGridViewKey(e);
-            List<DataGridViewColumn> cols = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
-            List<DataGridViewColumn> shown = cols.Where(c => c.Visible).ToList();
+            List<DataGridViewColumn> shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             int first = (int)s_firstCol.GetValue(this), row = CurrentCell.RowIndex;
             int step = e.KeyData == Keys.Tab || e.KeyData == Keys.Right ? 1 : e.KeyData == (Keys.Tab | Keys.Shift) || e.KeyData == Keys.Left ? -1 : 0;
             int to = e.KeyData == Keys.End ? shown.Count - 1 : shown.IndexOf(CurrentCell.OwningColumn) + step;
@@ -897,6 +896,8 @@ namespace IFS2008_Controls
             if (move) CurrentCell = this[shown[to].Index, row];
             else if (!base.ProcessDataGridViewKey(e)) return false;
             if (CurrentCell == null) return true;
+            // read after the move: a save on leaving the cell may have bound the grid again, its columns made afresh (K1's Tab out of an empty amount)
+            List<DataGridViewColumn> cols = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
             Func<int, int, int> width = (from, last) => cols.Skip(from).Take(last - from + 1).Where(c => c.Visible).Sum(c => c.Width);
             int area = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0);
             int cur = cols.IndexOf(CurrentCell.OwningColumn), at = Math.Min(first, cur);
@@ -952,7 +953,7 @@ namespace IFS2008_Controls
             int last = RowCount - 1;
             if (AllowUserToAddRows) last--;
             int foot = intFootRowIndex;
-            if (foot >= 0 && foot == last) last--;
+            if (m_keepFootRow && foot >= 0 && foot == last) last--; // a grid keeping no totals row: its last row is a line
             return last;
         }
 

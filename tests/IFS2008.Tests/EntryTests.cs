@@ -204,9 +204,38 @@ namespace IFS2008.Tests
             DropK1("PTT1");
         }
 
+        /// <summary>K1: Thêm, a line of 50000 and an empty one whose amount is current, Tab: "Bạn có muốn lưu không?", Yes
+        /// saves the new voucher, which binds the line grid again (its columns made afresh), and the grid goes on.</summary>
+        [Fact]
+        public void K1_TabOutOfAnEmptyAmountOfANewVoucherSavesAndGoesOn()
+        {
+            DropK1("PTN1");
+            using (frmCNCT_KT f = new frmCNCT_KT())
+            {
+                f.Show();
+                Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
+                ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
+                ((TextBox)F(f, "txtSoCTU")).Text = "PTN1";
+                ((TextBox)F(f, "txtCTKT__DIEN_GIAI")).Text = "Thu tiền";
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["TK_DOI_UNG", 0].Value = "6422";
+                dgr["SO_TIEN", 0].Value = "50000";
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr.CurrentCell = dgr["SO_TIEN", 1];
+                dgr.BeginEdit(true);
+                msgs.Clear();
+                Call(dgr, "ProcessDialogKey", Keys.Tab);
+            }
+            Assert.Equal("Bạn có muốn lưu không? / Thêm mới chứng từ thành công", string.Join(" / ", msgs));
+            Assert.Equal("50000.00", Sql("SELECT SUM(d.\"SO_TIEN\") FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTN1'").Rows[0][0].ToString());
+            DropK1("PTN1");
+        }
+
         /// <summary>K1: Tab from "Số tiền" to "Số hóa đơn", while the line grid's shown columns fit, scrolls nothing (its
         /// hidden columns take no room) and the edit box lies over the current cell, as on Enter; Shift+Tab goes back over
-        /// the hidden columns between, and Tab from the last shown column goes on to the next line's first.</summary>
+        /// the hidden columns between, and Tab from the last shown column goes on to the next line's first; Enter in the last
+        /// line's last shown column adds a line (no totals row kept: the last line is no totals row).</summary>
         [Fact]
         public void K1_TabFromTheAmountKeepsTheLineInView()
         {
@@ -229,6 +258,9 @@ namespace IFS2008.Tests
                 dgr.CurrentCell = dgr["NGAY_HDON", 0];
                 Call(dgr, "ProcessDialogKey", Keys.Tab);
                 Assert.Equal("1 NGHIEP_VU", dgr.CurrentCell.RowIndex + " " + dgr.CurrentCell.OwningColumn.Name);
+                dgr.CurrentCell = dgr["NGAY_HDON", 1];
+                Call(dgr, "ProcessDialogKey", Keys.Enter); // Enter in the last line's last shown column adds a line
+                Assert.Equal("3 2 NGHIEP_VU", dgr.RowCount + " " + dgr.CurrentCell.RowIndex + " " + dgr.CurrentCell.OwningColumn.Name);
             }
         }
 
