@@ -896,7 +896,8 @@ namespace IFS2008_Controls
             if (move) CurrentCell = this[shown[to].Index, row];
             else if (!base.ProcessDataGridViewKey(e)) return false;
             if (CurrentCell == null) return true;
-            // read after the move: a save on leaving the cell may have bound the grid again, its columns made afresh (K1's Tab out of an empty amount)
+            // read after the move: a save on leaving the cell may have bound the grid again, its columns made afresh
+            // (K1's Tab out of an empty amount of a new voucher)
             List<DataGridViewColumn> cols = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
             Func<int, int, int> width = (from, last) => cols.Skip(from).Take(last - from + 1).Where(c => c.Visible).Sum(c => c.Width);
             int area = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0);
