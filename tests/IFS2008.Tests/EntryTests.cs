@@ -84,6 +84,14 @@ namespace IFS2008.Tests
         /// <summary>K1: type PT (account 111), one line on 6422, saved (in f when given, a new form otherwise).</summary>
         private frmCNCT_KT SaveK1(string soCTU, DateTime ngay, string tien, frmCNCT_KT f = null)
         {
+            f = FillK1(soCTU, ngay, tien, f);
+            Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        /// <summary>K1: Thêm, type PT (account 111), one line on 6422, not yet saved (in f when given, a new form otherwise).</summary>
+        private static frmCNCT_KT FillK1(string soCTU, DateTime ngay, string tien, frmCNCT_KT f = null)
+        {
             if (f == null) (f = new frmCNCT_KT()).Show();
             Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
             ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
@@ -96,7 +104,6 @@ namespace IFS2008.Tests
             dgr["TK_DOI_UNG", 0].Value = "6422";
             dgr["DIEN_GIAI", 0].Value = "Chi phí";
             dgr["SO_TIEN", 0].Value = tien;
-            Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
             return f;
         }
 
@@ -210,17 +217,9 @@ namespace IFS2008.Tests
         public void K1_TabOutOfAnEmptyAmountOfANewVoucherSavesAndGoesOn()
         {
             DropK1("PTN1");
-            using (frmCNCT_KT f = new frmCNCT_KT())
+            using (frmCNCT_KT f = FillK1("PTN1", new DateTime(2026, 3, 16), "50000"))
             {
-                f.Show();
-                Call(f, "tbMain_tbbtnAdd_Click", null, EventArgs.Empty);
-                ((IFS2008_cbbListview_Label)F(f, "cbbDM_CTUKT__MA_CTU")).Text = "PT";
-                ((TextBox)F(f, "txtSoCTU")).Text = "PTN1";
-                ((TextBox)F(f, "txtCTKT__DIEN_GIAI")).Text = "Thu tiền";
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
-                Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                dgr["TK_DOI_UNG", 0].Value = "6422";
-                dgr["SO_TIEN", 0].Value = "50000";
                 Call(f, "btnAdd_Click", null, EventArgs.Empty);
                 dgr.CurrentCell = dgr["SO_TIEN", 1];
                 dgr.BeginEdit(true);
@@ -569,6 +568,26 @@ namespace IFS2008.Tests
             Sql(clean);
         }
 
+        /// <summary>K4: Thêm, type 1, an estimate of this number dated in March 2026, a line of 500,000 in QUY_1 on each
+        /// account, saved.</summary>
+        private static void SaveK4(frmCNCT_DUTOAN f, string soCTU, int day, params string[] accounts)
+        {
+            IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+            Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
+            ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
+            ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = soCTU;
+            ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, day);
+            for (int i = 0; i < accounts.Length; i++)
+            {
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                dgr["MA_TK", i].Value = accounts[i];
+                dgr.CurrentCell = dgr["QUY_1", i];
+                dgr.EditingControl.Text = "500000";
+                dgr.EndEdit();
+            }
+            Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+        }
+
         [Fact]
         public void K4_EstimateLineOnAccount008IsSavedAndListed()
         {
@@ -611,16 +630,8 @@ namespace IFS2008.Tests
             using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
             {
                 f.Show();
-                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
-                ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
-                ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = "DT001";
+                SaveK4(f, "DT001", 10, "0081");
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
-                Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                dgr["MA_TK", 0].Value = "0081";
-                dgr.CurrentCell = dgr["QUY_1", 0];
-                dgr.EditingControl.Text = "500000";
-                dgr.EndEdit();
-                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
                 Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
                 Call(f, "tbbtnCancel_Click", null, EventArgs.Empty);
                 Assert.True(dgr.ReadOnly);
@@ -637,17 +648,7 @@ namespace IFS2008.Tests
             using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
             {
                 f.Show();
-                Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
-                ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
-                ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = "DT001";
-                ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, 10);
-                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
-                Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                dgr["MA_TK", 0].Value = "0081";
-                dgr.CurrentCell = dgr["QUY_1", 0];
-                dgr.EditingControl.Text = "500000";
-                dgr.EndEdit();
-                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+                SaveK4(f, "DT001", 10, "0081");
                 Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
                 alert.TestAnswer = m => { msgs.Add(m); return DialogResult.Cancel; };
                 Call(f, "tbbtnExit_Click", null, EventArgs.Empty);
@@ -667,22 +668,8 @@ namespace IFS2008.Tests
             {
                 f.Show();
                 IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail"), left = (IFS2008_DataGridView)F(f, "dgrLeft");
-                foreach (string[] dt in new[] { new[] { "DT01", "5", "0081" }, new[] { "DT02", "10", "0081", "0082" } })
-                {
-                    Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
-                    ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
-                    ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = dt[0];
-                    ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, int.Parse(dt[1]));
-                    for (int i = 0; i + 2 < dt.Length; i++)
-                    {
-                        Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                        dgr["MA_TK", i].Value = dt[i + 2];
-                        dgr.CurrentCell = dgr["QUY_1", i];
-                        dgr.EditingControl.Text = "500000";
-                        dgr.EndEdit();
-                    }
-                    Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
-                }
+                SaveK4(f, "DT01", 5, "0081");
+                SaveK4(f, "DT02", 10, "0081", "0082");
                 left.CurrentCell = left["SO_CTU", 0];
                 Assert.Equal("DT01|2", left.CurrentCell.Value + "|" + dgr.RowCount);
                 Call(f, "tbbtnDel_Click", null, EventArgs.Empty);
@@ -703,20 +690,8 @@ namespace IFS2008.Tests
             using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
             {
                 f.Show();
-                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
-                foreach (string so in new[] { "DT01", "DT02" })
-                {
-                    Call(f, "tbbtnAdd_Click", null, EventArgs.Empty);
-                    ((IFS2008_cbbListview_Label)F(f, "cbbCTU_DT01__MA_LOAIDT")).Text = "1";
-                    ((TextBox)F(f, "txtCTU_DT01__SO_CTU")).Text = so;
-                    ((IFS2008_DateTextBox)F(f, "dtbCTU_DT01__NGAY_CTU")).Date_DatabaseType = new DateTime(2026, 3, 10);
-                    Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                    dgr["MA_TK", 0].Value = "0081";
-                    dgr.CurrentCell = dgr["QUY_1", 0];
-                    dgr.EditingControl.Text = "500000";
-                    dgr.EndEdit();
-                    Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
-                }
+                SaveK4(f, "DT01", 10, "0081");
+                SaveK4(f, "DT02", 10, "0081");
             }
             using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
             {
