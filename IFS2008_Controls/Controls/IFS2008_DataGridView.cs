@@ -766,8 +766,16 @@ namespace IFS2008_Controls
             base.Dispose(disposing);
         }
 
+        /// <summary>Mono's grid commits every edit, changed or not, with the value type's converter (CommitEdit; no CellParsing):
+        /// empty text made a date 0001-01-01 (K1's 'Ngày hóa đơn' passed through with Tab). .NET's leaves the cell DBNull,
+        /// the cell style's DataSourceNullValue.</summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            if (IsCurrentCellInEditMode && CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex) && CurrentCell.Value is ValueType && "".Equals(CurrentCell.EditedFormattedValue))
+            {
+                CurrentCell.Value = DBNull.Value;
+                return;
+            }
             if (Focused || IsCurrentCellInEditMode || (m_cbbEditing != null && m_cbbEditing.Focused)) m_changed = true;
             base.OnCellValueChanged(e);
         }

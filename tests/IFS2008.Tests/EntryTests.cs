@@ -263,6 +263,26 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>K1: the line's "Ngày hóa đơn" passed through with Tab, nothing typed (Shift+Tab back to "Số hóa đơn"),
+        /// Lưu: the line is saved with NGAY_HDON NULL (Mono's grid made the empty edit 0001-01-01).</summary>
+        [Fact]
+        public void K1_InvoiceDatePassedThroughWithTabIsSavedNull()
+        {
+            DropK1("PTH1");
+            using (frmCNCT_KT f = FillK1("PTH1", new DateTime(2026, 3, 17), "100000"))
+            {
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                dgr["SO_HDON", 0].Value = "HD01";
+                dgr.CurrentCell = dgr["SO_HDON", 0];
+                Call(dgr, "ProcessDialogKey", Keys.Tab);
+                Assert.True(dgr.IsCurrentCellInEditMode && dgr.CurrentCell.OwningColumn.Name == "NGAY_HDON");
+                Call(dgr, "ProcessDialogKey", Keys.Tab | Keys.Shift);
+                Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("HD01|True", string.Join("|", Sql("SELECT d.\"SO_HDON\", d.\"NGAY_HDON\" IS NULL FROM \"CTKT\" c JOIN \"CTKT_CT\" d ON d.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTH1'").Rows[0].ItemArray));
+            DropK1("PTH1");
+        }
+
         /// <summary>K1: Down and Up in an edited amount (its box focused) go to the line below and back, as before the box
         /// took the focus.</summary>
         [Fact]
