@@ -758,6 +758,18 @@ namespace IFS2008_Controls
             }
         }
 
+        /// <summary>.NET's EndEdit() commits without raising CellValidating; Mono's raises it, also while it is raised: R7's
+        /// handlers, which commit the typed text with EndEdit() to check it, called themselves without end (stack overflow).</summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            if (m_inCellValidating) return;
+            m_inCellValidating = true;
+            try { base.OnCellValidating(e); }
+            finally { m_inCellValidating = false; }
+        }
+
+        private bool m_inCellValidating;
+
         private bool m_disposing;
 
         protected override void Dispose(bool disposing)

@@ -241,6 +241,41 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R7: Tab out of a column's CONGTRUCOT, whose CellValidating commits the typed formula with EndEdit()
+        /// to check it: a wrong one shows "Biểu thức sai" and keeps the cell, a right one goes on and is saved.</summary>
+        [Fact]
+        public void R7_ColumnFormulaIsCheckedOnLeavingItsCellAndSaved()
+        {
+            try
+            {
+                using (frmDinhDangBieu frm = new frmDinhDangBieu())
+                {
+                    frm.keyValue = "B01_H";
+                    frm.PhanHe = "KTCB";
+                    frm.Show();
+                    IFS2008_DataGridView dgr = frm.DgrDinhDangBieu;
+                    DataGridViewRow c03 = dgr.Rows.Cast<DataGridViewRow>().First(r => r.Cells["FIELD_ID"].Value.ToString() == "C03");
+                    dgr.CurrentCell = c03.Cells["CONGTRUCOT"]; // its CellEnter begins the edit
+                    dgr.EditingControl.Text = "C01++";
+                    Call(dgr, "ProcessDialogKey", Keys.Tab);
+                    Assert.Equal(new[] { "Biểu thức sai" }, said);
+                    Assert.Equal("C01++", c03.Cells["CONGTRUCOT"].Value);
+                    Assert.Same(c03.Cells["CONGTRUCOT"], dgr.CurrentCell);
+                    dgr.EditingControl.Text = "C01+C02";
+                    Call(dgr, "ProcessDialogKey", Keys.Tab);
+                    Assert.NotSame(c03.Cells["CONGTRUCOT"], dgr.CurrentCell);
+                    Assert.Equal("C01+C02", c03.Cells["CONGTRUCOT"].Value);
+                    Assert.Single(said);
+                    Assert.True((bool)Call(frm, "SaveData"), string.Join(" | ", said));
+                }
+                Assert.Equal("C01+C02", Db.GetDataAsString("SELECT \"CONGTRUCOT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C03'"));
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"CONGTRUCOT\" = NULL WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C03'");
+            }
+        }
+
         /// <summary>Lets the forms' timers run for <paramref name="ms"/> milliseconds.</summary>
         private static void Pump(int ms)
         {
