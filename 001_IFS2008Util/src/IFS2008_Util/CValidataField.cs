@@ -289,11 +289,11 @@ namespace IFS2008_Util
                     // kiem tra numeric
                     else if (r[2].ToString() == "numeric")
                     {
-                        int npreci = (int)(r[4]);
-                        int nscale = (int)(r[5]);
+                        int npreci = (r[4] is DBNull ? 0 : (int)(r[4]));
+                        int nscale = (r[5] is DBNull ? 0 : (int)(r[5]));
                         // Upper bound from the column's integer digits: numeric(10,2) gives
-                        // 10^(10-2) = 100000000.
-                        double hesomax = Math.Pow(10, npreci - nscale);
+                        // 10^(10-2) = 100000000. A numeric declared without precision has no bound.
+                        double hesomax = (r[4] is DBNull ? double.MaxValue : Math.Pow(10, npreci - nscale));
                         if (r[0].ToString() == ColumnField)
                         {
                             sb_item.Remove(0, sb_item.Length);
@@ -482,6 +482,14 @@ namespace IFS2008_Util
                     DataSet ds = new DataSet("MSG");
                     ds.ReadXml(msgFile);
                     DataTable tb = ds.Tables[tbname];
+                    if (tb == null)
+                    {
+                        tb = new DataTable(tbname);
+                        tb.Columns.Add("ERROR");
+                        tb.Columns.Add("English");
+                        tb.Columns.Add("VietNam");
+                        ds.Tables.Add(tb);
+                    }
 
                     bool haveFound = false;
                     foreach (DataRow r in tb.Rows)
@@ -561,6 +569,14 @@ namespace IFS2008_Util
                     DataSet ds = new DataSet("MSG");
                     ds.ReadXml(msgFile);
                     DataTable tb = ds.Tables[tbname];
+                    if (tb == null)
+                    {
+                        tb = new DataTable(tbname);
+                        tb.Columns.Add("ERROR");
+                        tb.Columns.Add("English");
+                        tb.Columns.Add("VietNam");
+                        ds.Tables.Add(tb);
+                    }
 
                     bool haveFound = false;
                     foreach (DataRow r in tb.Rows)
@@ -631,6 +647,13 @@ namespace IFS2008_Util
                 {
                     ds.ReadXml(msgFile);
                     tb = ds.Tables[tbname];
+                    if (tb == null)
+                    {
+                        tb = new DataTable(tbname);
+                        tb.Columns.Add("ERROR");
+                        tb.Columns.Add("English");
+                        tb.Columns.Add("VietNam");
+                    }
                 }
                 catch (IOException e)
                 {
