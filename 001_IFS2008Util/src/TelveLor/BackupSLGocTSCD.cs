@@ -184,7 +184,8 @@ namespace TelveLor
 
         /// <summary>
         /// Rebuilds the period depreciation (CTKH) postings, one SLGOC row for each CTKHTSCD line.
-        /// The inserts share one transaction, so a single failed line rolls back every insert.
+        /// The delete and the inserts share one transaction, so a single failed line rolls back
+        /// every insert and the delete.
         /// </summary>
         public Boolean BackupSLGocKH()
         {
@@ -195,21 +196,31 @@ namespace TelveLor
             // The detail lines are read before the old postings are deleted. An empty table still
             // clears all CTKH rows and commits nothing new.
             DataTable dtbDetail = GetCTKHTSCD();
-            if (!DeleteSLGOC("CTKH"))
+            if (!DeleteSLGOCInTransaction("CTKH"))
             {
                 connection.Close();
                 return false;
             }
-            foreach (DataRow dr in dtbDetail.Rows)
-            {               
-                // Each insert is enlisted in this method's connection and transaction, which are
-                // passed by ref to m_updateData.Insert.
-                if (!InsertSLGOCKH(dr))
-                {                    
-                    transaction.Rollback();
-                    connection.Close();
-                    return false;
+            try
+            {
+                foreach (DataRow dr in dtbDetail.Rows)
+                {
+                    // Each insert is enlisted in this method's connection and transaction, which are
+                    // passed by ref to m_updateData.Insert.
+                    if (!InsertSLGOCKH(dr))
+                    {
+                        transaction.Rollback();
+                        connection.Close();
+                        return false;
+                    }
                 }
+            }
+            catch
+            {
+                // A failed line throws: the delete above is undone with the inserts.
+                transaction.Rollback();
+                connection.Close();
+                throw;
             }
 
             transaction.Commit();
@@ -244,9 +255,9 @@ namespace TelveLor
             String NOCOCTU = "N";
             try
             {
-                // The same lookup as the wear entry. When DM_CTUKT has no row for the code, NO_CO
-                // stays "N".
-                NOCOCTU = getDataWELTADOR.GetTable("DM_CTUKT", "\"MA_CTU\" = '" + row["MA_CTU"].ToString().Replace("'", "''") + "'", "NO_CO").Rows[0]["NO_CO"].ToString();
+                // The side is read from the DM_CTUKT row for CTKH. When DM_CTUKT has no such row,
+                // NO_CO stays "N".
+                NOCOCTU = getDataWELTADOR.GetTable("DM_CTUKT", "\"MA_CTU\" = 'CTKH'", "NO_CO").Rows[0]["NO_CO"].ToString();
             }
             catch { };
             UtilVTHH.AddValueToHashtable(htb, "NO_CO", NOCOCTU, "");
@@ -329,11 +340,27 @@ namespace TelveLor
         {
             Boolean ret = false;
             String tableName = "SLGOC";
-            // MA_CTU is concatenated without escaping. Callers here pass only the constants "CTHM"
-            // and "CTKH".
+            // MA_CTU is concatenated without escaping. The only caller passes the constant "CTHM".
             String conds = "\"MA_CTU\" = '" + MA_CTU + "'";
             ret = m_updateData.Delete(tableName, conds);
             return ret;
+        }
+
+        private Boolean DeleteSLGOCInTransaction(String MA_CTU)
+        {
+            try
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand("DELETE FROM \"SLGOC\" WHERE \"MA_CTU\" = @ma", connection, transaction))
+                {
+                    cmd.Parameters.AddWithValue("ma", MA_CTU);
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         private DataTable GetCTHMTSCD()
