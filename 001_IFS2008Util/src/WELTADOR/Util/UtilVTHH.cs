@@ -94,7 +94,7 @@ namespace WELTADOR.Util
                 }
                 for (int i = 0; i < colName.Length; i++)
                 {
-                    if (row.Cells[colName[i]].Value == DBNull.Value || row.Cells[colName[i]].Value.ToString().Length == 0)
+                    if (row.Cells[colName[i]].Value == null || row.Cells[colName[i]].Value == DBNull.Value || row.Cells[colName[i]].Value.ToString().Length == 0)
                         continue;
                     // Separators are stripped before conversion; text that still fails to convert
                     // adds 0.
@@ -171,6 +171,30 @@ namespace WELTADOR.Util
                     while (stackKTT.Pop() != "(")
                     {
                         // ko lam gi
+                    }
+                    // The group's value is now the right operand of any operator waiting before it.
+                    if (stackKTT.Count > 0 && lstKQ.Count > 1 && (stackKTT.Peek() == "+" || stackKTT.Peek() == "-" || stackKTT.Peek() == "*" || stackKTT.Peek() == "/"))
+                    {
+                        string kyTu = stackKTT.Pop();
+                        decimal bien1 = ConvertIFS.ToDecimal(lstKQ[lstKQ.Count - 2]);
+                        decimal bien2 = ConvertIFS.ToDecimal(lstKQ[lstKQ.Count - 1]);
+                        lstKQ.RemoveAt(lstKQ.Count - 1);
+                        lstKQ.RemoveAt(lstKQ.Count - 1);
+                        switch (kyTu)
+                        {
+                            case "+":
+                                lstKQ.Add(bien1 + bien2);
+                                break;
+                            case "-":
+                                lstKQ.Add(bien1 - bien2);
+                                break;
+                            case "*":
+                                lstKQ.Add(bien1 * bien2);
+                                break;
+                            case "/":
+                                lstKQ.Add(bien1 / bien2);
+                                break;
+                        }
                     }
                 }
                 else
