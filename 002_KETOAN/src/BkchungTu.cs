@@ -238,6 +238,8 @@ namespace KETOAN
             DataTable tb11 = tb1.Copy();
             DataTable tb22 = tb2.Copy();
             tb22.Columns.Add("Tem", System.Type.GetType("System.String"));
+            foreach (DataRow dr in tb22.Rows)
+                dr["Tem"] = "0";
             for (int i = 0; i < tb11.Rows.Count; i++)
             {
                 for (int j = 0; j < tb22.Rows.Count; j++)
@@ -529,7 +531,7 @@ namespace KETOAN
                     if (i != tbsource.Rows.Count - 1)
                         break;
                     else
-                        lastrow = true;
+                        lastrow = false;
                     break;
                 }
                 else
@@ -585,7 +587,7 @@ namespace KETOAN
                     if (i != tbsource.Rows.Count - 1)
                         break;
                     else
-                        lastrow = true;
+                        lastrow = false;
                     break;
                 }
                 else
@@ -680,7 +682,7 @@ namespace KETOAN
                     }
                     else
                     {
-                        if (arrColGroup[j].Equals("PARENT"))
+                        if (arrColGroup[j].Equals("PARENT") && tbSource.Columns.Contains("KMCP_NO"))
                         {
                             inewr["KMCP_NO"] = ma;
                         }
@@ -793,9 +795,15 @@ namespace KETOAN
             // the group.
             for (int i = index; i < tbsource.Rows.Count; i++)
             {
-                // Unlike the bk helpers, skipped subtotal rows do not move indextiep here.
+                // Unlike the bk helpers, skipped subtotal rows move indextiep only when they are
+                // the last row.
                 if (tbsource.Rows[i]["PR_KEY"] == DBNull.Value || (int)tbsource.Rows[i]["PR_KEY"] == -1 || (int)tbsource.Rows[i]["PR_KEY"] == -2)
                 {
+                    if (i == tbsource.Rows.Count - 1)
+                    {
+                        indextiep = i;
+                        lastrow = true;
+                    }
                     continue;
                 }
                 if (values == "" && tbsource.Rows[i][columnName].ToString() != "")
