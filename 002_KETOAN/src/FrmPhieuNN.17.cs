@@ -421,9 +421,8 @@ namespace KETOAN
         /// <returns>Trả về 1 bảng</returns>
         private DataTable getDatatableDTPN_ByMA_TK(string strMA_TK)
         {
-            // The regex literal reaches PostgreSQL as ^\.+$, so only rows whose PARENT is made of
-            // dots alone pass; this same filter is applied to the final query below.
-            string strSqlTatCa = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+            // Rows with a non-empty PARENT: the group heads are left out.
+            string strSqlTatCa = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
             DataTable tbl;
 
             if (strMA_TK.Equals(""))
@@ -476,8 +475,8 @@ namespace KETOAN
                 }
             }
 
-            // When no row matched the account codes, the full dot-parent list is returned instead
-            // of an empty table.
+            // When no row matched the account codes, every row with a non-empty PARENT is returned
+            // instead of an empty table.
             if (strMaDTPN.Equals(""))
             {
                 tbl = m_getData.GetDataTableBySql(strSqlTatCa);
@@ -490,7 +489,8 @@ namespace KETOAN
             {
                 strParent = string.Format("OR \"PARENT\" ~'{0}'", EscapeSql(strParent));
             }
-            strSql = string.Format("SELECT * FROM \"DM_DTPN\" WHERE ({0} {1}) AND \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"", strMaDTPN, strParent);
+            // Group heads (empty PARENT) stay out; their children and the other matched rows come back.
+            strSql = string.Format("SELECT * FROM \"DM_DTPN\" WHERE ({0} {1}) AND \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"", strMaDTPN, strParent);
             return m_getData.GetDataTableBySql(strSql);
         }
         #endregion
