@@ -74,7 +74,7 @@ namespace KETOAN
 
                         if (dtCTKT.Rows[0]["NGAY_KY"] == DBNull.Value)
                             ((IFS2008_DateTimePicker)ucPhieuChi.dtNGAYKY).Text = "";
-                        else((IFS2008_DateTimePicker)ucPhieuChi.dtNGAYKY).Text = "";
+                        else((IFS2008_DateTimePicker)ucPhieuChi.dtNGAYKY).Date_DatabaseType = (DateTime)dtCTKT.Rows[0]["NGAY_KY"];
                     }
                     else
                     {
@@ -141,7 +141,7 @@ namespace KETOAN
 
                         if (dtCTKT.Rows[0]["NGAY_KY"] == DBNull.Value)
                             ((IFS2008_DateTimePicker)ucPhieuThu.dtNGAYKY).Text = "";
-                        else ((IFS2008_DateTimePicker)ucPhieuThu.dtNGAYKY).Text = "";
+                        else ((IFS2008_DateTimePicker)ucPhieuThu.dtNGAYKY).Date_DatabaseType = (DateTime)dtCTKT.Rows[0]["NGAY_KY"];
                     }
                     else
                     {
