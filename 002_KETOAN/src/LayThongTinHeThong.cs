@@ -42,7 +42,7 @@ namespace KETOAN
             try
             {
                 // If either setting is missing, the catch fills whichever key is still absent with
-                // an empty string. A key already added is kept.
+                // its setting when present, else an empty string. A key already added is kept.
                 htb.Add("MADUAN", IFS2008_Controls.frmParent.m_htBienht["DEFA_MADUAN"].ToString());
                 htb.Add("MACHUONG", IFS2008_Controls.frmParent.m_htBienht["DEFA_MACHUONG"].ToString());
             }
@@ -51,7 +51,7 @@ namespace KETOAN
                 if (!htb.Contains("MADUAN"))
                     htb.Add("MADUAN", "");
                 if (!htb.Contains("MACHUONG"))
-                    htb.Add("MACHUONG", "");
+                    htb.Add("MACHUONG", IFS2008_Controls.frmParent.m_htBienht == null ? "" : Convert.ToString(IFS2008_Controls.frmParent.m_htBienht["DEFA_MACHUONG"]));
             }
         }
     }
