@@ -359,7 +359,10 @@ namespace KETOAN
             {
                 alert.showDialog("Có lỗi xẩy ra:" + Environment.NewLine + ex.Message, alertStyle.Error);
             }
-            this._blAcceptChanges = false;
+            finally
+            {
+                this._blAcceptChanges = false;
+            }
         }
 
         private void toolbar_tbbtnSearch_Click(object sender, EventArgs e)
