@@ -447,9 +447,14 @@ namespace KETOAN
             }
             else
             {
-                // The header insert result is overwritten by the line inserts without being
-                // checked.
+                // The header insert result is checked before the line inserts run.
                 boolResult = this.InsertCTKT();
+                if (!boolResult)
+                {
+                    transaction.Rollback();
+                    connection.Close();
+                    return boolResult;
+                }
                 foreach (DataGridViewRow dgRow in dgrChiTiet.Rows)
                 {
                     boolResult = InsertCTKT_NN(dgRow);
