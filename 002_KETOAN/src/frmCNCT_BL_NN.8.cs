@@ -37,9 +37,6 @@ namespace KETOAN
 			else
 				sql += " where 1=2 ";
 
-			// Computed here, before the grid is bound, from the tax accounts already gathered in
-			// tk_khue.
-			string Where_Thue = this.strWhere_Thue();
 			
             // Tạo Datetime style.
 			DataGridViewCellStyle dgvStyle = new DataGridViewCellStyle();
@@ -72,9 +69,6 @@ namespace KETOAN
 
             cbbDM_DTPN.dataTable = m_getData.GetDataTableBySql("SELECT \"MA_DTPN\", \"TEN_DTPN\",\"DIA_CHI\",\"MASO_VAT\" FROM \"DM_DTPN\" where \"SPLITS\" = false  ORDER BY \"MA_DTPN\" ");
 			cbbDM_LHHDV.dataTable = m_getData.GetDataTableBySql("SELECT \"MA_LHHDV\", \"TEN_LHHDV\" FROM \"DM_LHHDV\" ORDER BY \"MA_LHHDV\"");
-			// The tax-code list is restricted to input and/or output codes according to the
-			// voucher's tax accounts.
-			cbbDM_THUE.dataTable = m_getData.GetDataTableBySql("SELECT \"MA_THUE\",\"TEN_THUE\",* FROM \"DM_THUE\" where " + Where_Thue + "  ORDER BY \"MA_THUE\"");
             
 			// Bổ sung sử danh mục ctrl F9.
 			cbbDM_DTPN.openForm = new IFS2008_Controls.Delegates.openFormHandle(openfrmDM_cbbInGrid);
@@ -91,6 +85,10 @@ namespace KETOAN
 			// This rebuilds tk_khue from the detail grid, so later tax-code filtering uses the
 			// accounts found here.
 			inVisible_BtnKKThue();
+			// The tax-code list is restricted to input and/or output codes according to the
+			// voucher's tax accounts.
+			string Where_Thue = this.strWhere_Thue();
+			cbbDM_THUE.dataTable = m_getData.GetDataTableBySql("SELECT \"MA_THUE\",\"TEN_THUE\",* FROM \"DM_THUE\" where " + Where_Thue + "  ORDER BY \"MA_THUE\"");
 
         }
 
@@ -171,10 +169,9 @@ namespace KETOAN
             }
 			else
 			{
-                // This is appended after the whole condition with no parentheses, so with both
-                // clauses it binds only to the last one: "A or B and not like" reads as "A or (B
-                // and not like)".
-                strWhere_Thue += " and \"MA_THUE\" not like 'TS%' ";
+                // The whole condition is wrapped in parentheses so the exclusion applies to both
+                // clauses.
+                strWhere_Thue = "(" + strWhere_Thue + ") and \"MA_THUE\" not like 'TS%' ";
 			}
 
             return strWhere_Thue;
@@ -585,7 +582,7 @@ namespace KETOAN
 
         private bool checkTiengHang_TiengThue()
         {
-            double sotien = 0;
+            decimal sotien = 0;
             for (int i = 0; i < ((DataGridView)this.dgr_KKThue).Rows.Count; i++)
             {
                 if (((DataGridView)this.dgr_KKThue)["DSOCHUAVAT", i].Value != null && !((DataGridView)this.dgr_KKThue)["DSOCHUAVAT", i].Value.ToString().Trim().Equals("") &&
@@ -593,18 +590,18 @@ namespace KETOAN
                 {
                     // The sum adds DSOCHUAVAT and TIEN_THUE of every row. Empty and zero cells are
                     // skipped.
-                    sotien += Convert.ToDouble(CSupportMethod.removeSepaNumber(((DataGridView)this.dgr_KKThue)["DSOCHUAVAT", i].Value.ToString()));
+                    sotien += Convert.ToDecimal(CSupportMethod.removeSepaNumber(((DataGridView)this.dgr_KKThue)["DSOCHUAVAT", i].Value.ToString()));
                 }
                 if (((DataGridView)this.dgr_KKThue)["TIEN_THUE", i].Value != null && !((DataGridView)this.dgr_KKThue)["TIEN_THUE", i].Value.ToString().Trim().Equals("") &&
                     Convert.ToDecimal(CSupportMethod.removeSepaNumber(((DataGridView)this.dgr_KKThue)["TIEN_THUE", i].Value.ToString())) != 0)
                 {
-                    sotien += Convert.ToDouble(CSupportMethod.removeSepaNumber(((DataGridView)this.dgr_KKThue)["TIEN_THUE", i].Value.ToString()));
+                    sotien += Convert.ToDecimal(CSupportMethod.removeSepaNumber(((DataGridView)this.dgr_KKThue)["TIEN_THUE", i].Value.ToString()));
                 }
             }
 
-            // The voucher total must equal pre-tax amount plus tax. The comparison uses double
-            // with exact equality, so rounding can make it fail.
-            if (Convert.ToDouble(this.txtTongVND.TextBoxNumber.Value) != sotien)
+            // The voucher total must equal pre-tax amount plus tax. The comparison uses decimal
+            // so that fractional amounts are summed exactly.
+            if (Convert.ToDecimal(this.txtTongVND.TextBoxNumber.Value) != sotien)
             {
                 return false;
             }
