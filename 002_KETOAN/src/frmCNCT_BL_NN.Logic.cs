@@ -130,8 +130,8 @@ namespace KETOAN
         /// </summary>
         private void checkBeforeSave()
         {
-            // The list is rebuilt on every call. save() also reads it in Edit mode to skip the
-            // rows it marks.
+            // The list is rebuilt on every call and emptied once the rows it marks have been
+            // removed.
             IndexROW_Null = new List<string>();
             if (!btnKeKhaiThue.Visible) { return; }
             string temp = "";
@@ -170,6 +170,7 @@ namespace KETOAN
                     dt.Rows.RemoveAt(i);
                 }
             }
+            IndexROW_Null.Clear();
             if (!checkTiengHang_TiengThue() && dt.Rows.Count > 0)
             {
                 alert.showDialog("Bạn tính thuế không đúng\n ", alertStyle.Warning);
@@ -247,6 +248,7 @@ namespace KETOAN
             }
             catch (Exception ex)
             {
+                WELTADOR.ExceptionHandler.Process(ex);
                 return false;
             }
             return false;
