@@ -59,9 +59,9 @@ namespace KETOAN
             object pr_key = null;
             pr_key = dgrLeft.CurrentRow.Cells["PR_KEY"].Value;
             success = DeleteCTKT_NN(pr_key);
-            // Only this result reaches the checks below; the outcome of DeleteCTKT_NN is
-            // overwritten and does not by itself stop the delete or force a rollback.
-            success = DeleteCTU_GTGT(pr_key);
+            // The tax rows are deleted only when DeleteCTKT_NN succeeded, so a failure of either
+            // step stops the delete and forces a rollback.
+            success = success && DeleteCTU_GTGT(pr_key);
             // The last-number counter is stepped back only when the deleted voucher holds the
             // current last number, so that the next Add reuses it and numbering stays in sequence
             // without a gap.
@@ -344,7 +344,7 @@ namespace KETOAN
             {
                 // A numeric field overflow from PostgreSQL (SQLSTATE 22003) is matched by its
                 // exact message text and reported as a number that is too large. Any other
-                // exception is absorbed here with no message and falls through with success still
+                // exception is passed to the exception handler and falls through with success still
                 // false.
                 if (b.Message == "ERROR: 22003: numeric field overflow")
                 {
@@ -352,6 +352,7 @@ namespace KETOAN
                     _saveClick = false;
                     return;
                 }
+                ExceptionHandler.Process(b);
             }
             if (!success)
             {
