@@ -430,7 +430,7 @@ namespace KETOAN
             {
                 dgrDetail.Columns["FR_KEY"].Visible = false;
                 dgrDetail.Columns["PR_KEY"].Visible = false;
-                // MA_NTN and MA_KMCP are hidden in both modes. Chapter and type-section are shown
+                // MA_NTN and MA_KMCP are shown only outside chương/loại khoản mode. Chapter and type-section are shown
                 // only in chương/loại khoản mode, and only when checkSuDungCKL allows them.
                 if (rbChuongLoaiKhoan.Checked)
                 {
@@ -446,8 +446,8 @@ namespace KETOAN
                     dgrDetail.Columns["MA_CHUONG"].Visible = false;
                     dgrDetail.Columns["MA_LOAIKHOAN"].Visible = false;
 
-                    dgrDetail.Columns["MA_NTN"].Visible = false;
-                    dgrDetail.Columns["MA_KMCP"].Visible = false;
+                    dgrDetail.Columns["MA_NTN"].Visible = true;
+                    dgrDetail.Columns["MA_KMCP"].Visible = true;
                 }
                 for (int i = 12; i > 0; i--)
                 {
