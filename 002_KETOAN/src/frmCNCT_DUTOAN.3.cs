@@ -659,6 +659,15 @@ namespace KETOAN
                                     break;
                                 }
                             }
+                            else if (!row.Cells["PR_KEY"].Value.ToString().Equals(""))
+                            {
+                                // A saved line the user emptied is deleted in this transaction.
+                                success = m_updateData.Delete("CTU_DT02", string.Format("\"PR_KEY\" = {0}", row.Cells["PR_KEY"].Value), m_updateData.m_dbConn, ref transaction);
+                                if (!success)
+                                {
+                                    break;
+                                }
+                            }
                         }
                     }
 
@@ -728,7 +737,7 @@ namespace KETOAN
                         {
                             if (dt.Rows[i]["PR_KEY"] != DBNull.Value || !"".Equals(dt.Rows[i]["PR_KEY"].ToString()))
                             {
-                                m_updateData.Delete("CTU_DT02", string.Format("\"PR_KEY\" = {0}", dt.Rows[i]["PR_KEY"].ToString()), m_updateData.m_dbConn, ref transaction);
+                                m_updateData.Delete("CTU_DT02", string.Format("\"PR_KEY\" = {0}", dt.Rows[i]["PR_KEY"].ToString()));
                             }
                         }
                         dt.Rows.RemoveAt(i);
