@@ -320,7 +320,8 @@ namespace KETOAN
             if (strDesc == "TEN_HANGHOA") strDesc = "TEN_VTU";
             if (strDesc == "TEN_LOAIKHOAN2") strDesc = "TEN_LOAIKHOAN";
 
-            if (frmParent.m_htHeaderDgr_vi[strDesc].ToString() != "")
+            if (frmParent.m_htHeaderDgr_vi != null && frmParent.m_htHeaderDgr_vi.Contains(strDesc)
+                && frmParent.m_htHeaderDgr_vi[strDesc] != null && frmParent.m_htHeaderDgr_vi[strDesc].ToString() != "")
                 htHeader.Add(strDesc, frmParent.m_htHeaderDgr_vi[strDesc].ToString());
             else
                 htHeader.Add(strDesc, strDesc);
@@ -397,7 +398,7 @@ namespace KETOAN
             if (keyData == Keys.Tab)
             {
                 DataRow[] foundRows;
-                foundRows = GetDM_CTGS().Select("SO_CTGS = '" + m_txtMAcurrent.Text + "'");
+                foundRows = GetDM_CTGS().Select("SO_CTGS = '" + m_txtMAcurrent.Text.Replace("'", "''") + "'");
                 if (foundRows.Length == 0)
                 {
                     this.OpenFrmSearch(Sender);
