@@ -30,23 +30,23 @@ namespace KETOAN
             this.cbbDM_TK__MA_TK.dataTable = this.cbbDM_TK.dataTable;
         }
         /// <summary>
-        /// Account list for the main pickers. Accounts whose code starts with '0' are always
-        /// excluded, and split (SPLITS = TRUE) accounts never appear.
+        /// Account list for the main pickers. Accounts whose code starts with '0' are listed only
+        /// for NB voucher types, and split (SPLITS = TRUE) accounts never appear.
         /// </summary>
         private DataTable getDatatableForCbbDM_TK__MA_TK()
         {
             string strOldID, strNewID;
             this.getOldAndNewValueOfcbbMA_CTU(out strOldID, out strNewID);
             string tsql = "SELECT \"MA_TK\", \"TEN_TK\" FROM \"DM_TK\" WHERE (\"SPLITS\"<>'TRUE' OR \"SPLITS\" IS NULL) {0} ORDER BY \"MA_TK\"";
-            // Both patterns reduce to "first character is not 0". The trailing \.*$ only allows
-            // extra dots at the end and adds no restriction.
+            // NB selects accounts whose first character is 0. Other types select accounts whose
+            // first character is not 0.
             if (!strNewID.Equals("NB"))
             {
                 tsql = string.Format(tsql, "AND \"MA_TK\" ~'^[^0]\\.*'");
             }
             else
             {
-                tsql = string.Format(tsql, "AND \"MA_TK\" ~'^[^0]\\.*$'");
+                tsql = string.Format(tsql, "AND \"MA_TK\" ~'^0\\.*'");
             }
             return this.m_getData.GetDataTableBySql(tsql);
         }
