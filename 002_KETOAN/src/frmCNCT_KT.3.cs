@@ -192,10 +192,9 @@ namespace KETOAN
                             r["TEN_KMCP"] = htbKMCP[r["KMCP"]].ToString();
                         }
                     }
-                    // The Contains check uses the raw cell value but the key added is the value
-                    // with spaces removed. A padded account that repeats on another row passes the
-                    // check again, and Add then throws on the duplicate key.
-                    if (r["TK_DOI_UNG"] != DBNull.Value && !htblAccountDu.Contains(r["TK_DOI_UNG"]))
+                    // The Contains check and the key added both use the value with spaces
+                    // removed, so an account that repeats on another row is added only once.
+                    if (r["TK_DOI_UNG"] != DBNull.Value && !htblAccountDu.Contains(r["TK_DOI_UNG"].ToString().Replace(" ", "")))
                     {
                         string taiKhoan = r["TK_DOI_UNG"].ToString().Replace(" ", "");
                         htblAccountDu.Add(taiKhoan, taiKhoan);
