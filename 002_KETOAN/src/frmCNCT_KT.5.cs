@@ -424,9 +424,9 @@ namespace KETOAN
                 }
                 if (!strRegExMaDTPN.Equals(""))
                 {
-                    // Only rows whose PARENT consists of dots are returned. If none match, an
+                    // Only rows with a non-empty PARENT are returned. If none match, an
                     // empty clone of the catalog is returned, so the combobox keeps its columns.
-                    strQuery = @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ({0} {1}) AND ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTPN""";
+                    strQuery = @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ({0} {1}) AND ""PARENT"" ~'^.+$' ORDER BY ""MA_DTPN""";
                     strRegExMaDTPN = string.Format(@"""MA_DTPN"" ~'{0}'", strRegExMaDTPN.Replace("'", "''"));
                     if (!string.IsNullOrEmpty(strRegExPArentRT))
                     {
@@ -444,14 +444,14 @@ namespace KETOAN
                 {
                     // With no account, or no related entries, the full catalog is reloaded and
                     // replaces the cached DM_DTPN table.
-                    this.loadDMToDataSet("DM_DTPN", @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTPN""");
+                    this.loadDMToDataSet("DM_DTPN", @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ""PARENT"" ~'^.+$' ORDER BY ""MA_DTPN""");
                     return this.dtset.Tables["DM_DTPN"];
                 }
 
             }
             else
             {
-                this.loadDMToDataSet("DM_DTPN", @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTPN""");
+                this.loadDMToDataSet("DM_DTPN", @"SELECT ""MA_DTPN"", ""TEN_DTPN"" FROM ""DM_DTPN"" WHERE ""PARENT"" ~'^.+$' ORDER BY ""MA_DTPN""");
                 return this.dtset.Tables["DM_DTPN"];
             }
         }
@@ -505,7 +505,7 @@ namespace KETOAN
                 }
                 if (!strRegExMaDTTH.Equals(""))
                 {
-                    strQuery = @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ({0} {1}) AND ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTTH""";
+                    strQuery = @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ({0} {1}) AND ""PARENT"" ~'^.+$' ORDER BY ""MA_DTTH""";
                     strRegExMaDTTH = string.Format(@"""MA_DTTH"" ~'{0}'", strRegExMaDTTH.Replace("'", "''"));
                     if (!string.IsNullOrEmpty(strRegExPArentRT))
                     {
@@ -521,14 +521,14 @@ namespace KETOAN
                 }
                 else
                 {
-                    this.loadDMToDataSet("DM_DTTH", @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTTH""");
+                    this.loadDMToDataSet("DM_DTTH", @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ""PARENT"" ~'^.+$' ORDER BY ""MA_DTTH""");
                     return this.dtset.Tables["DM_DTTH"];
                 }
 
             }
             else
             {
-                this.loadDMToDataSet("DM_DTTH", @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ""PARENT"" ~'^\.+$' ORDER BY ""MA_DTTH""");
+                this.loadDMToDataSet("DM_DTTH", @"SELECT ""MA_DTTH"", ""TEN_DTTH"" FROM ""DM_DTTH"" WHERE ""PARENT"" ~'^.+$' ORDER BY ""MA_DTTH""");
                 return this.dtset.Tables["DM_DTTH"];
             }
         }
@@ -631,6 +631,7 @@ namespace KETOAN
                                 this.booIsCalculateNT = false;
                             }
                             this.dgrDetail[this.dgrDetail.Columns["SO_TIEN"].Index, row.Index].Value = Math.Round((soTien * tyGiaTT));
+                            booIsCalculateTT = false;
                             dgrDetail.setDecimalCol();
                         }
                         catch (Exception err)
