@@ -155,9 +155,8 @@ namespace KETOAN
                     }
                 }
 
-                // check() runs only after every field passed. Whatever happens next, strAction is
-                // cleared and CTKT_ID is set from intCTKT__PR_KEY, even when the insert or update
-                // returned false.
+                // check() runs only after every field passed. strAction is cleared only after a
+                // successful insert or update, and CTKT_ID is set from intCTKT__PR_KEY either way.
                 if (boolStatus && check())
                 {
                     if (strAction.Equals("Edit"))
@@ -168,7 +167,15 @@ namespace KETOAN
                     {
                         bln_SaveData = Insert();
                     }
-                    strAction = "";
+                    if (bln_SaveData)
+                        strAction = "";
+                    else if (strAction.Equals("Edit") && transaction.Connection == null)
+                    {
+                        // The failed update ended Edit's transaction; a new one lets the user
+                        // save again or cancel.
+                        m_updateData.m_dbConn.Open();
+                        transaction = m_updateData.m_dbConn.BeginTransaction();
+                    }
                     CTKT_ID = intCTKT__PR_KEY;
                     miFilter.Enabled = true;
                     // save() runs only after a committed insert or update.
@@ -217,13 +224,14 @@ namespace KETOAN
                         try
                         {
                             // The period check uses the month and year of txtNgayHT. If the check
-                            // throws, the exception is only written to the console, and the
-                            // approval result from above stays in place, which is false here.
+                            // throws, the exception is written to the console and the period is
+                            // treated as locked.
                             checkHasDAduyet = checkKSKT(txtNgayHT.Date_DatabaseType.Month, txtNgayHT.Date_DatabaseType.Year, cbbDM_CTUKT__MA_CTU.Text);
                         }
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.ToString());
+                            checkHasDAduyet = true;
                         }
                         if (checkHasDAduyet)
                         {
