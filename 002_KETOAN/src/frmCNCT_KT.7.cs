@@ -89,10 +89,9 @@ namespace KETOAN {
 					strErr = string.Format("Trường \"{0}\" không được nhập thiếu.", "Ngày hạnh toán");
 					_isPass = false;
 				}
-				// This else branch overwrites the error set just above, so an empty posting date
-				// is reported only if the year check also fails. The locked-period check runs only
-				// when the year matches the report year.
-				if(!txtNgayHT.Date_DatabaseType.Year.ToString().Equals(frmParent.m_strNamBC)) {
+				// The year and lock checks run only when a posting date is present. The
+				// locked-period check runs only when the year matches the report year.
+				else if(!txtNgayHT.Date_DatabaseType.Year.ToString().Equals(frmParent.m_strNamBC)) {
 					strErr = "Năm hoạch toán phải giống với năm báo cáo.";
 					_isPass = false;
 				}
