@@ -56,7 +56,7 @@ namespace KETOAN
             hashtable.Add("TERMS", dgrDetail["TERMS", row.Index].Value.ToString());
 
             //Add chung tu ke toan (CTU_KT) info
-            hashtable.Add("MA_CTU", cbbDM_CTUKT__MA_CTU.SelectedText);
+            hashtable.Add("MA_CTU", cbbDM_CTUKT__MA_CTU.Text);
             hashtable.Add("SO_CTU", txtSoCTU.Text.Trim());
             // An empty date is passed as the NpgsqlDbType.Date enum value rather than a date; the
             // update layer receives that value in place of a real date.
