@@ -32,9 +32,9 @@ namespace KETOAN
                 strSql += " where 1=2 ";
 
             // The tax-code filter depends on tk_khue. That list is rebuilt by inVisible_BtnKKThue
-            // at the end of this method, so the filter here uses the accounts from the previous
-            // call.
-            string Where_Thue = strWhere_Thue();
+            // once the grid is bound, so the filter is built after that and uses this voucher's
+            // accounts.
+            string Where_Thue;
             DataGridViewCellStyle dataForMat = new DataGridViewCellStyle();
             dataForMat.Format = "dd/MM/yyyy";
             dtbl = m_getData.GetDataTableBySql(strSql);
@@ -49,6 +49,8 @@ namespace KETOAN
 
             //set dua du lieu vao grid
             dgr_KKThue.dataBinding(dtbl, rAr);
+            inVisible_BtnKKThue();
+            Where_Thue = strWhere_Thue();
             dgr_KKThue.Columns["NGAYHD_KH"].DefaultCellStyle = dataForMat;
             dgr_KKThue.Columns["PR_KEY"].Visible = false;
             dgr_KKThue.Columns["FR_KEY"].Visible = false;
@@ -171,7 +173,7 @@ namespace KETOAN
             }
             else
             {
-                returnString += " and \"MA_THUE\" not like 'TS%' ";
+                returnString = "(" + returnString + ") and \"MA_THUE\" not like 'TS%' ";
             }
 
             return returnString;
