@@ -22,22 +22,22 @@ namespace KETOAN
         /// </summary>
         private bool checkTiengHang_TiengThue()
         {
-            double DX = 0;
+            decimal DX = 0;
             for (int i = 0; i < dgr_KKThue.Rows.Count; i++)
             {
                 if ((dgr_KKThue["DSOCHUAVAT", i].Value != null))
                     if (dgr_KKThue["DSOCHUAVAT", i].Value.ToString().Trim().Equals("") == false)
                         if (Convert.ToDecimal(CSupportMethod.removeSepaNumber(dgr_KKThue["DSOCHUAVAT", i].Value.ToString())) != 0)
-                            DX = DX + Convert.ToDouble(CSupportMethod.removeSepaNumber(dgr_KKThue["DSOCHUAVAT", i].Value.ToString()));
+                            DX = DX + Convert.ToDecimal(CSupportMethod.removeSepaNumber(dgr_KKThue["DSOCHUAVAT", i].Value.ToString()));
 
                 if (dgr_KKThue["TIEN_THUE", i].Value != null)
                     if (dgr_KKThue["TIEN_THUE", i].Value.ToString().Trim().Equals("") == false)
                         if (Convert.ToDecimal(CSupportMethod.removeSepaNumber(dgr_KKThue["TIEN_THUE", i].Value.ToString())) != 0)
-                            DX = DX + Convert.ToDouble(CSupportMethod.removeSepaNumber(dgr_KKThue["TIEN_THUE", i].Value.ToString()));
+                            DX = DX + Convert.ToDecimal(CSupportMethod.removeSepaNumber(dgr_KKThue["TIEN_THUE", i].Value.ToString()));
             }
 
             //chỉ áp dụng thuế gtgt
-            if (Convert.ToDouble(txtTongVND.TextBoxNumber.Value)!= DX)
+            if (Convert.ToDecimal(txtTongVND.TextBoxNumber.Value)!= DX)
                 return false;
             return true;
                
@@ -218,8 +218,9 @@ namespace KETOAN
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WELTADOR.ExceptionHandler.Process(ex);
                 return false;
             }
 
