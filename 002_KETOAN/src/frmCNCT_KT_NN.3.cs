@@ -192,9 +192,8 @@ namespace KETOAN
             pr_key = this.dgrLeft.CurrentRow.Cells["PR_KEY"].Value;
             
             flagDelete = DeleteCTKT_NN(pr_key);
-            // Only the result of DeleteCTU_GTGT is kept; the value returned by DeleteCTKT_NN on
-            // the line above is overwritten before anything reads it.
-            flagDelete = DeleteCTU_GTGT(pr_key);
+            // DeleteCTU_GTGT runs only if DeleteCTKT_NN on the line above succeeded.
+            if (flagDelete) flagDelete = DeleteCTU_GTGT(pr_key);
 
             // The last-number counter is stepped back only when the deleted voucher holds the
             // current last number, so the next Add or Copy reuses that number and the sequence
@@ -512,6 +511,7 @@ namespace KETOAN
                     this._saveClick = false;
                     return;
                 }
+                WELTADOR.ExceptionHandler.Process(exception);
             }
             // After a failed save, the connection is closed and the connection and transaction are
             // disposed only when the connection is still open.
