@@ -85,12 +85,14 @@ namespace KETOAN
             if (key.ToString().Length == 0)
             {
                 ResetControl();
+                ResetHeaderControl();
                 return;
             }
             DataTable dt = GetCTKT(key);
             if (dt.Rows.Count == 0)
             {
                 ResetControl();
+                ResetHeaderControl();
                 return;
             }
             DataRow dr = dt.Rows[0];
@@ -271,6 +273,19 @@ namespace KETOAN
                     }
                 }
             }
+        }
+        private void ResetHeaderControl()
+        {
+            cbbLoaiCTU.Text = "";
+            txtSoCTU.Text = "";
+            txtNgayCTU.Text = "";
+            txtNgayHT.Text = "";
+            txtSoCTGS.Text = "";
+            txtNgayCTGS.Text = "";
+            _SoCTGS_SLGOC = false;
+            cbbDTPN.Text = "";
+            txtTenDTPN.Text = "";
+            txtDiaChiDTPN.Text = "";
         }
         void ResetControl()
         {
