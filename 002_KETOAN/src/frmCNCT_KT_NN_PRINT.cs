@@ -23,8 +23,8 @@ namespace KETOAN
                 {                  
                     // The flag is raised before AcceptChanges and lowered at the very end of the
                     // method, after both the normal path and the catch. Handlers that check it can
-                    // then tell this commit apart from a user edit. An early return skips the
-                    // reset, so the flag stays raised in that case.
+                    // then tell this commit apart from a user edit. Each early return lowers the
+                    // flag before leaving.
                     _blAcceptChanges = true;
                     (dgrChiTiet.DataSource as DataTable).AcceptChanges();
 
@@ -63,6 +63,7 @@ namespace KETOAN
                 // screen opens, and no message is shown.
                 if (tbPrint == null || tbPrint.Rows.Count == 0)
                 {
+                    _blAcceptChanges = false;
                     return;
                 }
                 DataTable tbKMCP = m_getData.GetDataTableBySql("SELECT \"MA_KMCP\", \"TEN_KMCP\",\"PARENT\" FROM \"DM_KMCP\" ORDER BY \"MA_KMCP\"");
@@ -784,6 +785,7 @@ namespace KETOAN
                 if (blCon == false)
                 {
                     alert.showDialog("Không có phiếu nào được in", alertStyle.OkOnly);
+                    _blAcceptChanges = false;
                     return;
                 }
                 // The form receives the enriched copy with names and MA_PHIEU, not the grid's
@@ -803,8 +805,8 @@ namespace KETOAN
             {
                 alert.showDialog("Có lỗi xẩy ra:" + Environment.NewLine + ex.Message, alertStyle.Error);
             }
-            // This also runs after the catch shows an error. The returns at 50 and 690 leave the
-            // method before reaching it.
+            // This also runs after the catch shows an error. The early returns lower the flag
+            // themselves before leaving the method.
             _blAcceptChanges = false;
         }
     }
