@@ -72,7 +72,7 @@ namespace KETOAN
                 DataTable changedTable = null;
                 if (!isUpdateAll)
                 {
-                    changedTable = dtSource.GetChanges();
+                    changedTable = dtSource.GetChanges() ?? dtSource.Clone();
                 }
                 else
                 {
@@ -255,11 +255,11 @@ namespace KETOAN
             sql.Append(" WHEN \"DM_CTUKT\".\"MA_CTU\" ~'^TM1$' THEN 'T0000'");
             sql.Append(" WHEN \"DM_CTUKT\".\"MA_CTU\" ~'^TM2$' THEN 'C0000'");
             sql.Append(" ELSE \"DM_CTUKT\".\"MA_CTU\" || '0000' ");
-            sql.Append(" END ELSE \"DM_SOCTU\".\"LAST_CTU\" END");
+            sql.Append(" END ELSE \"DM_SOCTU\".\"LAST_CTU\" END AS \"LAST_CTU\"");
             // A missing MA_DONVI defaults to the current member unit, so an insert from this row
             // is keyed to that unit.
             sql.AppendFormat(",CASE WHEN \"MA_DONVI\" IS NULL OR \"MA_DONVI\" ~'^ *$' THEN '{0}'", escapeSql(frmParent.m_strMaDVthanhvien));
-            sql.Append("ELSE \"MA_DONVI\" END");
+            sql.Append("ELSE \"MA_DONVI\" END AS \"MA_DONVI\"");
             sql.Append(",\"ENABLED\"");
             sql.Append("FROM \"DM_CTUKT\" ");
             sql.Append("LEFT JOIN ");
