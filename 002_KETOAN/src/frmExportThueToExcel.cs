@@ -37,6 +37,7 @@ namespace KETOAN
         private int MonthStart = 1;
         private int MonthEnd = 1;
         private Thread t;
+        private bool exportOk;
         /// <summary>
         /// The five groups are written to the template in this order, one block per group. Each
         /// holds whatever was selected when the path button was last clicked, not when Export is
@@ -79,6 +80,7 @@ namespace KETOAN
 
         private void btnExportToExcel_Click(object sender, EventArgs e)
         {
+            if (t != null && t.IsAlive) return;
             // With an empty path nothing happens. The path box is read-only and is filled only by
             // the save dialog.
             if (!txtPath_SaveExcel.Text.Trim().Equals(""))
@@ -113,6 +115,7 @@ namespace KETOAN
                         return;    
                     }
                 }
+                saveFileExcel.FileName = txtPath_SaveExcel.Text;
                 // Excel work runs off the UI thread. UI updates from it go through Invoke.
                 t = new Thread(run);
                 t.Start();
@@ -267,7 +270,8 @@ namespace KETOAN
                 if (File.Exists(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls"))) File.Delete(Path.Combine(Path.GetTempPath(), "Bangkemuavao.xls"));
             }
             catch { }
-            alert.showDialog("Kết xuất thành công",alertStyle.INFORMATION);
+            if (exportOk)
+                alert.showDialog("Kết xuất thành công",alertStyle.INFORMATION);
         }
 
         /// <summary>
@@ -278,6 +282,7 @@ namespace KETOAN
         {
             try
             {
+                exportOk = false;
                 timeAppStarted = System.DateTime.Now;
                 try
                 {
@@ -286,6 +291,8 @@ namespace KETOAN
                 catch (Exception)
                 {
                     alert.showDialog("Bạn chưa cài office", alertStyle.ERROR);
+                    this.flush();
+                    return;
                 }
                 int index, index_temp;
                 // Row layout: a group's block starts 3 rows after the previous block's subtotal
@@ -399,6 +406,7 @@ namespace KETOAN
                 excelApp.Workbooks[1].SaveAs(saveFileExcel.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, false, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 excelApp.Workbooks.Close();
                 excelApp.Application.Quit();
+                exportOk = true;
             }
             catch (Exception ex)
             {
@@ -451,6 +459,7 @@ namespace KETOAN
                 excelRange.Value2 = 0;
                 excelRange = (Excel.Range)excelWorkSheet.Cells[indexrow, 12];
                 excelRange.Value2 = 0;
+                if (sumTIEN_THUE == -1) sumTIEN_THUE = 0;
                 if (tblSource.Rows[indexrowinTable]["TIEN_THUE"] != System.DBNull.Value)
                 {
                     sumTIEN_THUE += Convert.ToDecimal(tblSource.Rows[indexrowinTable]["TIEN_THUE"]);
@@ -459,6 +468,7 @@ namespace KETOAN
             else if (tblSource.Rows[indexrowinTable]["THUE_XUAT"] != System.DBNull.Value && !tblSource.Rows[indexrowinTable]["MA_THUE"].ToString().Trim().Equals("VR0") && !tblSource.Rows[indexrowinTable]["MA_THUE"].ToString().Trim().Equals("VK0"))
             {
                 // The stored rate is a whole percent, so 10 is written as 0.1.
+                if (sumTIEN_THUE == -1) sumTIEN_THUE = 0;
                 excelRange.Value2 = Convert.ToDecimal(tblSource.Rows[indexrowinTable]["THUE_XUAT"]) / 100;
                 excelRange = (Excel.Range)excelWorkSheet.Cells[indexrow, 12];
                 excelRange.Value2 = tblSource.Rows[indexrowinTable]["TIEN_THUE"];
@@ -470,9 +480,9 @@ namespace KETOAN
             else
             {
                 // VR0 and VK0 rows leave the rate and tax cells as the template has them. They
-                // mark the group's tax subtotal as unwritten, unless later rows in the group move
-                // the value off -1.
-                sumTIEN_THUE = -1;
+                // mark the group's tax subtotal as unwritten only while no tax has been added in
+                // the group.
+                if (sumTIEN_THUE == 0) sumTIEN_THUE = -1;
             }
             excelRange = (Excel.Range)excelWorkSheet.Cells[indexrow, 13];
             excelRange.Value2 = tblSource.Rows[indexrowinTable]["GHICHU"];
@@ -565,7 +575,9 @@ namespace KETOAN
                     break;
 
                 case "5%":
-                    // The 5% and 10% groups filter on the rate value, not on a tax code.
+                    // The 5% and 10% groups filter on the rate value, and the first source also
+                    // keeps VR4 rows out.
+                    sqlGTGT_ano += " and \"MA_THUE\" <> 'VR4' ";
                     sqlGTGT_ano += " and \"THUE_XUAT\" = 5 ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
@@ -581,6 +593,7 @@ namespace KETOAN
                     break;
 
                 case "10%":
+                    sqlGTGT_ano += " and \"MA_THUE\" <> 'VR4' ";
                     sqlGTGT_ano += " and \"THUE_XUAT\" = 10 ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = false ) ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
@@ -619,6 +632,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" = 'VK7' ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  = " + Month;
+                    sqlGTGT_not += " and \"MA_THUE\" = 'VK7' ";
 
 
                     sqlGTGT_ano += " Union All";
@@ -793,6 +807,7 @@ namespace KETOAN
                     sqlGTGT_ano += " and \"MA_THUE\" = 'VK7' ";
                     sqlGTGT_ano += " and \"MA_THUE\" in ( select \"MA_THUE\" from \"DM_THUE\" where \"VAT_DAUVAO\" = true ) and \"MA_LHHDV\" = '01' ";
                     sqlGTGT_ano += " and date_part('month', \"NGAY_HT\")  >= " + MonthStart + " and date_part('month', \"NGAY_HT\")  <= " + MonthEnd;
+                    sqlGTGT_not += " and \"MA_THUE\" = 'VK7' ";
 
 
                     sqlGTGT_ano += " Union All";
