@@ -297,9 +297,9 @@ using System.Data;namespace KETOAN
             else
             { // NAM
                 // Year mode takes the year from the text box. The grid is reloaded only when it
-                // differs from the form's default year, and then every month column is set.
-                strNamBC = txtNam.Text.Trim();
-                if (strNamBC != IFS2008_Controls.frmParent.m_strNamBC) { loadDgr(); }
+                // differs from the year currently loaded, and then every month column is set.
+                string strNamMoi = txtNam.Text.Trim();
+                if (strNamMoi != strNamBC) { strNamBC = strNamMoi; loadDgr(); }
                     for (int i = 3; i < dgr.Columns.Count; i++)
                     {
                         for (int j = 0; j < dgr.Rows.Count; j++)
