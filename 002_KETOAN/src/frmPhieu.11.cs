@@ -344,9 +344,8 @@ namespace KETOAN
             objParam.TENDONVI = ucDutoanNganSachKiemLTM_Moi.txtTEN_DONVI.Text;
             objParam.KETOANTRUONG = "";
             objParam.MACTMT = ucDutoanNganSachKiemLTM_Moi.txtMA_CTMT.Text;
-            // MADIABAN reads the same box as MASODVSDNS, so both print the unit's budget-user
-            // code, not a separate area code.
-            objParam.MADIABAN = ucDutoanNganSachKiemLTM_Moi.txtMASO_DV_SDNS.Text;
+            // MADIABAN reads the unit's administrative area code box.
+            objParam.MADIABAN = ucDutoanNganSachKiemLTM_Moi.txtMA_DIABAN_HC.Text;
             objParam.MASODVSDNS = ucDutoanNganSachKiemLTM_Moi.txtMASO_DV_SDNS.Text;
             objParam.TENKHOBACNN = ucDutoanNganSachKiemLTM_Moi.txtTEN_KHOBAC.Text;
             objParam.MAKHOBAC = ucDutoanNganSachKiemLTM_Moi.txtMA_KHOBAC.Text;
