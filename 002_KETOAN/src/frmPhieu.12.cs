@@ -35,7 +35,7 @@ namespace KETOAN
 				ins.MACTMT = ucDutoanNganSachKiemCK_CT_Moi.txtMA_CTMT.Text;
 				ins.MADIABAN = ucDutoanNganSachKiemCK_CT_Moi.txtMA_DIABAN_HC.Text;
 				ins.MASODVSDNS = ucDutoanNganSachKiemCK_CT_Moi.txtMASO_DV_SDNS.Text;
-				ins.TENKHOBACNN = ucDutoanNganSachKiemCK_CT_Moi.txtSO_TAIKHOAN.Text;
+				ins.TENKHOBACNN = ucDutoanNganSachKiemCK_CT_Moi.txtTEN_KHOBAC.Text;
 				ins.MAKHOBAC = ucDutoanNganSachKiemCK_CT_Moi.txtMA_KHOBAC.Text;
 				ins.SOTAIKHOAN = ucDutoanNganSachKiemCK_CT_Moi.txtSO_TAIKHOAN.Text;
 				ins.TENCTMT = ucDutoanNganSachKiemCK_CT_Moi.txtTEN_CTMT.Text;
