@@ -421,7 +421,7 @@ namespace KETOAN
                     else
                     {
                         if (this.m_BangkeChungTu.m_getclkm != null)
-                            this.m_BangkeChungTu.txtTENNVON_BK.Text = m_BangkeChungTu.m_getclkm.htbNguonVon[txtMA_DTPN.Text.ToUpper()].ToString();
+                            this.m_BangkeChungTu.txtTENNVON_BK.Text = m_BangkeChungTu.m_getclkm.htbNguonVon[txtMA_DTPN.Text.ToUpper().Trim()].ToString();
                     }
                 }
             }
