@@ -33,7 +33,7 @@ namespace KETOAN
                 this.ucGiayNopTraKPBangTM_Moi.txtMA_CTMT.GotFocus += new EventHandler(this.txtMA_DTPN_GotFocus);
                 this.ucGiayNopTraKPBangTM_Moi.txtMA_CTMT.LostFocus += new EventHandler(this.txtMA_DTPN_LostFocus);
                 //Ma tu chu nhan kinh phi
-                this.ucGiayNopTraKPBangTM_Moi.txtMA_TCNKP.LostFocus += new EventHandler(this.txtMA_DTPN_GotFocus);
+                this.ucGiayNopTraKPBangTM_Moi.txtMA_TCNKP.LostFocus += new EventHandler(this.txtMA_DTPN_LostFocus);
                 this.ucGiayNopTraKPBangTM_Moi.txtMA_TCNKP.GotFocus += new EventHandler(this.txtMA_DTPN_GotFocus);
                 this.ucGiayNopTraKPBangTM_Moi.txtMA_TCNKP.CheckOnkeyTabSender += new CheckOnkeyTabSender(txtMA_CheckOnkeyTabSender);
                 this.ucGiayNopTraKPBangTM_Moi.txtTongTien.Text = GetTONGTIEN("SO_TIEN");
