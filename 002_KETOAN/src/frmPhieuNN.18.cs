@@ -231,15 +231,11 @@ namespace KETOAN
 						{
 							if (m_blSuDungPhieuMoi)
 							{
-								// The paying-unit fields are written before the box checks below.
-								// A pick from an NT, CQT or KB box therefore overwrites these
-								// fields as well as its own block.
-								ucUyNhiemChi2008.txtTEN_DONVI_K.Text = rowDTPN["TEN_DTPN"].ToString();
+								// The paying-unit fields are written after the box checks below.
+								// A pick from an NT, CQT or KB box therefore fills only its own
+								// block.
 								
-								ucUyNhiemChi2008.txtDIA_CHI_DV_K.Text = rowDTPN["DIA_CHI"].ToString();
-								ucUyNhiemChi2008.txtMASO_DV_SDNS_K.Text = rowDTPN["MASO_DV_SDNS"].ToString();
-								ucUyNhiemChi2008.txtSO_TAIKHOAN_K.Text = rowDTPN["SO_TAIKHOAN"].ToString();
-								ucUyNhiemChi2008.txtTEN_KHOBAC_K.Text = rowDTPN["TEN_KHOBAC"].ToString().Trim();
+
 
 
 							    if (((Control) m_txtMAcurrent).Name == "txMA_DTPN_NT")
@@ -260,6 +256,12 @@ namespace KETOAN
                                     ucUyNhiemChi2008.txtTEN_DONVI_NT_KHOBAC.Text = rowDTPN["TEN_DTPN"].ToString();
                                     break;
                                 }
+
+								ucUyNhiemChi2008.txtTEN_DONVI_K.Text = rowDTPN["TEN_DTPN"].ToString();
+								ucUyNhiemChi2008.txtDIA_CHI_DV_K.Text = rowDTPN["DIA_CHI"].ToString();
+								ucUyNhiemChi2008.txtMASO_DV_SDNS_K.Text = rowDTPN["MASO_DV_SDNS"].ToString();
+								ucUyNhiemChi2008.txtSO_TAIKHOAN_K.Text = rowDTPN["SO_TAIKHOAN"].ToString();
+								ucUyNhiemChi2008.txtTEN_KHOBAC_K.Text = rowDTPN["TEN_KHOBAC"].ToString().Trim();
 							}
 							else
 							{
