@@ -555,7 +555,7 @@ namespace KETOAN
                     {
                         if (m_BangkeChungTu.m_getclkm != null)
                         {
-                            m_BangkeChungTu.txtTENNVON_BK.Text = m_BangkeChungTu.m_getclkm.htbNguonVon[txt.Text.ToUpper()].ToString();
+                            m_BangkeChungTu.txtTENNVON_BK.Text = m_BangkeChungTu.m_getclkm.htbNguonVon[txt.Text.ToUpper().Trim()].ToString();
                         }
                     }
                 }
