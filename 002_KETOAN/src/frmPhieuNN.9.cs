@@ -302,6 +302,10 @@ namespace KETOAN
 
                    
                 }
+                else
+                {
+                    AddControl(ucBienLaiThuPhiLePhi);
+                }
                 ucBienLaiThuPhiLePhi.txtMA_DTPN_K.Focus();
             }
         }
