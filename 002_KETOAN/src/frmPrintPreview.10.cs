@@ -816,10 +816,9 @@ namespace KETOAN
         {
             decimal SO_TIEN = 0;
             string NameTien = string.Empty;
-            // These are object references compared with ==, so they count as equal only when both
-            // keys hold the same boxed instance or both are null. Equal strings held in separate
-            // objects count as different and send the row to NGOAI_TE.
-            if (htbContainAllNewValue["TIEN_HT"] == htbContainAllNewValue["DONVITIENTE"])
+            // The values are compared with object.Equals, so equal strings held in separate
+            // objects count as equal, as do two nulls. Differing values send the row to NGOAI_TE.
+            if (object.Equals(htbContainAllNewValue["TIEN_HT"], htbContainAllNewValue["DONVITIENTE"]))
                 NameTien = "SO_TIEN";
             else
                 NameTien = "NGOAI_TE";
@@ -842,7 +841,7 @@ namespace KETOAN
         {
             string BangChu = "";
             BangChu = Dichso.DIchso(sotien);
-            // Same reference comparison as in LaySoTien. When the currencies differ, every
+            // Object references are compared here, unlike LaySoTien. When the currencies differ, every
             // occurrence of the TIEN_HT text in the words is replaced by the DONVITIENTE text, so
             // the words produced by Dichso must contain the TIEN_HT text exactly.
             if (htbContainAllNewValue["TIEN_HT"] != htbContainAllNewValue["DONVITIENTE"])
@@ -865,10 +864,10 @@ namespace KETOAN
         private decimal LayTongSotienTrong_htbContainAllNewValue(Hashtable htbContainAllNewValue)
         {
             Decimal _Tongsotien = 0;
-            // Same reference comparison as above. Foreign-currency vouchers total TONGNGOAITE at
+            // Same value comparison as in LaySoTien. Foreign-currency vouchers total TONGNGOAITE at
             // DINHDANG_NTE decimals, and local ones total SOTIENSO at zero decimals, both with
             // banker's rounding. A missing key throws.
-            if (htbContainAllNewValue["TIEN_HT"] != htbContainAllNewValue["DONVITIENTE"])
+            if (!object.Equals(htbContainAllNewValue["TIEN_HT"], htbContainAllNewValue["DONVITIENTE"]))
             {
                 _Tongsotien = Convert.ToDecimal(htbContainAllNewValue["TONGNGOAITE"].ToString());
                 _Tongsotien = Decimal.Round(_Tongsotien, Convert.ToInt32(htbContainAllNewValue["DINHDANG_NTE"].ToString()), MidpointRounding.ToEven);
