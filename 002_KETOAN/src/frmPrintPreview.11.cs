@@ -1210,10 +1210,11 @@ namespace KETOAN
                             arrObj.Add("NOICAP1");
 
 
-                            // The list is not cleared after this pass, so the objects added next
-                            // are appended to the same list; names moved here are then listed
-                            // twice for the next call.
+                            // The list is cleared after this pass, so the next call gets only the
+                            // objects added after it.
                             this.ChangLocationObject("CHUDAUTU1", this.CHUDAUTU, 264, arrObj, 250);
+
+                            arrObj.Clear();
 
                             arrObj.Add("taikhoan");
                             arrObj.Add("SOTAIKHOANDOITAC1");
@@ -1242,9 +1243,9 @@ namespace KETOAN
                             arrObj.Add("noicap");
                             arrObj.Add("NOICAP1");
 
-                            // The anchor is the counterpart treasury object, but the text measured
+                            // The anchor is the counterpart project object, and the text measured
                             // is TENCTMT_K.
-                            this.ChangLocationObject("TENKHOBACNNDOITAC1", this.TENCTMT_K, 271, arrObj, 250);
+                            this.ChangLocationObject("TENCTMTDOITAC1", this.TENCTMT_K, 271, arrObj, 250);
 
                             #endregion
                             break;
@@ -1314,9 +1315,9 @@ namespace KETOAN
                                 arrObj.Add("sotienchu11");
                                 arrObj.Add("sotienchu21");
 
-                                // The counterpart treasury object is measured with the counterpart
+                                // The counterpart unit object is measured with the counterpart
                                 // unit name, tendonvi_doitac.
-                                this.ChangLocationObject("TENKHOBACNNDOITAC1", this.tendonvi_doitac, 384, arrObj, 360);
+                                this.ChangLocationObject("TENDONVIDOITAC1", this.tendonvi_doitac, 384, arrObj, 360);
                             }
                             #endregion
                             break;
