@@ -159,7 +159,7 @@ namespace KETOAN
                 strcopy += arr[i] + " ";
                 System.Drawing.Size size = TextRenderer.MeasureText(strcopy, font);
                 int widthW = size.Width;
-                if (widthW <= widthContaint)
+                if (widthW <= widthContaint || strcopy == arr[i] + " ")
                 {
                     strdest += arr[i] + " ";
                     i++;
@@ -786,7 +786,7 @@ namespace KETOAN
                     return TENCTMT.Substring(LengthCTMT1);
                 }
                 int pos = TENCTMT.Substring(0, LengthCTMT1).LastIndexOf(" ");
-                return TENCTMT.Substring(pos);
+                return TENCTMT.Substring(pos < 0 ? LengthCTMT1 : pos);
             }
             else return TENCTMT;
         }
