@@ -254,10 +254,9 @@ CloseAppWhenErr(oExcel, oBook, oSheet, sFileName, lex);
                     drnew["dvNopthue"] = 0;
                     drnew["SO_TIEN"] = dr["SO_TIEN"];
                     drnew["maHang"] = i;
-                    // Lines whose contra account starts with "333" count as tax; Substring throws
-                    // for values shorter than three characters, which the empty catch below
-                    // silently swallows, producing no XML.
-                    if (dr["TK_DOI_UNG"].ToString().Substring(0, 3) == "333")
+                    // Lines whose contra account starts with "333" count as tax; shorter or empty
+                    // values count as non-tax.
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333", StringComparison.Ordinal))
                     {
                         tiensothue += Convert.ToDecimal(dr["SO_TIEN"]);
                     }
@@ -279,8 +278,9 @@ CloseAppWhenErr(oExcel, oBook, oSheet, sFileName, lex);
                 else
                     ExportXML(sFileName, "RutDuToanNganSach_A_XML", htbContainAllNewValue, dtb);
             }
-            catch (Exception)
+            catch (Exception lex)
             {
+                alert.showDialog(lex.Message, alertStyle.Error);
             }
         }
         /// <summary>
@@ -369,10 +369,9 @@ dr["DIEN_GIAI"], dr["TEN_KMCP"]);
                     drnew["maHang"] = i;
                     // A line is tax if any of the contra, debit or credit account starts with
                     // "333"; TK_NO and TK_CO are checked only when those columns exist.
-                    if (dr["TK_DOI_UNG"].ToString().Substring(0, 3)
-== "333" || (dtbData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().Substring(0, 3)
-== "333") || (dtbData.Columns.Contains("TK_CO") && dr["TK_CO"].ToString().Substring(0, 3)
-== "333"))
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333", StringComparison.Ordinal)
+|| (dtbData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().StartsWith("333", StringComparison.Ordinal))
+|| (dtbData.Columns.Contains("TK_CO") && dr["TK_CO"].ToString().StartsWith("333", StringComparison.Ordinal)))
                     {
                         drnew["dvNopthue"] = dr["SO_TIEN"].ToString();
                         drnew["dvNhantien"] = 0;
@@ -407,8 +406,9 @@ dr["DIEN_GIAI"], dr["TEN_KMCP"]);
                 else
                     ExportXML(sFileName, "RutDuToanNganSach_XML", htbContainAllNewValue, dtb);
             }
-            catch (Exception)
+            catch (Exception lex)
             {
+                alert.showDialog(lex.Message, alertStyle.Error);
             }
         }
         /// <summary>
