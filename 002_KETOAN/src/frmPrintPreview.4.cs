@@ -89,9 +89,9 @@ namespace KETOAN
                     oXL.Cells[iSt, "I"] = dr["KMCP"].ToString();
                     oXL.Cells[iSt, "N"] = dr["SO_TIEN"];
                     // An account starting with 333 puts the amount in the tax column (O). Anything
-                    // else goes to the payee column (P). Both account values must have at least
-                    // three characters, because Substring(0, 3) throws on anything shorter.
-                    if (dr["TK_DOI_UNG"].ToString().Substring(0, 3) == "333"||(dtTableData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().Substring(0, 3) == "333"))
+                    // else goes to the payee column (P). An account value shorter than three
+                    // characters never matches 333.
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333")||(dtTableData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().StartsWith("333")))
                     {
                         oXL.Cells[iSt, "O"] = dr["SO_TIEN"].ToString();
                         Thuec += Convert.ToDecimal(dr["SO_TIEN"]);
@@ -255,7 +255,7 @@ namespace KETOAN
                     // Unlike the Excel version, a credit account starting with 333 also counts as
                     // tax. A row is either all tax or all payment, and the other column is set to
                     // 0.
-                    if (dr["TK_DOI_UNG"].ToString().Substring(0, 3) == "333" || (dtTableData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().Substring(0, 3) == "333" || dtTableData.Columns.Contains("TK_CO") && dr["TK_CO"].ToString().Substring(0, 3) == "333"))
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333") || (dtTableData.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().StartsWith("333") || dtTableData.Columns.Contains("TK_CO") && dr["TK_CO"].ToString().StartsWith("333")))
                     {
                         drNew["nopthue"] = dr["SO_TIEN"].ToString();
                         drNew["thanhToan"] = 0;
@@ -288,6 +288,7 @@ namespace KETOAN
             }
             catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
         }
 
@@ -566,7 +567,7 @@ namespace KETOAN
             }
             catch (Exception ex)
             {
-
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
         }
     }
