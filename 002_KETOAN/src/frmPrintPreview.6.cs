@@ -97,7 +97,7 @@ namespace KETOAN
                     // A line counts as a tax payment when its contra, debit or credit account code
                     // starts with 333. Its amount goes to nopThue and adds to the tax total. Every
                     // other line counts as a payment to the beneficiary.
-                    if (row["TK_DOI_UNG"].ToString().Substring(0, 3) == "333" || (dt.Columns.Contains("TK_NO") && row["TK_NO"].ToString().Substring(0, 3) == "333") || (dt.Columns.Contains("TK_CO") && row["TK_CO"].ToString().Substring(0, 3) == "333"))
+                    if (row["TK_DOI_UNG"].ToString().StartsWith("333", StringComparison.Ordinal) || (dt.Columns.Contains("TK_NO") && row["TK_NO"].ToString().StartsWith("333", StringComparison.Ordinal)) || (dt.Columns.Contains("TK_CO") && row["TK_CO"].ToString().StartsWith("333", StringComparison.Ordinal)))
                     {
                         rownew["nopThue"] = row["SO_TIEN"].ToString();
                         rownew["thanhToan"] = 0;
@@ -166,8 +166,9 @@ namespace KETOAN
 
                 ExportXML(sFileName, "GUYNHIEMCHI_XML", htbContainAllNewValue, dtMain);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
             finally
             {
@@ -260,8 +261,9 @@ namespace KETOAN
 
                 ExportXML(sFileName, "GRutTienMat_XML", htbContainAllNewValue, dtMain);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
             finally
             {
@@ -554,6 +556,7 @@ namespace KETOAN
             catch (Exception exx)
             {
                 CloseAppWhenErr(oXL, oWB, oSheet, sFileName, exx);
+                alert.showDialog(exx.Message, alertStyle.Error);
             }
             finally { }
 
@@ -766,8 +769,9 @@ namespace KETOAN
 
                 ExportXML(sFileName, "GDENGHITHANHTOANC302_XML", htbContainAllNewValue, dtMain);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
             finally
             {
