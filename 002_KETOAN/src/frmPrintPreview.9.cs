@@ -78,7 +78,7 @@ namespace KETOAN
 
                 // Rows 29-30 and 59-60 are written together, so both parts of the slip show the
                 // same rate and converted amount.
-                if (htbContainAllNewValue["TIEN_HT"] != htbContainAllNewValue["DONVITIENTE"])
+                if (!object.Equals(htbContainAllNewValue["TIEN_HT"], htbContainAllNewValue["DONVITIENTE"]))
                 {
                     app.Cells[29, "B"] =app.Cells[59, "B"] = GetStringTygia(htbContainAllNewValue);
                     app.Cells[30, "B"] = app.Cells[60, "B"] = GetStringSoTienQuiDoi(htbContainAllNewValue);
@@ -296,7 +296,7 @@ namespace KETOAN
                     app.Cells[startRow, "H"] = item["KM4"];
                     app.Cells[startRow, "I"] = item["KM5"];
                     app.Cells[startRow, "J"] = item["KM6"];
-                    app.Cells[startRow, "K"] = item["KM6"];
+                    app.Cells[startRow, "K"] = item["KM7"];
                     app.Cells[startRow, "L"] = item["MA_DTTH"];
                     stt += 1;
                     startRow += 1;
