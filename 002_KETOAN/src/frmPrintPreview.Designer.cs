@@ -23,6 +23,7 @@ namespace KETOAN
             // 
             this.ClientSize = new System.Drawing.Size(965, 526);
             this.Name = "frmPrintPreview";
+            this.ResumeLayout(false);
 
         }
 
