@@ -474,15 +474,13 @@ namespace KETOAN
                     App.Cells[row_BatDauGiaTriChiTiet, "I"] = dr["SO_TIEN"];
 
                     // Lines whose contra account, or debit account when that column exists, starts
-                    // with "333" go to column J and its subtotal; all others go to K. Substring(0,
-                    // 3) throws on values shorter than three characters, which sends the whole
-                    // export to the error path.
-                    if ((dr["TK_DOI_UNG"].ToString().Substring(0, 3) == "333"))
+                    // with "333" go to column J and its subtotal; all others go to K.
+                    if ((dr["TK_DOI_UNG"].ToString().StartsWith("333")))
                     {
                         App.Cells[row_BatDauGiaTriChiTiet, "J"] = dr["SO_TIEN"].ToString();
                         tougiatringuyente += Convert.ToDecimal(dr["SO_TIEN"]);
                     }
-                    else if ((table.Columns.Contains("TK_NO") && (dr["TK_NO"].ToString().Substring(0, 3) == "333")))
+                    else if ((table.Columns.Contains("TK_NO") && (dr["TK_NO"].ToString().StartsWith("333"))))
                     {
                         App.Cells[row_BatDauGiaTriChiTiet, "J"] = dr["SO_TIEN"].ToString();
                         tougiatringuyente += Convert.ToDecimal(dr["SO_TIEN"]);
