@@ -488,7 +488,7 @@ namespace KETOAN
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    MessageBox.Show(ex.ToString());
                     return;
                 }
                 finally
@@ -507,8 +507,16 @@ namespace KETOAN
                 {
                     loadData("DM_TK_MAP");
                 }
+                if (dtGoc == null)
+                {
+                    return;
+                }
                 Hashtable hs = hstable(dtGoc, "MA_TK", "MA_TK1");
                 loadData("DM_KMCP_MAP");
+                if (dtGoc == null)
+                {
+                    return;
+                }
                 Hashtable hs1 = hstable(dtGoc, "MA_KMCP", "MA_KMCP1");
                 LoadMa_Tk();
                 Hashtable hs2 = hstable(dtableMa_TK, "MA_TK", "TEN_TK");
@@ -548,6 +556,7 @@ namespace KETOAN
                 DirectoryInfo dir = new DirectoryInfo(folder);
                 bool blch_xoaSDD_chungtu = false;
                 Hashtable htTableTaiKhoan = new Hashtable();
+                Hashtable htTableKMCP = new Hashtable();
                 for (int j = 0; j < tables.Count; j++)
                 {
                     string pa = folder + tables[j].ToString() + ".xml";
@@ -601,6 +610,7 @@ namespace KETOAN
                                 }
                             }
 
+                            blch_xoaSDD_chungtu = true;
                             for (int i = 0; i < dtDuLieu.Rows.Count; i++)
                             {
                                 Hashtable htTable = new Hashtable();
@@ -691,22 +701,22 @@ namespace KETOAN
                                                     FormChuyenDoiDM_TK tkDLCu = new FormChuyenDoiDM_TK();
                                                     tkDLCu.intdm = 2;
                                                     tkDLCu.strMA_tkgoc = dtDuLieu.Rows[i][tableName.Rows[l]["column_name"].ToString()].ToString();
-                                                    if (!htTableTaiKhoan.Contains(tkDLCu.strMA_tkgoc))
+                                                    if (!htTableKMCP.Contains(tkDLCu.strMA_tkgoc))
                                                     {
                                                         tkDLCu.ShowDialog();
                                                     }
                                                     else
                                                     {
-                                                        htTable.Add(tableName.Rows[l]["column_name"].ToString(), htTableTaiKhoan[dtDuLieu.Rows[i][tableName.Rows[l]["column_name"].ToString()].ToString()]);
+                                                        htTable.Add(tableName.Rows[l]["column_name"].ToString(), htTableKMCP[dtDuLieu.Rows[i][tableName.Rows[l]["column_name"].ToString()].ToString()]);
                                                     }
                                                     if (!tkDLCu.blchapnhap)
                                                     {
                                                         continue;
                                                     }
                                                     htTable.Add(tableName.Rows[l]["column_name"].ToString(), strMA_TK_get);
-                                                    if (!htTableTaiKhoan.Contains(tkDLCu.strMA_tkgoc))
+                                                    if (!htTableKMCP.Contains(tkDLCu.strMA_tkgoc))
                                                     {
-                                                        htTableTaiKhoan.Add(tkDLCu.strMA_tkgoc, strMA_TK_get);
+                                                        htTableKMCP.Add(tkDLCu.strMA_tkgoc, strMA_TK_get);
                                                     }
                                                     continue;
                                                 }
@@ -875,6 +885,10 @@ namespace KETOAN
                                 {
                                     blch_xoaSDD_chungtu = Insert(tablename_Ma_TK, htTable, ref transaction, ref cnn_TH);
                                 }
+                                if (!blch_xoaSDD_chungtu)
+                                {
+                                    break;
+                                }
 
                             }
                             if (blch_xoaSDD_chungtu)
@@ -886,6 +900,8 @@ namespace KETOAN
                             {
                                 transaction.Rollback();
                                 cnn_TH.Close();
+                                IFS2008_Controls.alert.showDialog("Nhận dữ liệu không thành công!", alertStyle.Normal);
+                                return;
                             }
                             //Close connections 
 
@@ -1367,7 +1383,7 @@ namespace KETOAN
             _destinationFile = destinationFile;
             Thread _thread = new Thread(new ThreadStart(RunExtract));
             _thread.Start();
-            _thread.Abort();
+            _thread.Join();
         }
         #endregion
 
