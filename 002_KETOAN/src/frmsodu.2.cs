@@ -585,7 +585,11 @@ namespace KETOAN
             this.blImport = true;
             IFS2008_Util.clsExcel cls = new IFS2008_Util.clsExcel();
             cls.strFilePath = this.filImport;
-            if (cls.loadDataOnExcelFile(0))
+            // A file the loader cannot read throws; it takes the else branch below.
+            bool blDoc = false;
+            try { blDoc = cls.loadDataOnExcelFile(0); }
+            catch { }
+            if (blDoc)
             {
                 tbImport = cls.dsExcelWorkBook.Tables[0];
                 if (tbImport.Rows.Count > 0)
@@ -703,6 +707,11 @@ namespace KETOAN
                         IFS2008_Controls.alert.showDialog("File nhập dữ liệu bị lỗi ở bảng ghi thứ " + iIndex.ToString(), IFS2008_Controls.alertStyle.alert);
                     else IFS2008_Controls.alert.showDialog(strErr, IFS2008_Controls.alertStyle.alert);
                 }
+            }
+            else
+            {
+                tbOlde = dgrNhapSoDu.DataSource as DataTable;
+                this.Invoke(new MethodInvoker(CLOSEMESSAGE));
             }
         }
         /// <summary>
