@@ -36,7 +36,7 @@ namespace KETOAN
             
             // Accounts marked SPLITS are left out of the entry combo, while the filter combo below
             // still lists all accounts.
-            DataView dv = new DataView(m_tbTK, " SPLITS = false OR SPLITS = null", "MA_TK ASC", DataViewRowState.CurrentRows);
+            DataView dv = new DataView(m_tbTK, " SPLITS = false OR SPLITS IS NULL", "MA_TK ASC", DataViewRowState.CurrentRows);
             dv.ToTable(); 
             cbTaiKhoan.dataTable = dv.ToTable();
             // The "Tất cả" row is added to m_tbTK only after the entry combo got its own copy, so
