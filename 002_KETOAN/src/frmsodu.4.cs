@@ -72,6 +72,10 @@ namespace KETOAN
                 // The grid row is looked up by UNIQUEID because the grid can be sorted or
                 // filtered, so its index need not match the DataTable index.
                 int iRowindex = CSupportMethod.getRowIndex(this.dgrNhapSoDu, this.dgrNhapSoDu.Columns["UNIQUEID"].Index, this.strCrrentID);
+                if (iRowindex < 0)
+                {
+                    return;
+                }
                 // The numeric cells are written again through setdataForcell so that zero or empty
                 // amounts show as blank. The DataRow above stores the raw values, and for NO_DKY
                 // it only maps null to DBNull.
