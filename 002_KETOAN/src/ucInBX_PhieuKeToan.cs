@@ -82,7 +82,8 @@ namespace KETOAN
                 ms += "\nChứng từ gốc chưa nhập";
                 re = false;
             }
-            IFS2008_Controls.alert.showDialog(ms, IFS2008_Controls.alertStyle.ERROR);
+            if (!re)
+                IFS2008_Controls.alert.showDialog(ms, IFS2008_Controls.alertStyle.ERROR);
             return re;
         }
         private void ifS2008_GroupBox1_Enter(object sender, EventArgs e)
