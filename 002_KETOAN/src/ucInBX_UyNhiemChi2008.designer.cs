@@ -110,7 +110,8 @@ namespace KETOAN {
                 s += "\nTK chưa nhập";
                 kq = false;
             }
-            IFS2008_Controls.alert.showDialog(s, IFS2008_Controls.alertStyle.Warning);
+            if (!kq)
+                IFS2008_Controls.alert.showDialog(s, IFS2008_Controls.alertStyle.Warning);
             return kq;
         }
 
