@@ -209,13 +209,16 @@ namespace DynamicReport
 
 
                     //SO_SANH
-                    string strSO_SANH = "";
+                    string strSO_SANH = "", strHavingSoSanh = "";
                     if (frmRpViewer.arrCotCisNumber.Contains(strField_ALIAS_NAME))
                     {
                         string strSO_SANH_temp = drDieukien["SO_SANH"].ToString().Trim();
                         if (strSO_SANH_temp != "" && strSO_SANH_temp.IndexOfAny(new char[] { '>', '<', '=' }) >= 0)
                         {
-                            strSO_SANH = " and " + strCong_Tru + " " + strSO_SANH_temp + " ";
+                            if (strCong_Tru.Contains("sum("))
+                                strHavingSoSanh = " having " + strCong_Tru + " " + strSO_SANH_temp + " ";
+                            else
+                                strSO_SANH = " and " + strCong_Tru + " " + strSO_SANH_temp + " ";
                         }
                     }
 
@@ -279,6 +282,7 @@ namespace DynamicReport
                             strSelectSQL += tiengocSumTemp;
                         }
                     }
+                    strSelectSQL += strHavingSoSanh;
                 }
 
             }
@@ -482,17 +486,23 @@ namespace DynamicReport
                         {
                             strCong_Tru = "\"" + colField + "\"";
                         }
-                        strCong_Tru =  "0 - sum(\"" + colField + "\")";
+                        else
+                        {
+                            strCong_Tru =  "0 - sum(\"" + colField + "\")";
+                        }
 
                     }
 
-                    string strSO_SANH = "";
+                    string strSO_SANH = "", strHavingSoSanh = "";
                     if (frmRpViewer.arrCotCisNumber.Contains(strField_ALIAS_NAME))
                     {
                         string strSO_SANH_temp = drDieukien["SO_SANH"].ToString().Trim();
                         if (strSO_SANH_temp != "" && strSO_SANH_temp.IndexOfAny(new char[] { '>', '<', '=' }) >= 0)
                         {
-                            strSO_SANH = " and " + strCong_Tru + " " + strSO_SANH_temp + " ";
+                            if (strCong_Tru.Contains("sum("))
+                                strHavingSoSanh = " having " + strCong_Tru + " " + strSO_SANH_temp + " ";
+                            else
+                                strSO_SANH = " and " + strCong_Tru + " " + strSO_SANH_temp + " ";
                         }
                     }
 
@@ -570,6 +580,7 @@ namespace DynamicReport
                             strSelectSQL += tiengocSumTemp;
                         }
                     }
+                    strSelectSQL += strHavingSoSanh;
 
 
                 }
