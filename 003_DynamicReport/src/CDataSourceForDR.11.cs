@@ -428,10 +428,9 @@ namespace DynamicReport
                 //add thanh tien goc neu khong co nhom
                 if (tvGroup.Nodes.Count == 0 || !blCoSummary)
                 {
-                    // Reached when there are no grouping nodes, but tvGroup.Nodes[0] is still read
-                    // here whenever dsSumGroup already holds tables, which would throw on an empty
-                    // tree.
-                    if (dsSumGroup.Tables.Count > 0 && dsSumGroup.Tables.Contains(tvGroup.Nodes[0].Name + "_" + dtable.TableName))
+                    // Reached when there are no grouping nodes; tvGroup.Nodes[0] is read only when
+                    // the tree has nodes.
+                    if (tvGroup.Nodes.Count > 0 && dsSumGroup.Tables.Count > 0 && dsSumGroup.Tables.Contains(tvGroup.Nodes[0].Name + "_" + dtable.TableName))
                         tbSummary_Grand = dsSumGroup.Tables[tvGroup.Nodes[0].Name + "_" + dtable.TableName].Copy();
                     else
                         tbSummary_Grand = dtable.Copy();
@@ -558,10 +557,9 @@ namespace DynamicReport
                 {
                     for (int i = 0; i < tvGroup.Nodes.Count; i++)
                     {
-                        // Summary tables are addressed by position here, which relies on the
-                        // per-node tables having been added to dsSumGroup first and in node order,
-                        // before any other table.
-                        DataTable dtbTmp = dsSumGroup.Tables[i];
+                        // Summary tables are addressed by node name and source table name, as they
+                        // were added to dsSumGroup above.
+                        DataTable dtbTmp = dsSumGroup.Tables[tvGroup.Nodes[i].Name + "_" + dtable.TableName];
 
                         //lay danh sach cac dong co chi co cot nhom tuong ung
                         ArrayList arr_index_row_tong_nhom = new ArrayList();
