@@ -540,8 +540,8 @@ namespace DynamicReport
                         // Operators are tried in list order and the first one contained in the
                         // condition wins, so ">=" and "<=" must stay ahead of "=", ">" and "<";
                         // otherwise "x>=5" would match "=" first. "<>" comes last, so a condition
-                        // written with "<>" matches "<" first and is read as "less than".
-                        for (int i = 0; i < condArrOperator.Count; i++)
+                        // written with "<>" starts the search at "<>" and is read as "not equal".
+                        for (int i = conditionStr.Contains("<>") ? 5 : 0; i < condArrOperator.Count; i++)
                         {
                             if (conditionStr.Contains(condArrOperator[i].ToString()))
                             {
