@@ -168,7 +168,7 @@ namespace DynamicReport
             if (isrp)
             {
                 congthuc = congthuc.Replace(key, keyrp);
-                for (int jj = 0; jj < arrpt.Length; jj++)
+                for (int jj = arrpt.Length - 1; jj >= 0; jj--)
                 {
                     congthuc = congthuc.Replace("__" + jj.ToString(), arrpt[jj]);
                 }
@@ -205,7 +205,7 @@ namespace DynamicReport
                         // becomes "X-B-C".
                         if (vt == 0 || (vt > 0 && congthuc[vt - 1] == '+'))
                         {
-                            congthuc = congthuc.Replace(key, HtMaso_Congthuc[key].ToString());
+                            congthuc = strreplacechuan(phantudb, key, HtMaso_Congthuc[key].ToString(), congthuc);
                         }
                         else
                         {
@@ -233,7 +233,7 @@ namespace DynamicReport
                                     sochenvao = sochenvao.Insert(pt, ht_idxphantu[pt].ToString());
                                 }
                             }
-                            congthuc = congthuc.Replace(key, sochenvao);
+                            congthuc = strreplacechuan(phantudb, key, sochenvao, congthuc);
                         }
                     }
                 }
@@ -319,18 +319,32 @@ namespace DynamicReport
 
                 // Evaluation is strictly left to right with no operator precedence: "A+B*C" is
                 // computed as (A+B)*C. Parentheses only split operands; they do not group.
-                string[] sochuoi = congthuc.Split(mangphantu, StringSplitOptions.RemoveEmptyEntries);//array sochuoi cac khoang can tinh
-                // This assumes every operator sits between two operands. A leading "-" gives one
-                // more operator than sochuoi.Length - 1, so the write into phantu runs past the
-                // end of the array and throws.
+                string[] sochuoi = congthuc.Split(phantudb, StringSplitOptions.RemoveEmptyEntries);//array sochuoi cac khoang can tinh
+                // An operator is kept as a binary operator only when it follows an operand. A sign
+                // with no operand before it, such as a leading "-" or the "-" in "X*-B", negates
+                // the operand that follows it instead.
                 string[] phantu = new string[sochuoi.Length - 1];
+                bool[] amdau = new bool[sochuoi.Length];
+                bool coToanhang = false;
                 int j = 0;
                 for (int i = 0; i < congthuc.Length; i++)
                 {
                     if (arrphantu.Contains(congthuc[i].ToString()))
                     {
-                        phantu[j] = congthuc[i].ToString();//chứa các phần tử +, - , *, /
-                        j++;//j count from 0 to total-1
+                        if (coToanhang)
+                        {
+                            phantu[j] = congthuc[i].ToString();//chứa các phần tử +, - , *, /
+                            j++;//j count from 0 to total-1
+                            coToanhang = false;
+                        }
+                        else if (congthuc[i] == '-')
+                        {
+                            amdau[j] = !amdau[j];
+                        }
+                    }
+                    else if (congthuc[i] != '(' && congthuc[i] != ')')
+                    {
+                        coToanhang = true;
                     }
                 }
                 string separatorcsystem = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
@@ -364,6 +378,10 @@ namespace DynamicReport
                     }
                     catch (Exception)
                     {
+                    }
+                    if (amdau[i])
+                    {
+                        giatri = -giatri;
                     }
 
                     if (i == 0)
