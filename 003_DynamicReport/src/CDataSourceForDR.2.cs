@@ -515,9 +515,9 @@ namespace DynamicReport
                             }
                             else
                             {
-                                if (catBD > 0)
-                                    catBD--;
-                                returnResult.Rows[j][newColid] = returnResult.Rows[j][colid].ToString().Substring(catBD, catChuoi);
+                                if (catBD_tam > 0)
+                                    catBD_tam--;
+                                returnResult.Rows[j][newColid] = returnResult.Rows[j][colid].ToString().Substring(catBD_tam, catChuoi);
                             }
                         }
                     }
@@ -593,9 +593,9 @@ namespace DynamicReport
                                 }
                                 else
                                 {
-                                    if (catBD > 0)
-                                        catBD--;
-                                    returnResult.Rows[j][newColid] = returnResult.Rows[j][colid].ToString().Substring(catBD, catChuoi);
+                                    if (catBD_tam > 0)
+                                        catBD_tam--;
+                                    returnResult.Rows[j][newColid] = returnResult.Rows[j][colid].ToString().Substring(catBD_tam, catChuoi);
                                 }
                             }
                         }
@@ -933,7 +933,7 @@ namespace DynamicReport
                 }
                 // This adds a summary definition for the cotTon balance column, copied from the
                 // grouping node's entry.
-                if (frmRpViewer.isBCTH_TonTheokho)
+                if (frmRpViewer.isBCTH_TonTheokho && cotTon != "")
                 {
                     string mathem_ton = tvGroup.Nodes[0].Name;
                     int index_mathem_ton = -1;
@@ -1086,6 +1086,10 @@ namespace DynamicReport
                     {
                         if (colid_cot_output.Contains("+") || colid_cot_output.Contains("-") || colid_cot_output.Contains("*") || colid_cot_output.Contains("/"))
                         {
+                            if (colid_cot_output.Trim().StartsWith("-"))
+                            {
+                                colid_cot_output = "0" + colid_cot_output.Trim();
+                            }
                             string[] _listSplit = colid_cot_output.Split(keysToSplit, StringSplitOptions.RemoveEmptyEntries);
                             string[] _listOP = new string[_listSplit.Length - 1];
                             // A pure sum or difference that uses any SL_ column makes the output a
@@ -1332,7 +1336,7 @@ namespace DynamicReport
 
                 // Running balance by voucher, starting from zero. Rows with an empty NGAY_HT, such
                 // as pivot balance rows, are skipped and keep their value.
-                if (Loaibieu == 2 && cotTon_theoCtu != "")
+                if (Loaibieu == 2 && cotTon_theoCtu != "" && soxong_TonTheoCtu != "")
                 {
                     double tamTon = TonDau;
                     for (int i = 0; i < returnResult.Rows.Count; i++)
@@ -1347,7 +1351,7 @@ namespace DynamicReport
                     }
                 }
 
-                if (Loaibieu == 2 && KhoaCot12 != "")
+                if (Loaibieu == 2 && KhoaCot12 != "" && soxong != "")
                 {
                     double tamTon = TonChot_sum;
                     for (int i = 0; i < returnResult.Rows.Count; i++)
