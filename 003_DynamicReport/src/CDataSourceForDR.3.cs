@@ -299,13 +299,17 @@ namespace DynamicReport
                                 catch (Npgsql.NpgsqlException npgsqlEx)
                                 {
                                     // If the error says the temp table is missing, it is rebuilt
-                                    // once and the query retried. Any other Npgsql error leaves
-                                    // table_i empty, and the Columns.Count check below then skips
-                                    // the column.
+                                    // once and the query retried. Any other Npgsql error is shown,
+                                    // leaves table_i empty, and the Columns.Count check below then
+                                    // skips the column.
                                     if (npgsqlEx.Message.Contains("_tempTbl") && npgsqlEx.Message.Contains("does not exist"))
                                     {
                                         checkTempTable();
                                         table_i = m_getData.GetDataTableBySql(String_select_union);
+                                    }
+                                    else
+                                    {
+                                        IFS2008_Controls.alert.showDialog(npgsqlEx.Message, IFS2008_Controls.alertStyle.Error);
                                     }
                                 }
                             }
@@ -349,6 +353,10 @@ namespace DynamicReport
                                     {
                                         checkTempTable();
                                         table_i = m_getData.GetDataTableBySql(select_temp);
+                                    }
+                                    else
+                                    {
+                                        IFS2008_Controls.alert.showDialog(npgsqlEx.Message, IFS2008_Controls.alertStyle.Error);
                                     }
                                 }
                             }
@@ -1433,6 +1441,10 @@ namespace DynamicReport
                         if (congthuc_i.Contains("+") || congthuc_i.Contains("-")
                             || congthuc_i.Contains("*") || congthuc_i.Contains("/"))
                         {
+                            if (congthuc_i.Trim().StartsWith("-"))
+                            {
+                                congthuc_i = "0" + congthuc_i.Trim();
+                            }
                             string[] splitArray = congthuc_i.Split(strArray, StringSplitOptions.RemoveEmptyEntries);                                                       
                             string[] congthucArray = new string[splitArray.Length - 1];
 
@@ -1730,7 +1742,7 @@ namespace DynamicReport
                 #region 20200731 ton luy ke theo chung tu
                 if (Loaibieu == 2)
                 {
-                    if (cotTon_theoCtu != "")
+                    if (cotTon_theoCtu != "" && pCtu != "" && pcolumssId != "")
                     {
                         // The running quantity starts from the opening balance, adds inflow and
                         // subtracts outflow row by row. For example, opening 75, then +10 in and
@@ -1758,12 +1770,23 @@ namespace DynamicReport
                 #region 20200731 ton luy ke theo thong tu
                 if (Loaibieu == 2)
                 {
-                    if (cotTon_theoCtu_ThongTu != "")
+                    if (cotTon_theoCtu_ThongTu != "" && pCtu_TT != "" && pcolumssId_TT != "")
                     {
                         // The running money balance works the same way: opening value plus pCtu_TT
                         // minus pcolumssId_TT per dated row. For example, 1,200,000 + 200,000 −
                         // 150,000 gives 1,250,000.
                         double sl_TonDauKi_Temp_TT = sl_TonDauKy_TT;
+                        if (listCannotChange_VTHH.Contains(pCtu_TT))
+                        {
+                            if (frmRpViewer.tygiaNT > 0 && frmRpViewer.tygiaNT != 1)
+                            {
+                                sl_TonDauKi_Temp_TT /= frmRpViewer.tygiaNT;
+                            }
+                            if (frmRpViewer.donvitinh != 1)
+                            {
+                                sl_TonDauKi_Temp_TT /= frmRpViewer.donvitinh;
+                            }
+                        }
 
                         for (int i = 0; i < dtResult.Rows.Count; i++)
                         {
