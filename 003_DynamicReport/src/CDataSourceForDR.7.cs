@@ -99,11 +99,15 @@ namespace DynamicReport
                             {
                                 // If the session temp table is missing, checkTempTable is called
                                 // and the query is run once more. Any other Npgsql error is
-                                // dropped, and dt stays the empty table.
+                                // passed on to the outer handler.
                                 if (ex.Message.Contains("_tempTbl") && ex.Message.Contains("does not exist"))
                                 {
                                     checkTempTable();
                                     dt = m_getData.GetDataTableBySql(strsql);
+                                }
+                                else
+                                {
+                                    throw;
                                 }
                             }
                         }
@@ -162,6 +166,10 @@ namespace DynamicReport
                                 {
                                     checkTempTable();
                                     dt = m_getData.GetDataTableBySql(strsql);
+                                }
+                                else
+                                {
+                                    throw;
                                 }
                             }
                         }
@@ -587,7 +595,7 @@ namespace DynamicReport
                             for (int j = 0; j < arrMa.Count; j++)
                             {
                                 DataTable dttemp = new DataTable();
-                                if (arrMa[j].ToString() == "")
+                                if (arrMa[j].ToString() == "" || arrMa[j].ToString() == "[empty]")
                                 {
                                     dttemp = CSupportForDR.SelectDataTable(dtable, ma + " = '' or " + ma + " is null", "");
                                     arrMa[j] = "[empty]";
@@ -827,10 +835,15 @@ namespace DynamicReport
                         {
                             if (congtru.Contains("+") || congtru.Contains("-") || congtru.Contains("*") || congtru.Contains("/"))
                             {
+                                if (congtru.Trim().StartsWith("-"))
+                                {
+                                    congtru = "0" + congtru.Trim();
+                                }
                                 string[] arrCot = congtru.Split(strTemp, StringSplitOptions.RemoveEmptyEntries);
                                 // The operators are collected in order. There is one fewer
-                                // operator than operands. A leading sign, or two signs in a row,
-                                // makes the counts differ and can throw an index error.
+                                // operator than operands. A leading minus gets a 0 put in front
+                                // above; a leading plus, or two signs in a row, makes the counts
+                                // differ and can throw an index error.
                                 string[] arrChar = new string[arrCot.Length - 1];
                                 int tempKitu = 0;
                                 for (int j = 0; j < congtru.Length; j++)
