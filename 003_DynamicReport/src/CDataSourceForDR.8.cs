@@ -32,15 +32,16 @@ namespace DynamicReport
                     dtTemp.Rows.Add(drowTemp);
                     dtChuan = dtTemp;
                 }
+                string[] arrNGUONSL_ID_goc = (string[])arrNGUONSL_ID.Clone();
                 for (int ct = 0; ct < dtChuan.Rows.Count; ct++)
                 {
+                    arrNGUONSL_ID = (string[])arrNGUONSL_ID_goc.Clone();
                     if (dtChuan.Rows[ct]["DBFS_SL"].ToString() == "TTKB")
                     {
                         for (int ns = 0; ns < arrNGUONSL_ID.Length; ns++)
                         {
-                            // The ids are rewritten in the caller's own array, so the change
-                            // outlives this call. After one rewrite, "+10" becomes "+107" and no
-                            // longer matches "10", so later TTKB rows do not map it a second time.
+                            // The ids are rewritten in a copy made for this row, so the caller's
+                            // array and the later rows keep the original ids.
                             if (arrNGUONSL_ID[ns].Substring(1) == "10")
                             {
                                 // Replace acts on the whole string, but Substring(1) has just
@@ -134,7 +135,7 @@ namespace DynamicReport
                 // The operator found first in this list decides the split. Because ">=" and "<="
                 // come before ">" and "<", a text such as ">=5" is read as >= rather than as >
                 // with "=5" left over.
-                ArrayList arrayList = new System.Collections.ArrayList(new string[] { ">=", "<=", "==", ">", "<", "<>", "!=" });
+                ArrayList arrayList = new System.Collections.ArrayList(new string[] { ">=", "<=", "==", "<>", "!=", ">", "<" });
                 // Lay ra tung dieu kien de dua vao filter
                 for (int i = 0; i < dtDKsummary.Rows.Count; i++)
                 {
@@ -180,9 +181,9 @@ namespace DynamicReport
                         if (arr_conditionEX[1].Trim() != "")
                         {
                             conditionChuoiSoSanh = arr_conditionEX[1].Trim();
-                            // This assignment replaces the trimmed value with the untrimmed one
-                            // stripped of double quotes, so "\"C\"" compares as C.
-                            conditionChuoiSoSanh = arr_conditionEX[1].Trim('\"');
+                            // This assignment strips double quotes from the trimmed value, so
+                            // "\"C\"" compares as C.
+                            conditionChuoiSoSanh = arr_conditionEX[1].Trim().Trim('\"');
                         }
                         if (arr_conditionEX[0].Trim() != "")
                         {
@@ -206,13 +207,13 @@ namespace DynamicReport
                                         dtable.Rows[j][cotSelected] = "";
                                     }
                                     break;
-                                case 5://<>
+                                case 3://<>
                                     if (valueOfField == conditionChuoiSoSanh)
                                     {
                                         dtable.Rows[j][cotSelected] = "";
                                     }
                                     break;
-                                case 6://!=
+                                case 4://!=
                                     if (valueOfField == conditionChuoiSoSanh)
                                     {
                                         dtable.Rows[j][cotSelected] = "";
@@ -265,19 +266,25 @@ namespace DynamicReport
                                         dtable.Rows[j][cotSelected] = "";
                                     }
                                     break;
-                                case 3://>
+                                case 5://>
                                     if (valueOfField != "" && (Convert.ToDouble(valueOfField) <= conditionValue))
                                     {
                                         dtable.Rows[j][cotSelected] = "";
                                     }
                                     break;
-                                case 4://<
+                                case 6://<
                                     if (valueOfField != "" && (Convert.ToDouble(valueOfField) >= conditionValue))
                                     {
                                         dtable.Rows[j][cotSelected] = "";
                                     }
                                     break;
-                                case 5://<>
+                                case 3://<>
+                                    if (valueOfField != "" && (Convert.ToDouble(valueOfField) == conditionValue))
+                                    {
+                                        dtable.Rows[j][cotSelected] = "";
+                                    }
+                                    break;
+                                case 4://!=
                                     if (valueOfField != "" && (Convert.ToDouble(valueOfField) == conditionValue))
                                     {
                                         dtable.Rows[j][cotSelected] = "";
