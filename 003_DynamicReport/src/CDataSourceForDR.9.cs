@@ -393,13 +393,16 @@ namespace DynamicReport
                         }
                     }
 
-                    string strDieuKienSoSanh = "";
+                    string strDieuKienSoSanh = "", strHavingSoSanh = "";
                     if (frmRpViewer.arrCotCisNumber.Contains(strCotGiaTri))
                     {
                         string dk_SoSanh = dr["SO_SANH"].ToString().Trim();
                         if (dk_SoSanh != "" && dk_SoSanh.IndexOfAny(new char[] { '>', '<', '=' }) >= 0)
                         {
-                            strDieuKienSoSanh = " and " + strfield + " " + dk_SoSanh + " ";
+                            if (Loaibieu == 3)
+                                strHavingSoSanh = " having " + strfield + " " + dk_SoSanh + " ";
+                            else
+                                strDieuKienSoSanh = " and " + strfield + " " + dk_SoSanh + " ";
                         }
                     }
 
@@ -445,6 +448,7 @@ namespace DynamicReport
                         else if (strGroupByCtu != "" && _strColMoney == "")
                             strSelect += strGroupByCtu;
                     }
+                    strSelect += strHavingSoSanh;
                 }
             }
             catch (Exception ex)
@@ -640,13 +644,16 @@ namespace DynamicReport
                         }
                     }
 
-                    string strDieuKienSoSanh = "";
+                    string strDieuKienSoSanh = "", strHavingSoSanh = "";
                     if (frmRpViewer.arrCotCisNumber.Contains(strCotGiaTri))
                     {
                         string dk_SoSanh = dr["SO_SANH"].ToString().Trim();
                         if (dk_SoSanh != "" && dk_SoSanh.IndexOfAny(new char[] { '>', '<', '=' }) >= 0)
                         {
-                            strDieuKienSoSanh = " and " + strfield + " " + dk_SoSanh + " ";
+                            if (Loaibieu == 3)
+                                strHavingSoSanh = " having " + strfield + " " + dk_SoSanh + " ";
+                            else
+                                strDieuKienSoSanh = " and " + strfield + " " + dk_SoSanh + " ";
                         }
                     }
 
@@ -692,6 +699,7 @@ namespace DynamicReport
                         else if (strGroupByCtu != "" && _strColMoney == "")
                             strSelect += strGroupByCtu;
                     }
+                    strSelect += strHavingSoSanh;
                 }
             }
             catch (Exception ex)
