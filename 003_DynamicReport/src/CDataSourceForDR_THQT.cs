@@ -601,11 +601,12 @@ namespace DynamicReport
                             }
                             else
                             {
-                                if (v1 > 0)
+                                int batdau = v1;
+                                if (batdau > 0)
                                 {
-                                    v1 = v1 - 1;
+                                    batdau = batdau - 1;
                                 }
-                                dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(v1, v2);
+                                dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(batdau, v2);
                             }
                         }
                     }
@@ -668,11 +669,12 @@ namespace DynamicReport
                                 }
                                 else
                                 {
-                                    if (v1 > 0)
+                                    int batdau = v1;
+                                    if (batdau > 0)
                                     {
-                                        v1 = v1 - 1;
+                                        batdau = batdau - 1;
                                     }
-                                    dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(v1, v2);
+                                    dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(batdau, v2);
                                 }
                             }
                         }
@@ -2944,8 +2946,10 @@ namespace DynamicReport
         {
             try
             {
+                string[] arrNGUONSL_ID_goc = (string[])arrNGUONSL_ID.Clone();
                 for (int j = 0; j < dtChuan.Rows.Count; j++)
                 {
+                    arrNGUONSL_ID = (string[])arrNGUONSL_ID_goc.Clone();
                     if (dtChuan.Rows[j]["DBFS_SL"].ToString() == "TTKB")
                     {
                         for (int i = 0; i < arrNGUONSL_ID.Length; i++)
@@ -3057,7 +3061,7 @@ namespace DynamicReport
                         if (strCongthuc.Trim() == "") continue;
                     }
 
-                    for (int j = 0; j < arrSoSanh.Length; j++)
+                    for (int j = strSoSanh.Contains("<>") ? 5 : 0; j < arrSoSanh.Length; j++)
                     {
                         if (strSoSanh.Contains(arrSoSanh[j].ToString()))
                         {
@@ -3116,6 +3120,7 @@ namespace DynamicReport
                 if (row != null)
                 {
                     
+                    string maLoaiDT_NO = "";
                     #region check nếu thêm ngày thì đổi khác đi, hiệu quả
                     if (row["THOI_GIAN"].ToString().Trim() == "Empty(ngay_ctu)" 
                     && row["NO_CO"].ToString().Trim() == "N" 
@@ -3124,7 +3129,7 @@ namespace DynamicReport
                         row["THOI_GIAN"] = "Empty(ngay_ctu)_NO";
                         if (HtDateFilterString["Empty(ngay_ctu)_NO"].ToString().Contains("@maloaidt@"))
                         {
-                            HtDateFilterString["Empty(ngay_ctu)_NO"] = HtDateFilterString["Empty(ngay_ctu)_NO"].ToString().Replace("@maloaidt@", row["MA_LOAIDT"].ToString());
+                            maLoaiDT_NO = row["MA_LOAIDT"].ToString();
                         }
                         row["MA_LOAIDT"] = "";
                     }
@@ -3368,6 +3373,7 @@ namespace DynamicReport
                         if (HtDateFilterString.ContainsKey(row["THOI_GIAN"].ToString()))
                         {
                             strWhenGetArises_byDateFilter = HtDateFilterString[row["THOI_GIAN"].ToString()].ToString();
+                            if (maLoaiDT_NO != "") strWhenGetArises_byDateFilter = strWhenGetArises_byDateFilter.Replace("@maloaidt@", maLoaiDT_NO);
                             if (row["DBFS_SL"].ToString() == "TTKB" && Mabieu != "SO_NKCH" && Ma_MauBC != "SO_NKCH")
                             {
                                 strWhenGetArises_byDateFilter = strWhenGetArises_byDateFilter.Replace("NGAY_HT", "NGAY_TTKB");
@@ -4370,7 +4376,7 @@ namespace DynamicReport
                     ArrayList arrSoSanh1 = new ArrayList(new string[] { ">=", "<=", "=", ">", "<", "<>" });
                     int vitri = 0;
                     double giatricmdk = 0;
-                    for (int j = 0; j < arrSoSanh1.Count; j++)
+                    for (int j = ss.Contains("<>") ? 5 : 0; j < arrSoSanh1.Count; j++)
                     {
                         if (ss.Contains(arrSoSanh1[j].ToString()))
                         {
