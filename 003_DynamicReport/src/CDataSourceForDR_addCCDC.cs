@@ -1444,10 +1444,15 @@ namespace DynamicReport
                         congtrucot.Contains("/")))
                     {
 
+                        if (congtrucot.Trim().StartsWith("-"))
+                        {
+                            congtrucot = "0" + congtrucot.Trim();
+                        }
                         string[] split = congtrucot.Split(Patterns,
                             StringSplitOptions.RemoveEmptyEntries);
                         // Operators are collected in text order, one fewer than the operands. A
-                        // leading minus would give more operators than slots and throw.
+                        // leading minus gets a 0 put in front above, so it reads as 0 minus the
+                        // first operand.
                         string[] Opers = new string[split.Length - 1];
 
                         // A pure sum or difference that uses an SL_ quantity column makes the
@@ -1736,10 +1741,17 @@ namespace DynamicReport
                 // row by row in sort order. For example, 380 + 50 - 20 gives 410. Rows without
                 // NGAY_HT, such as the opening row, keep their own value.
                 if (Loaibieu == 2 &&
-                         strcolDauKy != "")
+                         strcolDauKy != "" && cotdt_Nodauky != "")
                 {
                     //CTNX_ID asc, HDNX_ID asc
                     double ton_gtritichluy = tonluyKe_dngoai_daukynam; //so lieu gtri dau ky nam
+                    if (strArrAll.Contains(cotdt_Nodauky))
+                    {
+                        if (frmRpViewer.tygiaNT > 0 && frmRpViewer.tygiaNT != 1)
+                            ton_gtritichluy = ton_gtritichluy / frmRpViewer.tygiaNT;
+                        if (frmRpViewer.donvitinh != 1)
+                            ton_gtritichluy = ton_gtritichluy / frmRpViewer.donvitinh;
+                    }
                     for (int irow = 0; irow < dtSource.Rows.Count; irow++)
                     {
                         if (dtSource.Rows[irow]["NGAY_HT"].ToString() == "")
@@ -1765,10 +1777,17 @@ namespace DynamicReport
                 // The same running balance is kept for the in-period column, starting from the
                 // value carried to the start date and using its own debit and credit columns.
                 if (Loaibieu == 2 &&
-                    strcolXuat_trongky != "" )
+                    strcolXuat_trongky != "" && cotdt_Nodauky_ot != "")
                 {
                     // CTNX_ID asc, HDNX_ID asc
                     double ton_gtritichluy = tonluyKe_dngoai_tungay; //lay gia tri tich of all CTNX_ID and HDNX_ID
+                    if (strArrAll.Contains(cotdt_Nodauky_ot))
+                    {
+                        if (frmRpViewer.tygiaNT > 0 && frmRpViewer.tygiaNT != 1)
+                            ton_gtritichluy = ton_gtritichluy / frmRpViewer.tygiaNT;
+                        if (frmRpViewer.donvitinh != 1)
+                            ton_gtritichluy = ton_gtritichluy / frmRpViewer.donvitinh;
+                    }
                     for (int irow = 0; irow < dtSource.Rows.Count; irow++)
                     {
                         if (dtSource.Rows[irow]["NGAY_HT"].ToString() == "")
