@@ -17,8 +17,21 @@ namespace DynamicReport
         {
             DataTable ds = ReadExcelFile(FilePath);
             Excel.ApplicationClass excel = new Excel.ApplicationClass();
-          
-            Excel.Worksheet xlWorkSheet = (Excel.Worksheet)excel.Worksheets.get_Item(1);
+            excel.Workbooks.Open(FilePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing
+                , Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            // The sheet that was read is written to, found by its name from the schema.
+            object sheetKey = 1;
+            string sSheetName = ds.TableName;
+            if (sSheetName.Length > 1 && sSheetName.StartsWith("'") && sSheetName.EndsWith("'"))
+            {
+                sSheetName = sSheetName.Substring(1, sSheetName.Length - 2).Replace("''", "'");
+            }
+            if (sSheetName.EndsWith("$"))
+            {
+                sheetKey = sSheetName.Substring(0, sSheetName.Length - 1);
+            }
+            Excel.Worksheet xlWorkSheet = (Excel.Worksheet)excel.Worksheets.get_Item(sheetKey);
+            ((Excel._Worksheet)xlWorkSheet).Activate();
  
             int row = 0;
             foreach (DataRow r in ds.Rows)
@@ -89,12 +102,13 @@ namespace DynamicReport
             OleDbConnection oconn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\";data source=" + FilePath);
             oconn.Open();
             DataTable tbSchema = oconn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-            // Only the first table in the schema list is read. Its position may not match the
-            // first sheet that is written to.
+            // Only the first table in the schema list is read. Its name is kept as the table name
+            // so the same sheet is written to.
             String sSheetName = tbSchema.Rows[0]["TABLE_NAME"].ToString();
             // Doubling "]" escapes the sheet name inside the bracketed identifier.
             OleDbDataAdapter data = new OleDbDataAdapter("select * from [" + sSheetName.Replace("]", "]]") + "]", oconn);
             data.Fill(dt);
+            dt.TableName = sSheetName;
             oconn.Close();
             return dt;
 
@@ -308,7 +322,7 @@ namespace DynamicReport
             sp = frmParent.m_strSepaNumber;
             dc = frmParent.m_strDecimal;
             System.Globalization.NumberFormatInfo nfi = System.Globalization.NumberFormatInfo.CurrentInfo;
-            string tempstrSepaNumber = sp;
+            string tempstrSepaNumber = sp == nfi.NumberDecimalSeparator ? nfi.NumberGroupSeparator : sp;
             string tempstrDecimal = nfi.NumberDecimalSeparator;
 
 
@@ -341,9 +355,9 @@ namespace DynamicReport
                 if (sp != " ")
                 {
 
-                     // The parked "!!" marks go back to sp, so only the decimal mark has changed.
-                     // Example: "1!!234,5" becomes "1,234,5" when the current decimal separator is
-                     // ",".
+                     // The parked "!!" marks go back to sp, or to the current group separator when
+                     // sp equals the current decimal separator. Example: "1!!234,5" becomes
+                     // "1.234,5" when the current decimal separator is "," and group is ".".
                      App.Cells.Replace(@"!!", tempstrSepaNumber, Excel.XlLookAt.xlPart, Excel.XlSearchOrder.xlByRows, false, false);
                 }
                
