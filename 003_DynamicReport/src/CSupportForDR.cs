@@ -1001,8 +1001,8 @@ namespace DynamicReport
 
 
                 // Commas are turned into points so that margins written under a comma-decimal
-                // culture still parse in DeviceInfo; here no unit is added, while Export adds
-                // "cm".
+                // culture still parse in DeviceInfo; the Excel device info adds no unit, while
+                // the PDF one and Export add "cm".
                 string strTopMargin = TopMargin.ToString().Replace(",", ".");
                 string strLeftMargin = LeftMargin.ToString().Replace(",", ".");
                 string strRightMargin = RightMargin.ToString().Replace(",", ".");
@@ -1018,6 +1018,19 @@ namespace DynamicReport
                            "  <MarginLeft>" + strLeftMargin + "</MarginLeft>" +
                            "  <MarginRight>" + strRightMargin + "</MarginRight>" +
                            "  <MarginBottom>" + strBottomMargin + "</MarginBottom>" +
+                           "</DeviceInfo>";
+                }
+                else if (FileType.Trim().ToUpper() == "PDF")
+                {
+                    deviceInfo =
+                           "<DeviceInfo>" +
+                           "  <OutputFormat>PDF</OutputFormat>" +
+                         "  <PageWidth>" + strWidth + "</PageWidth>" +
+                         "  <PageHeight>" + strHeight + "</PageHeight>" +
+                           "  <MarginTop>" + strTopMargin + "cm</MarginTop>" +
+                           "  <MarginLeft>" + strLeftMargin + "cm</MarginLeft>" +
+                           "  <MarginRight>" + strRightMargin + "cm</MarginRight>" +
+                           "  <MarginBottom>" + strBottomMargin + "cm</MarginBottom>" +
                            "</DeviceInfo>";
                 }
 
@@ -1251,7 +1264,7 @@ namespace DynamicReport
             //TINH_THEO_NGAYCTU
             string TINH_THEO_NGAYCTU = m_getData.GetDataAsString("select \"GIA_TRI\" from \"BIEN_HT\" where \"TEN_BIEN\" = 'TINH_THEO_NGAYCTU';");
             List<string> LST_BIEUS_SUDUNGNGAYCTU = new List<string>();            
-            LST_BIEUS_SUDUNGNGAYCTU.AddRange(TINH_THEO_NGAYCTU.Split(new char[] { ',' }));
+            LST_BIEUS_SUDUNGNGAYCTU.AddRange(TINH_THEO_NGAYCTU.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
 
             // The date column switches from NGAY_HT to NGAY_CTU only when the root report key
             // returned by GetParetFromKey appears in the comma-separated TINH_THEO_NGAYCTU
@@ -2420,6 +2433,8 @@ namespace DynamicReport
             strItem.Remove(strItem.Length - 1);
             strItem += "</S></S01>";
             strXML += strItem;
+            oBook.Close(false, Missing.Value, Missing.Value);
+            vthhApp.Quit();
             return strXML;
         }
         
