@@ -986,8 +986,8 @@ namespace DynamicReport
                 string[] streamIds;
                
                 String _strDeviceInfo = null;
-                // An empty FileType means Excel. Device info is built only for Excel, so a PDF
-                // render gets null and uses the report's own page settings.
+                // An empty FileType means Excel. Device info is built for Excel and PDF; other
+                // formats get null and use the report's own page settings.
                 if (FileType.Trim() == "")
                     FileType = "Excel";
                 if (FileType == "Excel")
@@ -1000,6 +1000,18 @@ namespace DynamicReport
                                              "  <MarginLeft>" + LeftMargin + "</MarginLeft>" +
                                              "  <MarginRight>" + RightMargin + "</MarginRight>" +
                                              "  <MarginBottom>" + BottomMargin + "</MarginBottom>" +
+                                             "</DeviceInfo>";
+                }
+                else if (FileType.Trim().ToUpper() == "PDF")
+                {
+                    _strDeviceInfo = "<DeviceInfo>" +
+                                             "  <OutputFormat>PDF</OutputFormat>" +
+                                             "  <PageWidth>" + strPaperSizeWidth + "</PageWidth>" +
+                                             "  <PageHeight>" + strPaperSizeHeigh + "</PageHeight>" +
+                                             "  <MarginTop>" + TopMargin.ToString().Replace(",", ".") + "cm</MarginTop>" +
+                                             "  <MarginLeft>" + LeftMargin.ToString().Replace(",", ".") + "cm</MarginLeft>" +
+                                             "  <MarginRight>" + RightMargin.ToString().Replace(",", ".") + "cm</MarginRight>" +
+                                             "  <MarginBottom>" + BottomMargin.ToString().Replace(",", ".") + "cm</MarginBottom>" +
                                              "</DeviceInfo>";
                 }
                                  
