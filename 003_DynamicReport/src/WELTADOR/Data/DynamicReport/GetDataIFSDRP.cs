@@ -870,10 +870,10 @@ namespace WELTADOR.Data.DynamicReport
             dr["TEN"] = "Mã đối tượng tập hợp";
             dt.Rows.Add(dr);
 
-            // MA_NDTPN is added a second time here, so this list holds that code twice.
+            // MA_NDTTH, the aggregation-object group, follows MA_DTTH here.
             dr = dt.NewRow();
-            dr["MA"] = "MA_NDTPN";
-            dr["TEN"] = "Nhóm đối tượng pháp nhân";
+            dr["MA"] = "MA_NDTTH";
+            dr["TEN"] = "Nhóm đối tượng tập hợp";
             dt.Rows.Add(dr);
 
             dr = dt.NewRow();
@@ -954,7 +954,7 @@ namespace WELTADOR.Data.DynamicReport
         /// </summary>
         public void DM_BAOCAO_GetNhomChaBy_PARENT(string parent, ref DataTable dtKQ)
         {
-            string sSQL = @"select ""KEY"", ""PARENT"", ""LEVEL"", ""MA_BIEU"", ""TITLE"", ""TEN_BIEU"" from ""DM_BAOCAO"" as ""A"" WHERE ""MA_BIEU"" = null or ""MA_BIEU"" = '' AND ""PARENT"" = '{0}'";
+            string sSQL = @"select ""KEY"", ""PARENT"", ""LEVEL"", ""MA_BIEU"", ""TITLE"", ""TEN_BIEU"" from ""DM_BAOCAO"" as ""A"" WHERE (""MA_BIEU"" is null or ""MA_BIEU"" = '') AND ""PARENT"" = '{0}'";
             // A null parent becomes an empty string, and single quotes are doubled, before the key
             // is placed inside the quoted {0}.
             sSQL = String.Format(sSQL, (parent ?? String.Empty).Replace("'", "''"));
