@@ -189,10 +189,12 @@ namespace DynamicReport
             if (!KiemTraDuLieu())
                 return;
 
+            bool daTaoBieu = false;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
                 DM_BAOCAO_Insert();
+                daTaoBieu = true;
                 FD_FLD_Insert();
                 FD_1_Insert();
                 FD_2_Insert();
@@ -205,6 +207,8 @@ namespace DynamicReport
             {
                 WELTADOR.ExceptionHandler.Process(ex);
 
+                if (daTaoBieu)
+                    XoaBieuDaChep();
                 _MA_BIEU = "";
 
                 this.Cursor = Cursors.Default;
@@ -220,6 +224,42 @@ namespace DynamicReport
         {
             _MA_BIEU = "";
             this.Close();
+        }
+
+        /// <summary>
+        /// Removes the rows written for maBieuMoi from the database and from the caller's table.
+        /// </summary>
+        private void XoaBieuDaChep()
+        {
+            try
+            {
+                using (Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(frmParent.m_strCon))
+                {
+                    conn.Open();
+                    using (Npgsql.NpgsqlCommand cmd = new Npgsql.NpgsqlCommand(
+                        "delete from \"TK_TUDONG\" where \"MA_BIEU\" = @key; " +
+                        "delete from \"FD_2\" where \"FR_KEY\" in (select \"PR_KEY\" from \"FD_1\" where \"MA_BIEU\" = @key); " +
+                        "delete from \"FD_1\" where \"MA_BIEU\" = @key; " +
+                        "delete from \"FD_FLD\" where \"MA_BIEU\" = @key; " +
+                        "delete from \"DM_CTLQ\" where \"MA_CTU\" = @key; " +
+                        "delete from \"DM_BAOCAO\" where \"KEY\" = @key", conn))
+                    {
+                        cmd.Parameters.AddWithValue("key", maBieuMoi);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WELTADOR.ExceptionHandler.Process(ex);
+            }
+
+            for (int i = _dtDM_BAOCAO.Rows.Count - 1; i >= 0; i--)
+            {
+                if (_dtDM_BAOCAO.Rows[i].RowState != DataRowState.Deleted &&
+                    _dtDM_BAOCAO.Rows[i]["KEY"].ToString() == maBieuMoi)
+                    _dtDM_BAOCAO.Rows.RemoveAt(i);
+            }
         }
 
         /// <summary>
@@ -275,14 +315,27 @@ namespace DynamicReport
                 ";" + "insert into \"DM_BAOCAO\" select * from \"tbltemp\"" +
                 "; drop table \"tbltemp\"";
 
+            bool daTaoBangTam = false;
             try
             {
                 m_updateData.UpdateBySql(sql1);
+                daTaoBangTam = true;
                 m_updateData.UpdateBySql(sql2);
+                daTaoBangTam = false;
                 AddRowToDataTableDM_BaoCao();
             }
             catch (Exception ex)
             {
+                if (daTaoBangTam)
+                {
+                    try
+                    {
+                        m_updateData.UpdateBySql("drop table \"tbltemp\"");
+                    }
+                    catch
+                    {
+                    }
+                }
                 // Clears the key so the caller sees a failure, then passes the error on to
                 // btnDongY_Click.
                 _MA_BIEU = "";
@@ -336,7 +389,7 @@ namespace DynamicReport
         private void FD_1_Insert()
         {
             //Lấy thông tin phuong thức gốc
-            string sql = "select * from \"FD_1\" where \"MA_BIEU\" = '" + EscapeSql(_MA_BIEU) + "'";
+            string sql = "select * from \"FD_1\" where \"MA_BIEU\" = '" + EscapeSql(_MA_BIEU) + "' order by \"PR_KEY\"";
             DataTable dt = m_getData.GetDataTableBySql(sql);
 
             foreach (DataRow rowItem in dt.Rows)
@@ -472,7 +525,7 @@ namespace DynamicReport
 
         private DataTable GetFD_1(string maBieu)
         {
-            string sql = "select * from \"FD_1\" where \"MA_BIEU\" = '" + EscapeSql(maBieu) + "'";
+            string sql = "select * from \"FD_1\" where \"MA_BIEU\" = '" + EscapeSql(maBieu) + "' order by \"PR_KEY\"";
             return m_getData.GetDataTableBySql(sql);
         }
 
