@@ -790,8 +790,12 @@ namespace DynamicReport
             {
                 DM_BAOCAO_Update();
 
-                // Every successful edit inserts a MA_DONVI field row for report types 1 to 5.
-                FD_FLD_Update();
+                // A successful edit of a report adds the MA_DONVI field row for report types 1 to 5
+                // when it is not there yet.
+                if (this.rdoThemBieu.Checked)
+                {
+                    FD_FLD_Update();
+                }
 
             }
             catch (Exception ex)
@@ -808,6 +812,18 @@ namespace DynamicReport
             
             foreach (DataRow row in dt.Rows)
             {
+                bool daCo;
+                using (Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(m_getData.m_strCon))
+                {
+                    conn.Open();
+                    using (Npgsql.NpgsqlCommand cmd = new Npgsql.NpgsqlCommand("select count(*) from \"FD_FLD\" where \"MA_BIEU\" = @ma and \"FIELD_ID\" = @field", conn))
+                    {
+                        cmd.Parameters.AddWithValue("ma", this._MA_BIEU);
+                        cmd.Parameters.AddWithValue("field", row["FIELD_ID"].ToString());
+                        daCo = Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+                    }
+                }
+                if (daCo) continue;
                 row["UNIQUEID"] = this.GetNextID("FD_FLD", "UNIQUEID");
                 row["MA_BIEU"] = this._MA_BIEU;
                 Hashtable htb = GetHashtable(row);
