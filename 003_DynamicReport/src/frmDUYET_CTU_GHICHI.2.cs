@@ -285,7 +285,7 @@ namespace DynamicReport
                 for (int i = 0; i < dsgiatri.Count; i++)
                 {
                     String[] arrTemp = dsgiatri[i].ToString().Split('.');
-                    dsgiatri[i] = arrTemp[1];
+                    if (arrTemp.Length > 1) dsgiatri[i] = arrTemp[1];
                 }
             }
             if (!tach_NO_CO)
