@@ -581,8 +581,8 @@ namespace DynamicReport
             {
 
                 ArrayList lstTextBox = new ArrayList();
-                // On the basic accounting module neither list applies, so lstTextBox stays empty
-                // and objTextBox keeps whatever control it held before.
+                // On the basic accounting module both lists are searched, since the box is
+                // matched by its name.
                 switch (this.cbbPhanHe.Text)
                 {
                     case strDuToan:
@@ -590,6 +590,10 @@ namespace DynamicReport
                         break;
                     case strSodu:
                         lstTextBox = this.arrTxtSoDuMa;
+                        break;
+                    default:
+                        lstTextBox.AddRange(this.arrTxtDuToanMa);
+                        lstTextBox.AddRange(this.arrTxtSoDuMa);
                         break;
                 }
                 if (!txtName.Equals(""))
