@@ -240,10 +240,10 @@ namespace DynamicReport
 
             foreach (DataGridViewRow row in ((DataGridView)dgr).Rows)
             {
-                // Rows with no split column get "" instead of the stored SHOW_NAME.
+                // Rows with no split column get no value instead of the stored SHOW_NAME.
                 if (row.Cells["SPLITS_COL"].Value == DBNull.Value || row.Cells["SPLITS_COL"].Value.ToString().Length == 0)
                 {
-                    row.Cells["SHOW_NAME2"].Value = "";
+                    row.Cells["SHOW_NAME2"].Value = DBNull.Value;
                 }
                 else
                 {
