@@ -425,9 +425,9 @@ namespace DynamicReport
             // selection gives -1.
             try { fontStyle = int.Parse(cboSend.SelectedIndex.ToString()); }
             catch { }
-            // Parsing Value.ToString() as int throws if the spinner allows decimals, for example
-            // "10.5".
-            ChangeFontControl(pnlUsed, cboUsed.Text, fontStyle, int.Parse(numUserd.Value.ToString()));
+            // The size is passed as a whole number, so a fractional value such as 10.5 is
+            // truncated.
+            ChangeFontControl(pnlUsed, cboUsed.Text, fontStyle, (int)numUserd.Value);
         }
         #endregion Dinh dang header
         #region Dinh dang bieu
@@ -518,7 +518,7 @@ namespace DynamicReport
                 if (dgr.Rows[e.RowIndex].Cells["SPLITS_COL"].Value == DBNull.Value || dgr.Rows[e.RowIndex].Cells["SPLITS_COL"].Value.ToString() == "")
                 {
                     dgr.CurrentCell.ReadOnly = true;
-                    dgr.CurrentCell.Value = "";
+                    dgr.CurrentCell.Value = DBNull.Value;
                     return;
                 }
                 else
@@ -586,7 +586,7 @@ namespace DynamicReport
                 // to 0, which keeps it consistent with the rule in dgr_CellEnter.
                 if (dgr.Rows[e.RowIndex].Cells["SPLITS_COL"].Value.ToString().Length == 0)
                 {
-                    dgr.Rows[e.RowIndex].Cells["SHOW_NAME2"].Value = "";
+                    dgr.Rows[e.RowIndex].Cells["SHOW_NAME2"].Value = DBNull.Value;
                 }
                 else
                 {
