@@ -319,8 +319,13 @@ namespace DynamicReport
        {
            try
            {
-               this.panelMain.Enabled = false;
-               this.ControlBox = false;
+               string pathExport = "";
+               this.Invoke((MethodInvoker)delegate
+               {
+                   this.panelMain.Enabled = false;
+                   this.ControlBox = false;
+                   pathExport = txt_PathExportXML.Text;
+               });
                // If listAll is empty, result stays false and the run is reported as failed.
                bool result = false;
                try
@@ -331,11 +336,12 @@ namespace DynamicReport
                    int i = 1;
                    foreach (List<string> arrayMaBieu in listAll)
                    {
-                       this.Text = "Đang xuất file xml ... " + string.Format("({0}/{1})", i, 15);
+                       string progressText = "Đang xuất file xml ... " + string.Format("({0}/{1})", i, 15);
+                       this.Invoke((MethodInvoker)delegate { this.Text = progressText; });
                        ExportXML exportXML = new ExportXML();
                        // The counter is passed by reference, so numbering carries on across groups
                        // instead of restarting.
-                       result = exportXML.ExportXML_Core(arrayMaBieu, ref ListFileZip, getData, txt_PathExportXML.Text, txt_KiBaocao, ref i);
+                       result = exportXML.ExportXML_Core(arrayMaBieu, ref ListFileZip, getData, pathExport, txt_KiBaocao, ref i);
                        if (!result)
                        {
                            break;
@@ -349,7 +355,9 @@ namespace DynamicReport
                        }
                        if (zipFile(tempCZIP, ListFileZip))
                        {
-                           if (DialogResult.Yes == IFS2008_Controls.alert.showDialog("Hoàn thành kết xuất báo cáo, bạn có muốn gửi cấp trên không?.", IFS2008_Controls.alertStyle.Confirm))
+                           DialogResult answer = DialogResult.None;
+                           this.Invoke((MethodInvoker)delegate { answer = IFS2008_Controls.alert.showDialog("Hoàn thành kết xuất báo cáo, bạn có muốn gửi cấp trên không?.", IFS2008_Controls.alertStyle.Confirm); });
+                           if (DialogResult.Yes == answer)
                            {
                                System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo("http://thqt.mof.gov.vn");
                                System.Diagnostics.Process.Start(sInfo);
@@ -357,18 +365,18 @@ namespace DynamicReport
                        }
                        else
                        {
-                           IFS2008_Controls.alert.showDialog("Xuất file XML thất bại.", alertStyle.Error);
+                           this.Invoke((MethodInvoker)delegate { IFS2008_Controls.alert.showDialog("Xuất file XML thất bại.", alertStyle.Error); });
                        }
-                       this.ControlBox = true;
+                       this.Invoke((MethodInvoker)delegate { this.ControlBox = true; });
                    }
                    else
                    {
-                       IFS2008_Controls.alert.showDialog("Xuất file XML thất bại.", alertStyle.Error);
+                       this.Invoke((MethodInvoker)delegate { IFS2008_Controls.alert.showDialog("Xuất file XML thất bại.", alertStyle.Error); });
                    }
                }
                catch
                {
-
+                   this.Invoke((MethodInvoker)delegate { IFS2008_Controls.alert.showDialog("Xuất file XML thất bại.", alertStyle.Error); });
                }
                finally
                {
@@ -385,14 +393,17 @@ namespace DynamicReport
                    MethodInvoker method = new MethodInvoker(this.onDone);
                    this.Invoke(method);
                }
-               this.Text = nameForm;
-               this.panelMain.Enabled = true;
+               this.Invoke((MethodInvoker)delegate
+               {
+                   this.Text = nameForm;
+                   this.panelMain.Enabled = true;
+               });
            }
            catch (Exception)
            {
-               this.onDone();
+               this.Invoke(new MethodInvoker(this.onDone));
            }
-           this.Close();
+           this.Invoke(new MethodInvoker(this.Close));
        }
        private void onDone()
        {
