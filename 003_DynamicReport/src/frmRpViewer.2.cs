@@ -24,8 +24,8 @@ namespace DynamicReport
         /// <summary>
         /// Loads the report definition and settings, fills the column and grouping lists, prepares
         /// temporary tables, then builds the report on a worker thread while a modal waiting dialog
-        /// blocks here. Any exception in the settings block is swallowed, so the build step still
-        /// runs with whatever state was set before the failure.
+        /// blocks here. Any exception in the settings block is reported to the user and the load
+        /// stops before the build step.
         /// </summary>
         public void loadRp()
         {
@@ -664,8 +664,8 @@ namespace DynamicReport
                 }
                 LoadInstalledPrinters();
                 // This reads row 0 without checking the row count; with no matching DM_BAOCAO row
-                // it throws and lands in the outer empty catch, skipping the margins, printer
-                // list, group-account map and split setup.
+                // it throws and lands in the outer catch, which reports it and stops the load
+                // before the build.
                 if (dtBaocao.Rows[0]["LEFTMARGIN"].ToString() != "")
                     LeftMargin = Convert.ToInt32(dtBaocao.Rows[0]["LEFTMARGIN"].ToString()) / 10d;//dt là mm
                 if (dtBaocao.Rows[0]["TOPMARGIN"].ToString() != "")
@@ -677,7 +677,7 @@ namespace DynamicReport
                 if (nhomChaLoaikhoan)
                 {
                     // Maps each budget subitem to its parent item. Add throws on a duplicate
-                    // MA_LOAIKHOAN, and that aborts the rest of this block.
+                    // MA_LOAIKHOAN, and the outer catch then reports it and stops the load.
                     htLoaikhoan.Clear();
                     tvB02_1H.Nodes.Clear();
                     string sql_str = @"select ""MA_LOAIKHOAN"", ""MA_LOAI"" from ""DM_LOAIKHOAN"" where ""MA_LOAI"" is not null and ""MA_LOAI"" <> ''";
@@ -696,8 +696,11 @@ namespace DynamicReport
                     tsCbbPhanIn.SelectedIndexChanged += new EventHandler(tsCbbPhanIn_SelectedIndexChanged);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.FAIL);
+                isLoadForm = false;
+                return;
             }
 
             // Every branch starts the build thread before ShowDialog, because ShowDialog blocks
