@@ -254,7 +254,7 @@ namespace DynamicReport
                         Form frmCheckOpen = null;
                         // If more than one child has the same name, the last one in MdiChildren
                         // wins, and each match is activated along the way.
-                        foreach (Form child in ((Form)this.MdiParent).MdiChildren)
+                        foreach (Form child in (this.MdiParent ?? fMain).MdiChildren)
                         {
                             if (child.Name.Equals(nameFormHienThi))
                             {
@@ -394,7 +394,7 @@ namespace DynamicReport
                         dtableTimKiem.Rows.Add(new object[] { true, doituong2, Sochungtu, Convert.ToDateTime(Ngayctu), index, tienHang, true, "" });
 
                         Form frmCheckOpen = null;
-                        foreach (Form child in ((Form)this.MdiParent).MdiChildren)
+                        foreach (Form child in (this.MdiParent ?? fMain).MdiChildren)
                         {
                             if (child.Name.Equals(nameFormHienThi))
                             {
