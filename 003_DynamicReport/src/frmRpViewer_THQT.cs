@@ -97,8 +97,7 @@ namespace DynamicReport
             foreach (DataRow dr in dtTableFinal.Rows)
             {
 
-                // Any exception for a row is swallowed, and the row keeps whatever value columns
-                // were filled before the failure.
+                // Any exception for a row is passed on to the caller.
                 try
                 {
                     string strCommand = createSelectDatatableCommand(lstNameColID, dr);
@@ -167,7 +166,7 @@ namespace DynamicReport
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
             }
             return dtTableFinal;
