@@ -48,8 +48,8 @@ namespace DynamicReport
             {
                 strMa_DM_Selected = "DM_CBO";
                 // This filter only takes effect through the MA_CBO case, which aliases the columns
-                // as MA_NCBO/TEN_NCBO. The headers and selected values then still follow the names
-                // chosen here.
+                // as MA_NCBO/TEN_NCBO. The headers and selected values then follow those aliased
+                // names.
                 strCondition += "  \"SPLITS\"=true ";
             }
 
@@ -199,6 +199,8 @@ namespace DynamicReport
                     if (strCondition.ToString().Trim().Length > 0)
                     {
                         sql = "select \"" + fieldID + "\" as \"MA_NCBO\", \"" + fieldName + "\" as \"TEN_NCBO\" from \"" + strMa_DM_Selected + "\" where  " + strCondition;
+                        fieldID = "MA_NCBO";
+                        fieldName = "TEN_NCBO";
                     }
                     break;
                 case "MA_DONVI":
@@ -497,7 +499,7 @@ namespace DynamicReport
                     {
                         // The child branch here tests PARENT with a regex rather than the not-null
                         // and not-empty test used for DTTH and DTPN.
-                        sql = @"SELECT ""MA_LQ2"", ""TEN_LQ2"" FROM ""DM_LQ2"" WHERE ({0} {1}) AND ""PARENT"" ~'^\.+$' ORDER BY ""MA_LQ2""";
+                        sql = @"SELECT ""MA_LQ2"", ""TEN_LQ2"" FROM ""DM_LQ2"" WHERE ({0} {1}) AND ""PARENT"" ~'^.+$' ORDER BY ""MA_LQ2""";
                     }
                     strMA_LQ2 = string.Format(@"""MA_LQ2"" ~'{0}'", strMA_LQ2);
                     if (!strParentMA_LQ2.Equals(""))
