@@ -74,10 +74,8 @@ namespace DynamicReport
                     // The row count is reconciled first: missing mappings get placeholder rows and
                     // stale ones are deleted. The update loop below only changes rows that already
                     // exist, so it must run after this step.
-                    if (dgr_TK_TUDONG.Rows.Count > numRowData)
-                        InsertRowTK_TUDONG();
-                    else if (dgr_TK_TUDONG.Rows.Count < numRowData)
-                        delRowTK_TUDONG();
+                    InsertRowTK_TUDONG();
+                    delRowTK_TUDONG();
                     // Each grid row is matched to its stored row by TK_CHON and UNIQUEID_FD2, so a
                     // row's mapping follows its UNIQUEID, not its grid position.
                     for (int i = 0; i < dgr_TK_TUDONG.Rows.Count; i++)
@@ -114,7 +112,8 @@ namespace DynamicReport
                             "','','','" + EscapeSqlText(dgr_TK_TUDONG["UNIQUEID", i].Value) + "'); \n";
                 }
             }
-            supportDR.m_updateData.InsertBySql(sql);
+            if (sql != "")
+                supportDR.m_updateData.InsertBySql(sql);
         }
         /// <summary>
         /// Deletes stored rows whose UNIQUEID_FD2 no longer appears in any grid row.
