@@ -138,38 +138,39 @@ namespace DynamicReport
                 IDictionaryEnumerator keyCreate = hstableKeyOldTable1.GetEnumerator();
                 IDictionaryEnumerator keyCreate2 = hstableKeyOldTable2.GetEnumerator();
                 supportDR.m_updateData.UpdateBySql(" update \"LIST_ID\" set \"LASTID\" = '" + Fd2_LastID + "' where  \"TABLES\" = 'FD_2' ");
+                Hashtable newKeyTable1 = new Hashtable();
+                Hashtable newKeyTable2 = new Hashtable();
                 while (keyCreate.MoveNext())
                 {
-                    foreach (DataRow dr1 in dtTable1.Rows)
-                    {
-                        if (dr1["PR_KEY"].ToString().Equals(keyCreate.Value))
-                        {
-                            dr1["PR_KEY"] = keyCreate.Key;
-                        }
-                    }
-                    foreach (DataRow dr2 in dtTable2.Rows)
-                    {
-                        if (dr2["FR_KEY"].ToString().Equals(keyCreate.Value))
-                        {
-                            dr2["FR_KEY"] = keyCreate.Key;
-                        }
-                    }
+                    newKeyTable1[keyCreate.Value] = keyCreate.Key;
                 }
                 while (keyCreate2.MoveNext())
                 {
-                    foreach (DataRow dr2 in dtTable2.Rows)
+                    newKeyTable2[keyCreate2.Value] = keyCreate2.Key;
+                }
+                foreach (DataRow dr1 in dtTable1.Rows)
+                {
+                    if (newKeyTable1.ContainsKey(dr1["PR_KEY"].ToString()))
                     {
-                        if (dr2["UNIQUEID"].ToString().Equals(keyCreate2.Value))
-                        {
-                            dr2["UNIQUEID"] = keyCreate2.Key;
-                        }
+                        dr1["PR_KEY"] = newKeyTable1[dr1["PR_KEY"].ToString()];
                     }
-                    foreach (DataRow dr3 in dtTable4.Rows)
+                }
+                foreach (DataRow dr2 in dtTable2.Rows)
+                {
+                    if (newKeyTable1.ContainsKey(dr2["FR_KEY"].ToString()))
                     {
-                        if (dr3["UNIQUEID_FD2"].ToString().Equals(keyCreate2.Value))
-                        {
-                            dr3["UNIQUEID_FD2"] = keyCreate2.Key;
-                        }
+                        dr2["FR_KEY"] = newKeyTable1[dr2["FR_KEY"].ToString()];
+                    }
+                    if (newKeyTable2.ContainsKey(dr2["UNIQUEID"].ToString()))
+                    {
+                        dr2["UNIQUEID"] = newKeyTable2[dr2["UNIQUEID"].ToString()];
+                    }
+                }
+                foreach (DataRow dr3 in dtTable4.Rows)
+                {
+                    if (newKeyTable2.ContainsKey(dr3["UNIQUEID_FD2"].ToString()))
+                    {
+                        dr3["UNIQUEID_FD2"] = newKeyTable2[dr3["UNIQUEID_FD2"].ToString()];
                     }
                 }
                 //bang FD_1
