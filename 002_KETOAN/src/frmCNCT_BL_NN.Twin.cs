@@ -937,15 +937,15 @@ namespace KETOAN
                 else
                 {
                     // When no row is linked to the code, this falls back to rows whose PARENT
-                    // matches '^\.+$', as in the empty-input branch below.
-                    string tam = "SELECT \"MA_DTPN\", \"TEN_DTPN\" FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+                    // is not empty, as in the empty-input branch below.
+                    string tam = "SELECT \"MA_DTPN\", \"TEN_DTPN\" FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
                     return m_getData.GetDataTableBySql(tam);
                 }
             }
             // Neu du lieu tim tren ma tai khoan bang rong thi dung, rong doi voi cap kieu' check_box.			
             else
             {
-                string tam = "SELECT \"MA_DTPN\", \"TEN_DTPN\" FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+                string tam = "SELECT \"MA_DTPN\", \"TEN_DTPN\" FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
                 return m_getData.GetDataTableBySql(tam);
 
             }
@@ -1008,14 +1008,14 @@ namespace KETOAN
                 // Neu ket qua tim theo cap is 0 thi tim dia tich tiep theo.
                 else
                 {
-                    string tam = "SELECT \"MA_LQ2\", \"TEN_LQ2\" FROM \"DM_LQ2\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_LQ2\"";
+                    string tam = "SELECT \"MA_LQ2\", \"TEN_LQ2\" FROM \"DM_LQ2\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_LQ2\"";
                     return m_getData.GetDataTableBySql(tam);
                 }
             }
             // Neu du lieu tim tren ma tai khoan bang rong thi dung, rong doi voi cap kieu' check_box.			
             else
             {
-                string tam = "SELECT \"MA_LQ2\", \"TEN_LQ2\" FROM \"DM_LQ2\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_LQ2\"";
+                string tam = "SELECT \"MA_LQ2\", \"TEN_LQ2\" FROM \"DM_LQ2\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_LQ2\"";
                 return m_getData.GetDataTableBySql(tam);
             }
         }
@@ -1127,9 +1127,9 @@ namespace KETOAN
 
         private void frmCNCT_HH2_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The save prompt covers Edit, Default and Copy. Add and any other state close without
+            // The save prompt covers Edit, Add and Copy. Default and any other state close without
             // asking.
-            if (action == ToolbarClick.Edit || action == ToolbarClick.Default || action == ToolbarClick.Copy)
+            if (action == ToolbarClick.Edit || action == ToolbarClick.Add || action == ToolbarClick.Copy)
             {
                 DialogResult dlr = alert.showDialog(MESSAGE_CONFIRM_SAVE, alertStyle.YesNoCancel);
                 if (dlr == DialogResult.Yes)
