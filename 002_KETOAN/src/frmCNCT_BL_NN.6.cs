@@ -27,12 +27,14 @@ namespace KETOAN
             if (key.ToString().Length == 0)
             {
                 ResetControl();
+                ResetHeaderControl();
                 return;
             }
             DataTable tblCTKT = GetCTKT(key);
             if (tblCTKT.Rows.Count == 0)
             {
                 ResetControl();
+                ResetHeaderControl();
                 return;
             }
 
@@ -224,6 +226,19 @@ namespace KETOAN
 
                 }
             }
+        }
+        private void ResetHeaderControl()
+        {
+            cbbLoaiCTU.Text = "";
+            txtSoCTU.Text = "";
+            txtNgayCTU.Text = "";
+            txtNgayHT.Text = "";
+            txtSoCTGS.Text = "";
+            txtNgayCTGS.Text = "";
+            _SoCTGS_SLGOC = false;
+            cbbDTPN.Text = "";
+            txtTenDTPN.Text = "";
+            txtDiaChiDTPN.Text = "";
         }
         private void ResetControl()
         {
