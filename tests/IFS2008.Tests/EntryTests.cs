@@ -372,7 +372,7 @@ namespace IFS2008.Tests
         }
 
         /// <summary>K2 (or K3, same screen): one line debit tkNo / credit tkCo for tien, saved.</summary>
-        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien, Action<Form> vat = null)
+        private Form SaveNN(string form, string loai, string soCTU, DateTime ngay, string tkNo, string tkCo, decimal tien, Action<Form> vat = null, bool save = true)
         {
             Form f = Open(form);
             Call(f, "toolbar_tbbtnAdd_Click", null, EventArgs.Empty);
@@ -390,7 +390,7 @@ namespace IFS2008.Tests
             Call(f, "txtTienVND_KeyUp", txtTien, new KeyEventArgs(Keys.D0));
             Call(f, "txt_Leave", txtTien, EventArgs.Empty);
             if (vat != null) vat(f);
-            Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
+            if (save) Call(f, "toolbar_tbbtnSave_Click", null, EventArgs.Empty);
             return f;
         }
 
@@ -765,6 +765,20 @@ namespace IFS2008.Tests
                 Assert.Equal("PT0100", ((TextBox)F(k2, "txtSoCTU")).Text);
                 Call(k2, "toolbar_tbbtnCancel_Click", null, EventArgs.Empty);
             }
+        }
+
+        [Fact]
+        public void K2_ClosingInAddModeOffersToSaveTheNewVoucher()
+        {
+            string clean = "DELETE FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTC1'";
+            Sql("DELETE FROM \"KSKT\"; " + clean);
+            // Filled in after Thêm, not saved, and the form closed: Yes to the save prompt keeps the voucher.
+            using (Form f = SaveNN("frmCNCT_KT_NN", "PT", "PTC1", new DateTime(2026, 3, 9), "111", "5111", 300000m, null, false))
+            {
+                f.Close();
+            }
+            Assert.Equal(1, Sql("SELECT 1 FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTC1'").Rows.Count);
+            Sql(clean);
         }
 
         [Fact]
