@@ -270,9 +270,8 @@ namespace KETOAN
                     excelApp.Cells[m_rowAdd, "D"] = dr["SO_TIEN"].ToString();
                     // Rows whose contra or debit account starts with 333 count as tax payment
                     // (column F). All others count as payment (column K). An account code shorter
-                    // than 3 characters makes Substring throw, and the whole export falls into the
-                    // catch.
-                    if (dr["TK_DOI_UNG"].ToString().Substring(0, 3) == "333" || dr["TK_NO"].ToString().Substring(0, 3) == "333")
+                    // than 3 characters never matches 333.
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333") || dr["TK_NO"].ToString().StartsWith("333"))
                     {
                         excelApp.Cells[m_rowAdd, "F"] = dr["SO_TIEN"].ToString(); //tiền nộp thuế
                         sum_thue += Convert.ToDecimal(dr["SO_TIEN"]);
@@ -508,9 +507,9 @@ namespace KETOAN
                     ExportXML(sFileName, "GUYNHIEMCHI_A_XML", htbContainAllNewValue, m_data);
                 
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-                
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
         }
         
