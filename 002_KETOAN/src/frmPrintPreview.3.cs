@@ -428,8 +428,9 @@ namespace KETOAN
                 #endregion
                 ExportXML(sFileName, "GNOPTRAKINHPHI_XML", htbContainAllNewValue, dtbData1);
             }
-            catch
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.Error);
             }
 
         }
