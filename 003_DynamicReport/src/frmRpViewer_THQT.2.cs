@@ -331,7 +331,7 @@ namespace DynamicReport
 
                 #region Xay hastable loaikhoan (truong hop bieu 4-5)
                 // The loại-khoản → loại map is rebuilt on every load. Add throws on a duplicate
-                // MA_LOAIKHOAN, and the empty catch below then ends set-up at that point.
+                // MA_LOAIKHOAN, and the catch below then reports it and stops the load.
                 if (nhomChaLoaikhoan)
                 {
                     htLoaikhoan.Clear();
@@ -344,8 +344,10 @@ namespace DynamicReport
                 }
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                alert.showDialog(ex.Message, alertStyle.FAIL);
+                return;
             }
 
             // The report is built on a worker thread while the modal waiting dialog blocks here.
