@@ -141,6 +141,33 @@ namespace IFS2008.Tests
             Assert.Equal(51, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'"));
         }
 
+        [Fact]
+        public void Rule_EditingAReportTwiceKeepsOneUnitColumn()
+        {
+            Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST02'; DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST02'");
+            using (frmDM_BAOCAO_ThemMoi frm = new frmDM_BAOCAO_ThemMoi())
+            {
+                frm.ParentBC = "BC_HCSN";
+                frm.dtDM_BAOCAO = Catalogue();
+                frm.Show();
+                Get<TextBox>(frm, "txtMaBieu").Text = "TEST02";
+                Get<TextBox>(frm, "txtTenBieu").Text = "Sổ thử";
+                Call(frm, "btnDongY_Click", null, EventArgs.Empty);
+            }
+            for (int i = 0; i < 2; i++)
+                using (frmDM_BAOCAO_ThemMoi frm = new frmDM_BAOCAO_ThemMoi())
+                {
+                    frm.ParentBC = "BC_HCSN";
+                    frm.MaBieu = "TEST02";
+                    frm.dtDM_BAOCAO = Catalogue();
+                    frm.Show();
+                    Get<TextBox>(frm, "txtTenBieu").Text = "Sổ thử " + i;
+                    Call(frm, "btnDongY_Click", null, EventArgs.Empty);
+                }
+            Assert.Equal("Sổ thử 1", Db.GetDataAsString("SELECT \"TEN_BIEU\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST02'"));
+            Assert.Equal(1, Db.GetDataAsInt("SELECT count(*) FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST02' AND \"FIELD_ID\" = 'MA_DONVI'"));
+        }
+
         /// <summary>A report SRC_<paramref name="copy"/> with one row in each definition table (keys 9000xx), copied to <paramref name="copy"/>.</summary>
         private void CopySample(string copy)
         {
