@@ -302,7 +302,7 @@ namespace KETOAN
                     // The second query keeps only rows whose PARENT is one or more characters
                     // long, so group heads found in the first query are left out and only their
                     // children and the matched rows come back.
-                    strFilter = "SELECT * FROM \"DM_DTPN\" WHERE ({0} {1}) AND \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+                    strFilter = "SELECT * FROM \"DM_DTPN\" WHERE ({0} {1}) AND \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
                     strDTPN = string.Format("\"MA_DTPN\" ~'{0}'", strDTPN);
                     if (!strPARENTDTPN.Equals(""))
                     {
@@ -318,7 +318,7 @@ namespace KETOAN
                 {
                     // Nothing matched the accounts, so every row with a non-empty PARENT is
                     // returned instead of an empty list.
-                    strFilter = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+                    strFilter = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
                     dtData = m_getData.GetDataTableBySql(strFilter);
                     dtData.TableName = "DM_DTPN";
                     return dtData;
@@ -326,7 +326,7 @@ namespace KETOAN
             }
             else
             {
-                string strFilter = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^\\.+$' ORDER BY \"MA_DTPN\"";
+                string strFilter = "SELECT * FROM \"DM_DTPN\" WHERE \"PARENT\" ~'^.+$' ORDER BY \"MA_DTPN\"";
                 DataTable dtData = m_getData.GetDataTableBySql(strFilter);
                 dtData.TableName = "DM_DTPN";
                 return dtData;
