@@ -362,6 +362,18 @@ namespace IFS2008.Tests
             Assert.Equal("6051", above.Rows[3]["MA_KMCP"]);
         }
         [Fact]
+        public void K14_AddingToAnEmptyListKeepsTheOtherListsRows()
+        {
+            DataTable tb1 = new DataTable();
+            tb1.Columns.Add("MA_KMCP", typeof(string));
+            tb1.Columns.Add("SO_TIEN", typeof(double));
+            DataTable tb2 = tb1.Clone();
+            tb2.Rows.Add("6001", 100);
+            tb2.Rows.Add("6051", 300);
+            DataTable kq = new BKchungTu().CONG2Table(tb1, tb2, "SO_TIEN", new string[] { "MA_KMCP" }, "SO_TIEN");
+            Assert.Equal("6001|100;6051|300", string.Join(";", Array.ConvertAll(kq.Select(), r => string.Join("|", r.ItemArray))));
+        }
+        [Fact]
         public void MenuOpensTheFormsNothingElseOpens()
         {
             using (frmMain main = new frmMain())
