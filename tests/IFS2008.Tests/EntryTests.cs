@@ -702,6 +702,27 @@ namespace IFS2008.Tests
             Assert.Equal("0081;0082|DT02", string.Join(";", Array.ConvertAll(lines.Select(), r => r[0].ToString())) + "|" + Sql("SELECT \"SO_CTU\" FROM \"CTU_DT01\"").Rows[0][0]);
         }
 
+        /// <summary>K4: Sửa on DT02 (two lines), the second line emptied (account and amounts), Lưu: that line is gone from
+        /// CTU_DT02 too, so the stored lines add up to the estimate's total.</summary>
+        [Fact]
+        public void K4_EmptyingASavedLineInAnEditDeletesIt()
+        {
+            Sql("DELETE FROM \"CTU_DT01\"");
+            using (frmCNCT_DUTOAN f = new frmCNCT_DUTOAN())
+            {
+                f.Show();
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(f, "dgrDetail");
+                SaveK4(f, "DT02", 10, "0081", "0082");
+                Call(f, "tbbtnEdit_Click", null, EventArgs.Empty);
+                foreach (DataGridViewColumn c in dgr.Columns)
+                    if (c.Name.StartsWith("THANG_") || c.Name.StartsWith("QUY_") || c.Name == "SO_TIEN" || c.Name == "MA_TK") dgr[c.Index, 1].Value = "";
+                Call(f, "tbbtnSave_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("Cập nhật thành công", msgs);
+            DataTable lines = Sql("SELECT d.\"MA_TK\", d.\"SO_TIEN\" FROM \"CTU_DT02\" d JOIN \"CTU_DT01\" c ON c.\"PR_KEY\" = d.\"FR_KEY\" WHERE c.\"SO_CTU\" = 'DT02' ORDER BY 1");
+            Assert.Equal("0081|500000.00", string.Join(";", Array.ConvertAll(lines.Select(), r => string.Join("|", r.ItemArray))));
+        }
+
         /// <summary>K4 opened with two estimates saved shows the first listed with its line, and Sửa on.</summary>
         [Fact]
         public void K4_OpeningShowsTheFirstListedEstimate()
