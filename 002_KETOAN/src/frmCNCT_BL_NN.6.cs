@@ -635,9 +635,9 @@ namespace KETOAN
             m_txtMAcurrent = (IFS2008_TextBox)Sender;
             if (keyData == Keys.Tab)
             {
-                // The typed number goes into a DataTable.Select filter without its quotes being
-                // escaped. An unknown number opens the lookup form instead of filling the date.
-                DataRow[] rows = GetDM_CTGS().Select("SO_CTGS = '" + m_txtMAcurrent.Text + "'");
+                // The typed number goes into a DataTable.Select filter with its quotes doubled.
+                // An unknown number opens the lookup form instead of filling the date.
+                DataRow[] rows = GetDM_CTGS().Select("SO_CTGS = '" + m_txtMAcurrent.Text.Replace("'", "''") + "'");
                 if (rows.Length == 0)
                 {
                     OpenFrmSearch(Sender);
