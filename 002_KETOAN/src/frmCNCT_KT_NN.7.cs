@@ -384,9 +384,14 @@ namespace KETOAN
 			}
 			else
 			{
-				// The header insert's return value is not checked, so line inserts continue even
-				// if the insert fails.
-				InsertCTKT();
+				// The header insert result is checked before the line inserts run.
+				flag = InsertCTKT();
+				if (!flag)
+				{
+					transaction.Rollback();
+					connection.Close();
+					return flag;
+				}
 				foreach (DataGridViewRow row2 in (IEnumerable)this.dgrChiTiet.Rows)
 				{
 					flag = InsertCTKT_NN(row2);
