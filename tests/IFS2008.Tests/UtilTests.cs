@@ -82,6 +82,7 @@ namespace IFS2008.Tests
         public void U4_ConversionsAndTypedInsertValues()
         {
             Assert.Equal(0m, ConvertIFS.ToDecimal("abc"));
+            Assert.Equal(4m, UtilVTHH.TinhBieuThuc("10-(2+3)-1", new System.Collections.Generic.Dictionary<string, decimal>()));
             Hashtable htb = new Hashtable();
             UtilVTHH.AddValueToHashtable(htb, "MA_VTU", "G94");
             UtilVTHH.AddValueToHashtable(htb, "NGAY_HLUC", "2026-01-05");
