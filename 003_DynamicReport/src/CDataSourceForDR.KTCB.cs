@@ -449,11 +449,12 @@ namespace DynamicReport
                             }
                             else
                             {
-                                if (v1 > 0)
+                                int batdau = v1;
+                                if (batdau > 0)
                                 {
-                                    v1 = v1 - 1;
+                                    batdau = batdau - 1;
                                 }
-                                dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(v1, v2);
+                                dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(batdau, v2);
                             }
                         }
                     }
@@ -516,11 +517,12 @@ namespace DynamicReport
                                 }
                                 else
                                 {
-                                    if (v1 > 0)
+                                    int batdau = v1;
+                                    if (batdau > 0)
                                     {
-                                        v1 = v1 - 1;
+                                        batdau = batdau - 1;
                                     }
-                                    dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(v1, v2);
+                                    dtable.Rows[i][colnhom] = dtable.Rows[i][tennhom].ToString().Substring(batdau, v2);
                                 }
                             }
                         }
