@@ -779,6 +779,10 @@ namespace DynamicReport
                         if (colSum30ID_1.Contains("+") || colSum30ID_1.Contains("-") || colSum30ID_1.Contains("*") || colSum30ID_1.Contains("/")
                             || colSum30ID_1.Contains("+") || colSum30ID_1.Contains("-") || colSum30ID_1.Contains("*") || colSum30ID_1.Contains("/"))
                         {
+                            if (colSum30ID_1.Trim().StartsWith("-"))
+                            {
+                                colSum30ID_1 = "0" + colSum30ID_1.Trim();
+                            }
                             string[] arrArg = colSum30ID_1.Split(arrOpe, StringSplitOptions.RemoveEmptyEntries);
                             // The operators are read in order from the original string. Example:
                             // "C06+C07-100" gives the arguments [C06, C07, 100] and the operators
@@ -1066,6 +1070,10 @@ namespace DynamicReport
                             if (colSum30ID_1.Contains("+") || colSum30ID_1.Contains("-") || colSum30ID_1.Contains("*") || colSum30ID_1.Contains("/")
                                 || colSum30ID_1.Contains("+") || colSum30ID_1.Contains("-") || colSum30ID_1.Contains("*") || colSum30ID_1.Contains("/"))
                             {
+                                if (colSum30ID_1.Trim().StartsWith("-"))
+                                {
+                                    colSum30ID_1 = "0" + colSum30ID_1.Trim();
+                                }
                                 string[] arrArg = colSum30ID_1.Split(arrOpe_KH, StringSplitOptions.RemoveEmptyEntries);
                                 string[] arrOperator = new string[arrArg.Length - 1];
                                 int m_dem = 0;
