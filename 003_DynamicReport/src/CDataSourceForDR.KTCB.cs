@@ -1656,6 +1656,7 @@ namespace DynamicReport
                 if (row != null)
                 {
                     
+                    string maLoaiDT_NO = "";
                     #region check nếu thêm ngày thì đổi khác đi, hiệu quả
                     if (row["THOI_GIAN"].ToString().Trim() == "Empty(ngay_ctu)" 
                     && row["NO_CO"].ToString().Trim() == "N" 
@@ -1664,7 +1665,7 @@ namespace DynamicReport
                         row["THOI_GIAN"] = "Empty(ngay_ctu)_NO";
                         if (HtDateFilterString["Empty(ngay_ctu)_NO"].ToString().Contains("@maloaidt@"))
                         {
-                            HtDateFilterString["Empty(ngay_ctu)_NO"] = HtDateFilterString["Empty(ngay_ctu)_NO"].ToString().Replace("@maloaidt@", row["MA_LOAIDT"].ToString());
+                            maLoaiDT_NO = row["MA_LOAIDT"].ToString();
                         }
                         row["MA_LOAIDT"] = "";
                     }
@@ -1908,6 +1909,7 @@ namespace DynamicReport
                         if (HtDateFilterString.ContainsKey(row["THOI_GIAN"].ToString()))
                         {
                             strWhenGetArises_byDateFilter = HtDateFilterString[row["THOI_GIAN"].ToString()].ToString();
+                            if (maLoaiDT_NO != "") strWhenGetArises_byDateFilter = strWhenGetArises_byDateFilter.Replace("@maloaidt@", maLoaiDT_NO);
                             if (row["DBFS_SL"].ToString() == "TTKB" && Mabieu != "SO_NKCH" && Ma_MauBC != "SO_NKCH")
                             {
                                 strWhenGetArises_byDateFilter = strWhenGetArises_byDateFilter.Replace("NGAY_HT", "NGAY_TTKB");
