@@ -5,7 +5,7 @@ namespace KETOAN
     public partial class frmCNCT_KT_NN : frmCNCT_KT_Parent
     {
         public static bool booIsLocCTu = false;
-#if REPEAT // built copy: frmCNCT_KT_NN.10.cs declares frmCNCT_KT_loc
+#if REPEAT // built copy: frmCNCT_KT_NN.Catalogues.cs declares frmCNCT_KT_loc
         public static frmCNCT_KT_NN frmCNCT_KT_loc = null;
 #endif
 
