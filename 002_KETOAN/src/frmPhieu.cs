@@ -37,7 +37,7 @@ namespace KETOAN
         private BangkeChungTu m_BangkeChungTu;
 
         // Xac dinh loai phieu can nhan
-#if REPEAT // built copy: frmPhieu.16.cs
+#if REPEAT // built copy: frmPhieu.Types.cs
         public enum typePhieu
         {
             DutoanngansachKiemChuyenkhoan = 101,
@@ -76,7 +76,7 @@ namespace KETOAN
         }
         public bool m_blSuDungPhieuMoi = false;
 
-#if REPEAT // built copy: frmPhieu.16.cs (class StructMaPhieu)
+#if REPEAT // built copy: frmPhieu.Types.cs (class StructMaPhieu)
         /// <summary>
         /// These fields hold one voucher number for each form kind and payment mode. The struct is
         /// recreated on every load, so all of them start at zero.

@@ -19,7 +19,7 @@ namespace KETOAN
     public partial class frmPhieu : frmCNCT_KT_Parent
     {
         #region variable
-#if REPEAT // built copy: frmPhieu.16.cs
+#if REPEAT // built copy: frmPhieu.Types.cs
         public enum typePhieu
         {
             PhieuThu,
