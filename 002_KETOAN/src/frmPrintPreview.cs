@@ -65,7 +65,7 @@ namespace KETOAN
         bool blCheckTAMUNG, blCheckTHUCCHI, blCheckTIENMAT, blCheckCHUYENKHOAN;
         private System.ComponentModel.IContainer components;
         public IFS2008_Controls.IFS2008_CrystalReportViewer crystalReportViewer1;
-#if REPEAT // built copy: frmPrintPreview.14.cs
+#if REPEAT // built copy: frmPrintPreview.Viewer.cs
         public static bool ischendvt = false;
 #endif
         public frmPrintPreview()

@@ -323,7 +323,7 @@ namespace KETOAN
             crystalReportViewer1.ParameterFieldInfo = paramFields;
             visibleTabMain();
         }
-#if REPEAT // built copy: frmPrintPreview.14.cs
+#if REPEAT // built copy: frmPrintPreview.Viewer.cs
         public enum TypeReportOther
         {
             All,
