@@ -17,7 +17,7 @@ namespace DynamicReport
 {
     public partial class frmRpViewer : frmDReport_Parent
     {
-#if REPEAT_PIECE // repeats fields of frmRpViewer.cs and frmRpViewer.6.cs; those copies are built
+#if REPEAT_PIECE // repeats fields of frmRpViewer.cs and frmRpViewer.Viewer.cs; those copies are built
         /// <summary>
         /// Both flags are public so the caller can set them before Show; the B01_H drill-down sets
         /// velaiBC to true and blXemBieuDo to false on the detail viewer it opens.
