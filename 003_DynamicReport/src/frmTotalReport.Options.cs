@@ -61,7 +61,7 @@ namespace DynamicReport
         private IFS2008_ComboBox cbb_DM_BAOCAO__LOCTHEO_DKPS;
         private IFS2008_CheckBox ckDM_BAOCAO__GOP_MA_MUC_MA_TMUC;
         private IFS2008_CheckBox ckDM_BAOCAO__GOP_MA_LOAI_MA_LOAIKHOAN;
-#if REPEAT_PIECE // repeats fields of frmTotalReport.3.cs; that copy is built
+#if REPEAT_PIECE // repeats fields of frmTotalReport.Load.cs; that copy is built
         private CSupportForDR supportDR;
         private string strPhanhe;
 #endif
