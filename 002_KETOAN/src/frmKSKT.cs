@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
-using IFS2008_Controls;using System.Collections;
-using System.Data;namespace KETOAN
+using IFS2008_Controls;
+using System.Collections;
+using System.Data;
+namespace KETOAN
 {
     public class frmKSKT : IFS2008_Controls.frmParent
     {
