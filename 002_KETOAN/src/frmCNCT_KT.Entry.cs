@@ -32,7 +32,7 @@ namespace KETOAN
                 string strQuery;
                 if (col.Equals("DTPN") || col.Equals("DTTH"))
                 {
-                    strQuery = string.Format(@"SELECT ""MA_{0}"", ""TEN_{0}"" FROM ""DM_{0}"" WHERE ""PARENT"" ~'^\.+$' ORDER BY ""MA_{0}""", col);
+                    strQuery = string.Format(@"SELECT ""MA_{0}"", ""TEN_{0}"" FROM ""DM_{0}"" WHERE ""PARENT"" ~'^.+$' ORDER BY ""MA_{0}""", col);
                 }
                 else
                 {
