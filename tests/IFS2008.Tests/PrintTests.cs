@@ -317,6 +317,30 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void P6_PaymentOrder2008_ACodeInTheTaxOfficeOrTreasuryBoxLeavesThePayeeAsTyped()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                frmPhieuNN nn = PrintNN(main, "frmCNCT_KT_NN", "NH2", "UNP6N", "6612", "112", 1000000m, "6001");
+                Pick(nn, "rdoUynhiemChi");
+                object uc = F(nn, "ucUyNhiemChi2008");
+                ((TextBox)F(uc, "txtTEN_DONVI_K")).Text = "Công ty A";
+                ((TextBox)F(uc, "txtSO_TAIKHOAN_K")).Text = "0011";
+                foreach (string box in new[] { "txMA_DTPN_NT_CQT", "txMA_DTPN_KB_KHOBAC" })
+                {
+                    IFS2008_TextBox ma = (IFS2008_TextBox)F(uc, box);
+                    ma.Text = "kb01";
+                    Call(nn, "txtMA_CheckOnkeyTabSender", ma, Keys.Tab);
+                }
+                Assert.Equal("KBNN Quận 1", ((TextBox)F(uc, "txtTEN_DONVI_NT_CQT")).Text);
+                Assert.Equal("KBNN Quận 1", ((TextBox)F(uc, "txtTEN_DONVI_NT_KHOBAC")).Text);
+                Assert.Equal("Công ty A", ((TextBox)F(uc, "txtTEN_DONVI_K")).Text);
+                Assert.Equal("0011", ((TextBox)F(uc, "txtSO_TAIKHOAN_K")).Text);
+            }
+        }
+
+        [Fact]
         public void P7_CashWithdrawal_IdCardIssuedInTheFutureIsRefused()
         {
             using (frmMain main = new frmMain())
