@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -547,6 +548,53 @@ namespace IFS2008.Tests
                 Assert.Equal(10000000, Amount(total.Rows[0]["C01"]));
                 Assert.Equal(700000, Amount(total.Rows[0]["C03"]));
                 Assert.Equal(700000, Amount(total.Rows[0]["C04"]));
+            }
+        }
+
+        [Fact]
+        public void Rule_ToolReportConditionOnASummedColumnKeepsTheGroupsWhoseTotalMeetsIt()
+        {
+            // A summary (type 3) report on tools and equipment, grouped by store, whose column C01
+            // sums SO_TIEN with the condition "> 1000000": store K1 (600,000 + 900,000) meets it,
+            // store K2 (300,000) does not.
+            string dv = frmParent.m_strMaDVthanhvien;
+            Sql("DELETE FROM \"HDON_NXCCDC\" WHERE \"PR_KEY\" BETWEEN 990101 AND 990109; DELETE FROM \"CTU_NXCCDC\" WHERE \"PR_KEY\" BETWEEN 990101 AND 990109;"
+                + "INSERT INTO \"CTU_NXCCDC\" (\"PR_KEY\", \"MA_CTU\", \"SO_CTU\", \"NGAY_CTU\", \"NHAP_XUAT\", \"MA_KHO\", \"MA_DONVI\") VALUES"
+                + " (990101, 'CC01', 'CC9901', '2026-02-10', 'N', 'K1', '" + dv + "'), (990102, 'CC01', 'CC9902', '2026-02-11', 'N', 'K2', '" + dv + "');"
+                + "INSERT INTO \"HDON_NXCCDC\" (\"PR_KEY\", \"FR_KEY\", \"MA_VTU\", \"TIEN_HANG\", \"MA_DONVI\") VALUES"
+                + " (990101, 990101, 'V1', 600000, '" + dv + "'), (990102, 990101, 'V2', 900000, '" + dv + "'), (990103, 990102, 'V1', 300000, '" + dv + "')");
+            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
+            ArrayList cotSo = (ArrayList)frmRpViewer.arrCotCisNumber.Clone();
+            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
+            string dkps = frmRpViewer._strMaDKPS;
+            try
+            {
+                frmRpViewer.arrMaDMChuan2.Clear();
+                frmRpViewer.arrMaDMChuan2.Add("MA_KHO");
+                frmRpViewer.arrCotCisNumber.Clear();
+                frmRpViewer.arrCotCisNumber.Add("C01");
+                frmRpViewer._dictView_tempTbl["\"VW_Total_CCDC\""] = "\"VW_Total_CCDC\"";
+                frmRpViewer._strMaDKPS = "";
+                DataTable dk = new DataTable();
+                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "MA_TK" })
+                    dk.Columns.Add(c);
+                dk.Rows.Add("1", "SO_TIEN", "0", "> 1000000", "", "");
+                CDataSourceForDR source = new CDataSourceForDR("TEST_CCDC", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                string sql = source.getStrSelectDieukien_CCDC(dk, 0, " and \"CTNXCCDC_ID\" between 990101 and 990109 ", new ArrayList { "MA_KHO" }, false);
+                DataTable dt = Db.GetDataTableBySql(sql);
+                Assert.Equal(new[] { "K1 1500000" }, dt.Rows.Cast<DataRow>().Select(r => r["MA_KHO"] + " " + (long)Convert.ToDecimal(r["C01"])).ToArray());
+            }
+            finally
+            {
+                frmRpViewer.arrMaDMChuan2.Clear();
+                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
+                frmRpViewer.arrCotCisNumber.Clear();
+                frmRpViewer.arrCotCisNumber.AddRange(cotSo);
+                frmRpViewer._dictView_tempTbl.Clear();
+                foreach (KeyValuePair<string, string> v in views)
+                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
+                frmRpViewer._strMaDKPS = dkps;
+                Sql("DELETE FROM \"HDON_NXCCDC\" WHERE \"PR_KEY\" BETWEEN 990101 AND 990109; DELETE FROM \"CTU_NXCCDC\" WHERE \"PR_KEY\" BETWEEN 990101 AND 990109");
             }
         }
 
