@@ -457,6 +457,18 @@ namespace IFS2008_Util
         private static string msgFile = "msg.xml";
         private static string tbname = "tbMsg";
         /// <summary>
+        /// An empty message table (code, English, Vietnamese), for a file that holds no table.
+        /// </summary>
+        private static DataTable NewMessageTable()
+        {
+            DataTable tb = new DataTable(tbname);
+            tb.Columns.Add("ERROR");
+            tb.Columns.Add("English");
+            tb.Columns.Add("VietNam");
+            return tb;
+        }
+
+        /// <summary>
         /// đọc thông báo lỗi từ database trả về (đọc từ file)
         /// </summary>
         public static string ReadMessage(Exception ex)
@@ -484,10 +496,7 @@ namespace IFS2008_Util
                     DataTable tb = ds.Tables[tbname];
                     if (tb == null)
                     {
-                        tb = new DataTable(tbname);
-                        tb.Columns.Add("ERROR");
-                        tb.Columns.Add("English");
-                        tb.Columns.Add("VietNam");
+                        tb = NewMessageTable();
                         ds.Tables.Add(tb);
                     }
 
@@ -571,10 +580,7 @@ namespace IFS2008_Util
                     DataTable tb = ds.Tables[tbname];
                     if (tb == null)
                     {
-                        tb = new DataTable(tbname);
-                        tb.Columns.Add("ERROR");
-                        tb.Columns.Add("English");
-                        tb.Columns.Add("VietNam");
+                        tb = NewMessageTable();
                         ds.Tables.Add(tb);
                     }
 
@@ -648,12 +654,7 @@ namespace IFS2008_Util
                     ds.ReadXml(msgFile);
                     tb = ds.Tables[tbname];
                     if (tb == null)
-                    {
-                        tb = new DataTable(tbname);
-                        tb.Columns.Add("ERROR");
-                        tb.Columns.Add("English");
-                        tb.Columns.Add("VietNam");
-                    }
+                        tb = NewMessageTable();
                 }
                 catch (IOException e)
                 {
