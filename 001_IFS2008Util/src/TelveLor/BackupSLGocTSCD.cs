@@ -196,13 +196,9 @@ namespace TelveLor
             // The detail lines are read before the old postings are deleted. An empty table still
             // clears all CTKH rows and commits nothing new.
             DataTable dtbDetail = GetCTKHTSCD();
-            if (!DeleteSLGOCInTransaction("CTKH"))
-            {
-                connection.Close();
-                return false;
-            }
             try
             {
+                m_updateData.Delete("SLGOC", "\"MA_CTU\" = 'CTKH'", connection, ref transaction);
                 foreach (DataRow dr in dtbDetail.Rows)
                 {
                     // Each insert is enlisted in this method's connection and transaction, which are
@@ -217,7 +213,7 @@ namespace TelveLor
             }
             catch
             {
-                // A failed line throws: the delete above is undone with the inserts.
+                // A failed delete or line throws: the delete is undone with the inserts.
                 transaction.Rollback();
                 connection.Close();
                 throw;
@@ -344,23 +340,6 @@ namespace TelveLor
             String conds = "\"MA_CTU\" = '" + MA_CTU + "'";
             ret = m_updateData.Delete(tableName, conds);
             return ret;
-        }
-
-        private Boolean DeleteSLGOCInTransaction(String MA_CTU)
-        {
-            try
-            {
-                using (NpgsqlCommand cmd = new NpgsqlCommand("DELETE FROM \"SLGOC\" WHERE \"MA_CTU\" = @ma", connection, transaction))
-                {
-                    cmd.Parameters.AddWithValue("ma", MA_CTU);
-                    cmd.ExecuteNonQuery();
-                }
-                return true;
-            }
-            catch
-            {
-                return false;
-            }
         }
 
         private DataTable GetCTHMTSCD()
