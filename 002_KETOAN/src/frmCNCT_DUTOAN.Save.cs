@@ -737,7 +737,7 @@ namespace KETOAN
                         {
                             if (dt.Rows[i]["PR_KEY"] != DBNull.Value || !"".Equals(dt.Rows[i]["PR_KEY"].ToString()))
                             {
-                                m_updateData.Delete("CTU_DT02", string.Format("\"PR_KEY\" = {0}", dt.Rows[i]["PR_KEY"].ToString()));
+                                m_updateData.Delete("CTU_DT02", string.Format("\"PR_KEY\" = {0}", dt.Rows[i]["PR_KEY"].ToString()), m_updateData.m_dbConn, ref transaction);
                             }
                         }
                         dt.Rows.RemoveAt(i);
