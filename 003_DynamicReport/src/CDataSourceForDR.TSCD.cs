@@ -401,11 +401,9 @@ namespace DynamicReport
                             }
                             else
                             {
-                                // This turns the start into a 0-based index, but it changes vitri
-                                // itself, so each later row gets a start one lower until it
-                                // reaches 0.
-                                if (vitri > 0) vitri--;
-                                dtTableSource.Rows[j][manhom] = dtTableSource.Rows[j][field].ToString().Substring(vitri, doxa);
+                                // This turns the row's start into a 0-based index.
+                                if (indexing > 0) indexing--;
+                                dtTableSource.Rows[j][manhom] = dtTableSource.Rows[j][field].ToString().Substring(indexing, doxa);
                             }
                         }
                     }
@@ -470,10 +468,8 @@ namespace DynamicReport
                             }
                             else
                             {
-                                // This decrement changes vitri for later rows, as in the loop
-                                // above.
-                                if (vitri > 0) vitri--;
-                                dtTableSource.Rows[j][manhom] = dtTableSource.Rows[j][field].ToString().Substring(vitri, doxa);
+                                if (indexing > 0) indexing--;
+                                dtTableSource.Rows[j][manhom] = dtTableSource.Rows[j][field].ToString().Substring(indexing, doxa);
                             }
                         }
 

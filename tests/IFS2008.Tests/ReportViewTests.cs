@@ -598,6 +598,42 @@ namespace IFS2008.Tests
             }
         }
 
+        [Fact]
+        public void Rule_AssetGroupCutFromTheSecondCharacterCutsEveryRowAlike()
+        {
+            // A summary asset report grouped by card number from character 2 for 3 characters.
+            string dv = frmParent.m_strMaDVthanhvien;
+            Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990201 AND 990209;"
+                + "INSERT INTO \"TSCD\" (\"PR_KEY\", \"SO_THE\", \"MA_DONVI\") VALUES (990201, 'A1234', '" + dv + "'), (990202, 'B5678', '" + dv + "'), (990203, 'C9012', '" + dv + "')");
+            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
+            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
+            try
+            {
+                frmRpViewer.arrMaDMChuan2.Add("SO_THE");
+                frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
+                TreeView groups = new TreeView();
+                groups.Nodes.Add("NHOM1", "NHOM1").Nodes.AddRange(new[] { new TreeNode("SO_THE"), new TreeNode("2"), new TreeNode("3") });
+                DataTable dk = new DataTable();
+                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
+                    dk.Columns.Add(c);
+                dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
+                dk.Rows.Add("", "", "", "", "", "", "");
+                CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                string sort = "";
+                DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990201 and 990209 ", new DataTable(), new DataTable());
+                Assert.Equal(new[] { "123", "567", "901" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
+            }
+            finally
+            {
+                frmRpViewer.arrMaDMChuan2.Clear();
+                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
+                frmRpViewer._dictView_tempTbl.Clear();
+                foreach (KeyValuePair<string, string> v in views)
+                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
+                Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990201 AND 990209");
+            }
+        }
+
         private static double Amount(object cell)
         {
             string s = cell.ToString().Replace(" ", "").Replace(",", "").Replace(".", "");
