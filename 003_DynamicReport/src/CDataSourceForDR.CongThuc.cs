@@ -200,10 +200,11 @@ namespace DynamicReport
                         // occurrence. All copies of the key therefore get the sign treatment
                         // chosen for the first one.
                         int vt = congthuc.IndexOf(key);//phan tu cua so A can thay the
-                        // If the reference comes first or follows "+", it is inlined as is.
-                        // Otherwise its own signs are flipped, so that "X-A" with A = "B+C"
-                        // becomes "X-B-C".
-                        if (vt == 0 || (vt > 0 && congthuc[vt - 1] == '+'))
+                        // Unless the reference follows "-", also through opening brackets, it is
+                        // inlined as is. After "-" its own signs are flipped, so that "X-A" with
+                        // A = "B+C" becomes "X-B-C".
+                        while (vt > 0 && congthuc[vt - 1] == '(') vt--;
+                        if (vt == 0 || congthuc[vt - 1] != '-')
                         {
                             congthuc = strreplacechuan(phantudb, key, HtMaso_Congthuc[key].ToString(), congthuc);
                         }
@@ -247,7 +248,8 @@ namespace DynamicReport
                     {
                         congthuc = congthuc.Replace(" ", "");
                         int vt = congthuc.IndexOf(key);//phan tu cua so A can thay the
-                        if (vt == 0 || (vt > 0 && congthuc[vt - 1] == '+') || (vt > 0 && congthuc[vt - 1] == '(') || (vt > 0 && congthuc[vt - 1] == ')'))
+                        while (vt > 0 && congthuc[vt - 1] == '(') vt--;
+                        if (vt == 0 || congthuc[vt - 1] != '-')
                         {
                             congthuc = strreplacechuan(phantudb, key, HtMaso_Congthuc[key].ToString(), congthuc);
                         }
@@ -284,7 +286,8 @@ namespace DynamicReport
                     {
                         congthuc = congthuc.Replace(" ", "");
                         int vt = congthuc.IndexOf(key);//phan tu cua so A can thay the
-                        if (vt == 0 || (vt > 0 && congthuc[vt - 1] == '+') || (vt > 0 && congthuc[vt - 1] == '(') || (vt > 0 && congthuc[vt - 1] == ')'))
+                        while (vt > 0 && congthuc[vt - 1] == '(') vt--;
+                        if (vt == 0 || congthuc[vt - 1] != '-')
                         {
                             congthuc = strreplacechuan(phantudb, key, HtMaso_Congthuc[key].ToString(), congthuc);
 

@@ -634,6 +634,27 @@ namespace IFS2008.Tests
             }
         }
 
+        [Fact]
+        public void Rule_ReferencedLineTakesTheSignBeforeItsBrackets()
+        {
+            // Line 01 is 02 - 03: (01+04)*05 is (5 - 2 + 1) * 2 and 06-(01) is 10 - (5 - 2).
+            Hashtable formulas = (Hashtable)CDataSourceForDR.HtMaso_Congthuc.Clone(), values = (Hashtable)CDataSourceForDR.HtMaso_ValueSumTable.Clone();
+            try
+            {
+                CDataSourceForDR.HtMaso_Congthuc.Clear();
+                CDataSourceForDR.HtMaso_Congthuc["01"] = "02-03";
+                foreach (string v in new[] { "02=5", "03=2", "04=1", "05=2", "06=10" })
+                    CDataSourceForDR.HtMaso_ValueSumTable[v.Split('=')[0] + "_C03"] = v.Split('=')[1];
+                Assert.Equal(CSupportForDR.getNumberString_AfterGrouping(8, false), CDataSourceForDR.getValueSummaryTable_byCONGTHUC("C03", "(01+04)*05", ""));
+                Assert.Equal(CSupportForDR.getNumberString_AfterGrouping(7, false), CDataSourceForDR.getValueSummaryTable_byCONGTHUC("C03", "06-(01)", ""));
+            }
+            finally
+            {
+                CDataSourceForDR.HtMaso_Congthuc = formulas;
+                CDataSourceForDR.HtMaso_ValueSumTable = values;
+            }
+        }
+
         private static double Amount(object cell)
         {
             string s = cell.ToString().Replace(" ", "").Replace(",", "").Replace(".", "");
