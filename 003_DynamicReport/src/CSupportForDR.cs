@@ -2430,7 +2430,7 @@ namespace DynamicReport
             {
                 strItem += GetValue(oSheet, arrCol[i], arrRow[i]) + "~";
             }
-            strItem.Remove(strItem.Length - 1);
+            strItem = strItem.Remove(strItem.Length - 1);
             strItem += "</S></S01>";
             strXML += strItem;
             oBook.Close(false, Missing.Value, Missing.Value);

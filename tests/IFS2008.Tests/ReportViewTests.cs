@@ -655,6 +655,15 @@ namespace IFS2008.Tests
             }
         }
 
+        [Fact]
+        public void Rule_VatReturnCellsAreJoinedWithoutATrailingSeparator()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "BC_01GTGT_test.xls");
+            File.WriteAllBytes(xls, new byte[0]);
+            Assert.Equal("aa2.5.001/GTGT<S01><S>" + new string('~', 23) + "</S></S01>", CSupportForDR.ReadBC_01GTGT(xls));
+            File.Delete(xls);
+        }
+
         private static double Amount(object cell)
         {
             string s = cell.ToString().Replace(" ", "").Replace(",", "").Replace(".", "");
