@@ -136,7 +136,7 @@ namespace IFS2008.Tests
             clsZipFile zip = new clsZipFile();
             zip.lstFileName = new System.Collections.Generic.List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.bin") };
             string zipName = Path.Combine(dir, "SoDu.zip");
-            zip.zipFiles(zipName);
+            Assert.True(zip.zipFiles(zipName));
             zip.extractZipFiles(zipName);
             Assert.Equal("một", File.ReadAllText(Path.Combine(dir, "SoDu", "a.txt")));
             Assert.Equal(new byte[] { 0, 1, 2, 255 }, File.ReadAllBytes(Path.Combine(dir, "SoDu", "b.bin")));

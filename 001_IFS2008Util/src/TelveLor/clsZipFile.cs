@@ -34,6 +34,7 @@ namespace TelveLor
                         }
                         zip.CommitUpdate();
                     }
+                    flag = true;
                 }
             }
             catch (Exception ex)
