@@ -623,7 +623,7 @@ namespace KETOAN
 
                         System.Collections.Hashtable hash = SaveAllDataFromEXCEL(newKey, ir);
 
-                        m_updateData.Insert("SODU_DKY", hash);
+                        m_updateData.Insert("SODU_DKY", hash, cn, ref tran);
                         // When the carried-forward amount option is off, any row whose LKPSNKD or
                         // LKPSCKD came through as a Decimal sets a flag. A notice is then shown
                         // once, after the commit.

@@ -298,6 +298,32 @@ namespace IFS2008.Tests
             Assert.Contains("Nhập thành công !", msgs);
             Assert.Equal(before, Rows(Sql(cols)));
         }
+
+        [Fact]
+        public void K6_ImportWithABadLaterRowInsertsNothing()
+        {
+            Sql("DELETE FROM \"SODU_DKY\"; INSERT INTO \"SODU_DKY\" (\"UNIQUEID\", \"NAM\", \"MA_TK\", \"NO_DKY\", \"MA_DONVI\") VALUES (1, 2026, '111', 7000000, 'DV01'), (2, 2026, '112', 2000000, 'DV01')");
+            string file = Path.Combine(Path.GetTempPath(), "K6_sodu_bad.xls");
+            using (frmsodu f = new frmsodu())
+            {
+                f.Show();
+                IFS2008_Util.clsExcel ex = new IFS2008_Util.clsExcel();
+                DataTable tb = (DataTable)Call(f, "GetDatToExportExcel", "");
+                tb.Rows[1]["NO_DKY"] = 1e19m; // more digits than NO_DKY holds
+                DataSet ds = new DataSet();
+                ds.Tables.Add(tb);
+                DataSet dsType = new DataSet();
+                dsType.Tables.Add((DataTable)Call(f, "GetDataType"));
+                ex.saveDataToExcel(file, ds, dsType, true);
+                ex.flush();
+
+                Sql("DELETE FROM \"SODU_DKY\"");
+                typeof(frmsodu).GetField("filImport", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+                Call(f, "NewTask");
+            }
+            Assert.DoesNotContain("Nhập thành công !", msgs);
+            Assert.Empty(Sql("SELECT 1 FROM \"SODU_DKY\"").Rows);
+        }
         [Fact]
         public void K12_AddPrintFormType()
         {
