@@ -282,6 +282,12 @@ namespace DynamicReport
 
         private void miViewReport_Click(object sender, EventArgs e)
         {
+            // The same rights rule as btnSearch_Click: no entry or POS_VIEW "0" blocks the report.
+            if (!htQuyenBC.ContainsKey(tviewChild.SelectedNode.Name) || htQuyenBC[tviewChild.SelectedNode.Name].ToString() == "0")
+            {
+                alert.showDialog("Bạn không có quyền xem báo cáo này.", alertStyle.info);
+                return;
+            }
             frmTotalReport frm = new frmTotalReport();
 
             if (!CSupportMethod.checkForm(frm, this.ParentForm))

@@ -91,6 +91,9 @@ namespace IFS2008.Tests
                     Call(frm, "btnSearch_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Bạn không có quyền xem báo cáo này." }, said);
                     Assert.NotEqual(System.Drawing.Color.Gray, frm.tviewChild.Nodes.Find("QV02", true)[0].ForeColor);
+                    // The context menu's "view" item keeps the same rule.
+                    Call(frm, "miViewReport_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Bạn không có quyền xem báo cáo này.", "Bạn không có quyền xem báo cáo này." }, said);
                 }
             }
             finally
