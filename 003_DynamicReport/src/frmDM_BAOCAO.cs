@@ -1283,6 +1283,12 @@ namespace DynamicReport
                     // Only a target whose MA_BIEU is blank, which is a folder-style entry, accepts
                     // a drop. Dropping onto a real report leaves the tree unchanged.
                     moveNode = check_MA_BIEU__IS_EMPTY(targetNode.Name);
+                    // Nor does a folder inside the dragged node's own subtree: the node would be
+                    // put under itself and its PARENT would make a cycle.
+                    for (TreeNode tnUp = targetNode.Parent; tnUp != null; tnUp = tnUp.Parent)
+                    {
+                        if (ReferenceEquals(tnUp, dragNode)) moveNode = false;
+                    }
                 }
                 else
                 {

@@ -125,6 +125,25 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_FolderDroppedIntoItsOwnSubfolderStaysPut()
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" IN ('DF01', 'DF02'); INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES"
+                + " ('DF01', 'BC_HCSN', 1, '', 'Thư mục DF01'), ('DF02', 'DF01', 2, '', 'Thư mục DF02')");
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Tag = "param:BCTC";
+                frm.Show();
+                TreeNode df01 = frm.tviewChild.Nodes.Find("DF01", true).Single(), df02 = df01.Nodes.Find("DF02", true).Single();
+                df01.Expand();
+                frm.GetType().GetField("dragNode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, df01);
+                System.Drawing.Point p = frm.tviewChild.PointToScreen(new System.Drawing.Point(df02.Bounds.X + 2, df02.Bounds.Y + 2));
+                Call(frm, "tviewChild_DragDrop", frm.tviewChild, new DragEventArgs(null, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Same(df01, frm.tviewChild.Nodes.Find("DF01", true).Single());
+            }
+            Assert.Equal("BC_HCSN", Db.GetDataAsString("SELECT \"PARENT\" FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'DF01'"));
+        }
+
+        [Fact]
         public void R2_NewReportIsSavedWithItsDefaultColumns()
         {
             Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'; DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'");
