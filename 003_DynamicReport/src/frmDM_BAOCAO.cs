@@ -353,8 +353,8 @@ namespace DynamicReport
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 7))
             {
-                // Index 19, "06 tháng cuối năm", starts on 6/1 here, not 7/1.
-                this.DateFirst = System.Convert.ToDateTime("6/1/" + System.DateTime.Now.Year);
+                // Index 19, "06 tháng cuối năm": 7/1 through 12/31.
+                this.DateFirst = System.Convert.ToDateTime("7/1/" + System.DateTime.Now.Year);
                 this.DateLast = System.Convert.ToDateTime("12/31/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 8))
