@@ -728,9 +728,9 @@ namespace DynamicReport
             dgr.Rows[currRow].Cells["COMMENT"].Value = "";
             dgr.Rows[currRow].Cells["FIELD_ID_VB"].Value = "";
             dgr.Rows[currRow].Cells["THOI_GIAN_VB"].Value = "";
-            dgr.Rows[currRow].Cells["WIDTH_VB"].Value = "";
-            dgr.Rows[currRow].Cells["LEFT_VB"].Value = "";
-            dgr.Rows[currRow].Cells["TOP_VB"].Value = "";
+            dgr.Rows[currRow].Cells["WIDTH_VB"].Value = DBNull.Value;
+            dgr.Rows[currRow].Cells["LEFT_VB"].Value = DBNull.Value;
+            dgr.Rows[currRow].Cells["TOP_VB"].Value = DBNull.Value;
             dgr.Rows[currRow].Cells["BORDERSTYLE_LEFT"].Value = "";
             dgr.Rows[currRow].Cells["BORDERSTYLE_RIGHT"].Value = "";
             dgr.Rows[currRow].Cells["BORDERSTYLE_TOP"].Value = "";

@@ -359,6 +359,31 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void R8_DeletedLineIsHidden()
+        {
+            Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Dòng ' || \"FIELD_ID\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" IN ('C01', 'C02')");
+            try
+            {
+                using (frmChenVanBan dlg = new frmChenVanBan())
+                {
+                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
+                    dlg.Controls.Add(uc);
+                    dlg.Show();
+                    DataGridView dgr = Get<DataGridView>(uc, "dgr");
+                    for (int i = 0; i < 20 && !dgr.Visible; i++)
+                        Pump(100);
+                    dgr.CurrentCell = dgr.Rows[dgr.Rows.GetLastRow(DataGridViewElementStates.Visible)].Cells["COMMENT"];
+                    Call(uc, "btnXoa_Click", null, EventArgs.Empty);
+                    Assert.Equal(1, dgr.Rows.GetRowCount(DataGridViewElementStates.Visible));
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
+            }
+        }
+
+        [Fact]
         public void R10_ContraAccountsForAChosenAccountAreSavedPerCondition()
         {
             Sql("DELETE FROM \"TK_TUDONG\" WHERE \"MA_BIEU\" = 'B01_H'");
