@@ -581,6 +581,8 @@ namespace DynamicReport {
         /// are removed silently.
         /// </summary>
         private void deleteRowOnDgrDetail(IFS2008_DataGridView dgrDetail) {
+            if (dgrDetail.CurrentRow == null)
+                return;
             bool flag = false;
             foreach (DataGridViewCell cell in (BaseCollection)dgrDetail.CurrentRow.Cells) {
                 if (cell.Value != null && !cell.Value.ToString().Trim().Equals("")) {
