@@ -465,7 +465,7 @@ namespace DynamicReport {
                 }
             }
             if (this.ds.HasChanges(DataRowState.Added)) {
-                DataSet changes = this.ds.GetChanges(DataRowState.Added);
+                DataRow[] changes = this.ds.Tables["TB"].Select("", "", DataViewRowState.Added);
                 Hashtable htPars = new Hashtable();
                 htPars.Add((object)"$2", (object)"FD_2");
                 htPars.Add((object)"$1", (object)"UNIQUEID");
@@ -473,15 +473,15 @@ namespace DynamicReport {
                 // Each added row gets its own key from getprkey ($1 column, $2 table) and is tied
                 // to the current FD_1 row through FR_KEY. keyFD1 must parse as an int. If getprkey
                 // fails, the method returns and skips the added and deleted passes.
-                for (int index = 0; index < changes.Tables[0].Rows.Count; ++index) {
+                for (int index = 0; index < changes.Length; ++index) {
                     try {
                         id = new CGetData(frmParent.m_strCon).GetDataAsIntBySP("getprkey", htPars);
                     } catch (Exception ex) {
                         int num = (int)MessageBox.Show(ex.ToString());
                         return;
                     }
-                    changes.Tables[0].Rows[index]["UNIQUEID"] = (object)id;
-                    changes.Tables[0].Rows[index]["FR_KEY"] = (object)int.Parse(this.keyFD1.ToString());
+                    changes[index]["UNIQUEID"] = (object)id;
+                    changes[index]["FR_KEY"] = (object)int.Parse(this.keyFD1.ToString());
                 }
                 try {
                     this.adt.Update(changes);
