@@ -456,12 +456,14 @@ namespace DynamicReport {
             // must exist before the first Update call.
             new NpgsqlCommandBuilder(this.adt);
             // Modified rows are saved first, then added rows, then deleted rows. Each pass sends
-            // only the rows in that state.
+            // only the rows in that state, and the adapter marks each row it saved unchanged. A
+            // failed pass returns, so its row and the later passes stay pending for the next save.
             if (this.ds.HasChanges(DataRowState.Modified)) {
                 try {
-                    this.adt.Update(this.ds.GetChanges(DataRowState.Modified));
+                    this.adt.Update(this.ds.Tables["TB"].Select("", "", DataViewRowState.ModifiedCurrent));
                 } catch (Exception ex) {
                     int num = (int)MessageBox.Show(ex.ToString());
+                    return;
                 }
             }
             if (this.ds.HasChanges(DataRowState.Added)) {
@@ -487,17 +489,20 @@ namespace DynamicReport {
                     this.adt.Update(changes);
                 } catch (Exception ex) {
                     int num = (int)MessageBox.Show(ex.ToString());
+                    return;
                 }
             }
             if (this.ds.HasChanges(DataRowState.Deleted)) {
                 try {
-                    this.adt.Update(this.ds.GetChanges(DataRowState.Deleted));
+                    this.adt.Update(this.ds.Tables["TB"].Select("", "", DataViewRowState.Deleted));
                 } catch (Exception ex) {
                     int num = (int)MessageBox.Show(ex.ToString());
+                    return;
                 }
             }
-            // Marks every row as unchanged so the next save sends nothing twice. The combo columns
-            // are refilled afterwards, with isLoadCbo reset for the null sender.
+            // Reached only when every pass succeeded: marks every row as unchanged so the next save
+            // sends nothing twice. The combo columns are refilled afterwards, with isLoadCbo reset
+            // for the null sender.
             this.ds.AcceptChanges();
             this.isLoadCbo = false;
             this.timer1_Tick((object)null, (EventArgs)null);

@@ -277,6 +277,52 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R7's indicator lines of a type-1 report (ucKhaiBaoChiTieuType1) on a report with none yet.</summary>
+        [Fact]
+        public void R7_IndicatorLineAddedThenEditedAfterAFailedSaveIsSaved()
+        {
+            alert.TestAnswer = m => { said.Add(m); return DialogResult.No; };
+            List<string> boxes = new List<string>();
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    boxes.Add(f.Text);
+                    f.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                using (frmDinhDangBieu frm = new frmDinhDangBieu())
+                {
+                    frm.keyValue = "B01_H";
+                    frm.PhanHe = "KTCB";
+                    frm.Show();
+                    frm.keyValue = "T12";
+                    ucKhaiBaoChiTieuType1 uc = new ucKhaiBaoChiTieuType1();
+                    Get<TabControl>(frm, "tab1").SelectedTab.Controls.Add(uc);
+                    DataGridView dgr = Get<DataGridView>(uc, "dgrFD_2");
+                    Call(uc, "btnXoaDong_Click", null, EventArgs.Empty); // no line to delete: nothing happens
+                    Call(uc, "btnThemDong_Click", null, EventArgs.Empty);
+                    dgr.Rows[0].Cells["MA_TK"].Value = "T12A";
+                    uc.SaveData();
+                    dgr.Rows[0].Cells["MA_TK"].Value = new string('9', 201); // longer than MA_TK takes: this save fails
+                    uc.SaveData();
+                    dgr.Rows[0].Cells["MA_TK"].Value = "T12B";
+                    uc.SaveData();
+                }
+                Assert.Single(boxes);
+                Assert.Equal("T12B", Db.GetDataAsString("SELECT string_agg(f2.\"MA_TK\", ',') FROM \"FD_2\" f2 JOIN \"FD_1\" f1 ON f1.\"PR_KEY\" = f2.\"FR_KEY\" WHERE f1.\"MA_BIEU\" = 'T12'"));
+            }
+            finally
+            {
+                closer.Dispose();
+                Sql("DELETE FROM \"FD_2\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"FD_1\" WHERE \"MA_BIEU\" = 'T12'); DELETE FROM \"FD_1\" WHERE \"MA_BIEU\" = 'T12'");
+            }
+        }
+
         /// <summary>Lets the forms' timers run for <paramref name="ms"/> milliseconds.</summary>
         private static void Pump(int ms)
         {
