@@ -585,6 +585,45 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void R12_SummaryGroupedByCodeFindsTheDataOfTheLastChapter()
+        {
+            // A summary report (type 4) grouped by loại-khoản codes A and B: chapter I has three lines, chapter II
+            // one. Only chapter II's line has a data table, under B (the last table); lines without one add none.
+            // The viewer draws B's part of chapter II and not A's.
+            DropReport("B02_T");
+            Sql("CREATE TEMP TABLE t_bc AS SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H';"
+                + "UPDATE t_bc SET \"KEY\" = 'B02_T', \"MA_BIEU\" = 'B02_T', \"REPORTTYPE\" = 4, \"NHOM_LOAIKHOAN\" = true;"
+                + "INSERT INTO \"DM_BAOCAO\" SELECT * FROM t_bc; DROP TABLE t_bc;"
+                + "CREATE TEMP TABLE t_fd AS SELECT * FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H';"
+                + "UPDATE t_fd SET \"MA_BIEU\" = 'B02_T', \"UNIQUEID\" = \"UNIQUEID\" + 9000; INSERT INTO \"FD_FLD\" SELECT * FROM t_fd; DROP TABLE t_fd;"
+                + "INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\", \"THUTU_DONG\", \"CHI_TIEU\", \"CHITIEU_ID\") VALUES"
+                + " (9901, 'B02_T', '', 1, 'Chương I', 'I'), (9902, 'B02_T', '01', 2, 'Dòng 1', '1'), (9903, 'B02_T', '02', 3, 'Dòng 2', '2'),"
+                + " (9904, 'B02_T', '03', 4, 'Dòng 3', '3'), (9905, 'B02_T', '', 5, 'Chương II', 'II'), (9906, 'B02_T', '04', 6, 'Dòng 4', '4')");
+            try
+            {
+                string rdlc = Path.Combine(Application.StartupPath, "THQT", "RDL", "B02_T.rdlc");
+                DataTable line = new DataTable("9906_B");
+                foreach (string c in new[] { "NHOM1", "CHI_TIEU", "C01" })
+                    line.Columns.Add(c);
+                line.Rows.Add("B", "Dòng 4", "100");
+                using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B02_T", velaiBC = true })
+                {
+                    frm.arrLoaikhoan.AddRange(new[] { "A", "B" });
+                    frm.dsData.Tables.Add(line);
+                    frm.Show();
+                    Assert.Empty(said);
+                    string rdl = File.ReadAllText(rdlc);
+                    Assert.Contains("\"table_II_B\"", rdl);
+                    Assert.DoesNotContain("\"table_II_A\"", rdl);
+                }
+            }
+            finally
+            {
+                DropReport("B02_T");
+            }
+        }
+
+        [Fact]
         public void R13_ExportWritesEachReportsRootAndStopsAtTheExcelReader()
         {
             List<string> files = new List<string>();
