@@ -527,9 +527,10 @@ namespace DynamicReport
                         for (int i = 0; i < tvB02_1H.Nodes.Count; i++)
                         {
                             // Each chapter takes one slot in tvGroupB02, followed by one slot per
-                            // child node. tableIDIsNhom records the slot where each chapter
-                            // starts, so later code can find each chapter's range of tables.
-                            tableIDIsNhom[i] = vitriIns;
+                            // child node. tableIDIsNhom records the index in ds of each chapter's
+                            // own table (a child row may add no table, so this is not its slot),
+                            // so later code can find each chapter's range of tables.
+                            tableIDIsNhom[i] = ds.Tables.Count;
                             tvGroupB02[vitriIns] = new TreeView();
                             vitriIns++;
 
@@ -610,13 +611,12 @@ namespace DynamicReport
                         for (int i = 0; i < tvB02_1H.Nodes.Count; i++)
                         {
                             int maxPos_Ds = 0;
-                            // The tables for chapter i run from its starting slot up to the next
-                            // chapter's starting slot. For the last chapter the bound is the last
-                            // table index.
+                            // The tables for chapter i run from its own table up to the next
+                            // chapter's table. For the last chapter they run to the last table.
                             if (i < tvB02_1H.Nodes.Count - 1)
                                 maxPos_Ds = tableIDIsNhom[i + 1];
                             else
-                                maxPos_Ds = ds.Tables.Count - 1;
+                                maxPos_Ds = ds.Tables.Count;
 
                             for (int x = 0; x < arrLKForBieu4.Count; x++) // For cho kiem tra rang chi add lk vao nhom cha khi co so lieu
                             {

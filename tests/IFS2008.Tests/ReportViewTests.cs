@@ -624,6 +624,40 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void R5_SummaryGroupedByCodeBuildsWhenItsLinesHaveNoTables()
+        {
+            // R12's grouped summary in the R5 viewer, with codes on: chapter I's three lines hold no table, so the
+            // tables end before chapter I's tree slots do. The viewer builds it without its error message.
+            DropReport("B02_R");
+            Sql("CREATE TEMP TABLE t_bc AS SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H';"
+                + "UPDATE t_bc SET \"KEY\" = 'B02_R', \"MA_BIEU\" = 'B02_R', \"REPORTTYPE\" = 4, \"NHOM_LOAIKHOAN\" = true;"
+                + "INSERT INTO \"DM_BAOCAO\" SELECT * FROM t_bc; DROP TABLE t_bc;"
+                + "CREATE TEMP TABLE t_fd AS SELECT * FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H';"
+                + "UPDATE t_fd SET \"MA_BIEU\" = 'B02_R', \"UNIQUEID\" = \"UNIQUEID\" + 9100; INSERT INTO \"FD_FLD\" SELECT * FROM t_fd; DROP TABLE t_fd;"
+                + "INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\", \"THUTU_DONG\", \"CHI_TIEU\", \"CHITIEU_ID\") VALUES"
+                + " (9911, 'B02_R', '', 1, 'Chương I', 'I'), (9912, 'B02_R', '01', 2, 'Dòng 1', '1'), (9913, 'B02_R', '02', 3, 'Dòng 2', '2'),"
+                + " (9914, 'B02_R', '03', 4, 'Dòng 3', '3'), (9915, 'B02_R', '', 5, 'Chương II', 'II'), (9916, 'B02_R', '04', 6, 'Dòng 4', '4')");
+            object clk = frmParent.m_htBienht["SUDUNG_CLK"];
+            frmParent.m_htBienht["SUDUNG_CLK"] = "True";
+            frmTotalReport.isExportXML = true;
+            try
+            {
+                using (frmRpViewer frm = new frmRpViewer { Mabieu = "B02_R", velaiBC = true })
+                {
+                    frm.arrLoaikhoan.AddRange(new[] { "A", "B" });
+                    frm.loadRp();
+                    Assert.Empty(said);
+                    Assert.Equal(Path.Combine(frmParent.m_strBaobieuPath, "B02_R.rdlc"), frm.rpViewer.LocalReport.ReportPath);
+                }
+            }
+            finally
+            {
+                frmParent.m_htBienht["SUDUNG_CLK"] = clk;
+                DropReport("B02_R");
+            }
+        }
+
+        [Fact]
         public void R13_ExportWritesEachReportsRootAndStopsAtTheExcelReader()
         {
             List<string> files = new List<string>();
