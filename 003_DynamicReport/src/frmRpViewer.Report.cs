@@ -1379,12 +1379,17 @@ namespace DynamicReport
                 }
 
                 // The report expressions call code from the DynamicReport assembly, so that
-                // assembly is registered as trusted before the report path is set.
-                rpViewer.LocalReport.AddTrustedCodeModuleInCurrentAppDomain("DynamicReport");
-                // The report's name cells (CHI_TIEU) call CMethodForDR_THQT.getTenDM, which reads the THQT table of names.
-                CDataSourceForDR_THQT.htMaTenDM = (Hashtable)CDataSourceForDR.htMaTenDM.Clone();
-                rpViewer.LocalReport.ReportPath = strRpPath + reportTemplatePath;
-                rpViewer.LocalReport.DisplayName = "Report " + this.Mabieu;
+                // assembly is registered as trusted before the report path is set. The viewer is
+                // set on its own thread, as are the parameters, data and display below.
+                MethodInvoker setReport = delegate
+                {
+                    rpViewer.LocalReport.AddTrustedCodeModuleInCurrentAppDomain("DynamicReport");
+                    // The report's name cells (CHI_TIEU) call CMethodForDR_THQT.getTenDM, which reads the THQT table of names.
+                    CDataSourceForDR_THQT.htMaTenDM = (Hashtable)CDataSourceForDR.htMaTenDM.Clone();
+                    rpViewer.LocalReport.ReportPath = strRpPath + reportTemplatePath;
+                    rpViewer.LocalReport.DisplayName = "Report " + this.Mabieu;
+                };
+                if (InvokeRequired) Invoke(setReport); else setReport();
                 #endregion
 
                 #region Set report parameter
@@ -1517,7 +1522,8 @@ namespace DynamicReport
                     reportParam[i1].Values.Add(htPara[key].ToString());
                     i1++;
                 }
-                rpViewer.LocalReport.SetParameters(reportParam);
+                MethodInvoker setParams = delegate { rpViewer.LocalReport.SetParameters(reportParam); };
+                if (InvokeRequired) Invoke(setParams); else setParams();
                 arrParams = reportParam;
                 htParams = htPara;
                 htParams_Type = htKieuPara;
@@ -1532,36 +1538,44 @@ namespace DynamicReport
                 #endregion
 
 
-                if (Loaibieu == 2 || Loaibieu == 3)
+                MethodInvoker show = delegate
                 {
-                    if (!tachrieng_TKTB_TKNB)
-                        rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dsAll", dtDataSource));
-                    else
+                    if (Loaibieu == 2 || Loaibieu == 3)
                     {
-                        rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dtTKTB", dtTKTB));
-                        rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dtTKNB", dtTKNB));
+                        if (!tachrieng_TKTB_TKNB)
+                            rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dsAll", dtDataSource));
+                        else
+                        {
+                            rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dtTKTB", dtTKTB));
+                            rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dtTKNB", dtTKNB));
+                        }
                     }
-                }
-                else if (Loaibieu == 4 || Loaibieu == 5)
-                {
-                    // Each table becomes a data source named "dt_" + table name, which must match
-                    // the names written into the generated RDL.
-                    for (int i = 0; i < ds.Tables.Count; i++)
-                        rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dt_" + ds.Tables[i].TableName, ds.Tables[i]));
+                    else if (Loaibieu == 4 || Loaibieu == 5)
+                    {
+                        // Each table becomes a data source named "dt_" + table name, which must match
+                        // the names written into the generated RDL.
+                        for (int i = 0; i < ds.Tables.Count; i++)
+                            rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dt_" + ds.Tables[i].TableName, ds.Tables[i]));
 
-                    DataTable dtHeader = new DataTable();
-                    // An empty header source is always added for forms 4 and 5.
-                    rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dsHeader", dtHeader));
-                }
+                        DataTable dtHeader = new DataTable();
+                        // An empty header source is always added for forms 4 and 5.
+                        rpViewer.LocalReport.DataSources.Add(new ReportDataSource("dsHeader", dtHeader));
+                    }
 
-                rpViewer.SetDisplayMode(DisplayMode.PrintLayout);
-                rpViewer.ZoomMode = ZoomMode.PageWidth;
-                rpViewer.RefreshReport();
+                    rpViewer.SetDisplayMode(DisplayMode.PrintLayout);
+                    rpViewer.ZoomMode = ZoomMode.PageWidth;
+                    rpViewer.RefreshReport();
+                };
+                if (InvokeRequired) Invoke(show); else show();
             }
             catch (Exception)
             {
-                alert.showDialog("Có lỗi xẩy ra trong quá trình tạo báo cáo, bạn hãy kiểm tra lại nguồn số liệu và chọn chức năng \"Vẽ lại báo cáo\" trước khi Xem.", alertStyle.Error);
-                rpViewer.RefreshReport();
+                MethodInvoker failed = delegate
+                {
+                    alert.showDialog("Có lỗi xẩy ra trong quá trình tạo báo cáo, bạn hãy kiểm tra lại nguồn số liệu và chọn chức năng \"Vẽ lại báo cáo\" trước khi Xem.", alertStyle.Error);
+                    rpViewer.RefreshReport();
+                };
+                if (InvokeRequired) Invoke(failed); else failed();
             }
             finally
             {
