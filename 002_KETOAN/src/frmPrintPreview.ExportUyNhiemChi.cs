@@ -271,7 +271,7 @@ namespace KETOAN
                     // Rows whose contra or debit account starts with 333 count as tax payment
                     // (column F). All others count as payment (column K). An account code shorter
                     // than 3 characters never matches 333.
-                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333") || dr["TK_NO"].ToString().StartsWith("333"))
+                    if (dr["TK_DOI_UNG"].ToString().StartsWith("333") || (data.Columns.Contains("TK_NO") && dr["TK_NO"].ToString().StartsWith("333")))
                     {
                         excelApp.Cells[m_rowAdd, "F"] = dr["SO_TIEN"].ToString(); //tiền nộp thuế
                         sum_thue += Convert.ToDecimal(dr["SO_TIEN"]);
