@@ -103,6 +103,7 @@ namespace KETOAN
                         dcTOngTienNgtTienMat += Convert.ToDecimal(dr["NGOAI_TE"].ToString());
                         xcelApp.Cells[rowStart, "M"] = dr["SO_TIEN"];
                         dcTongSoTienTienMat += Convert.ToDecimal(dr["SO_TIEN"].ToString());
+                        IndexPhiNganHang_CK = rowStart;
                         rowStart++;
                     }
                     else
@@ -127,12 +128,13 @@ namespace KETOAN
                 }
 
 
-                // The labels are placed relative to the first data row, not the last. When there
-                // is no transfer line, the transfer label is written here at its fixed place
-                // instead.
+                // The labels follow the last cash line, or the first row when there is none; the
+                // account labels follow the last transfer line. When there is no transfer line,
+                // the transfer label is written here instead.
                 if (blCount)
                 {
                     xcelApp.Cells[IndexPhiNganHang_CK + 1, "B"] = "Phí ngân hàng: ";
+                    IndexPhiNganHang_CK = rowStart - 1;
                 }
                 else
                 {
