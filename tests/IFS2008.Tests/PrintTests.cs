@@ -474,6 +474,39 @@ namespace IFS2008.Tests
             Assert.Equal(new DateTime(2026, 3, 12), DateTime.Parse("12/03/2026"));
         }
 
+        /// <summary>Column B of the given rows of an exported Excel form, trimmed.</summary>
+        private static string[] CellsB(string xls, params int[] rows)
+        {
+            Microsoft.Office.Interop.Excel.ApplicationClass app = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            Microsoft.Office.Interop.Excel.Workbook book = app.Workbooks.Open(xls);
+            Microsoft.Office.Interop.Excel._Worksheet sheet = (Microsoft.Office.Interop.Excel._Worksheet)book.Sheets[1];
+            string[] text = rows.Select(r => ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[r, "B"]).Text.ToString().Trim()).ToArray();
+            book.Close(false);
+            return text;
+        }
+
+        [Fact]
+        public void P12_PaymentOrderExcelForm_WritesTheTaxOfficeAndThePayee()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "T97501.xls");
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                frmPhieuNN nn = PrintNNLines(main, 97501, "33311/112", "6612/112", "6612/33311");
+                Pick(nn, "rdoUynhiemChi");
+                object uc = F(nn, "ucUyNhiemChi2008");
+                ((TextBox)F(uc, "txtTEN_DONVI_NT")).Text = "Công ty B";
+                ((TextBox)F(uc, "txtTEN_DONVI_NT_CQT")).Text = "Chi cục Thuế";
+                ((TextBox)F(uc, "txtTEN_DONVI_K")).Text = "Công ty A";
+                ((TextBox)F(uc, "txtSO_TAIKHOAN_K")).Text = "9523.1.1234567";
+                ((TextBox)F(uc, "txtMASO_DV_SDNS_K")).Text = "1052345";
+                Preview(nn, p => Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", xls, F(p.crystalReportViewer1, "htbContainAllNewValue")));
+            }
+            // A tax line and a payment line (the 3331 credit line picks the form with the tax part): the totals on
+            // row 16, then the tax office (23) and the payee (27).
+            Assert.Equal(new[] { "Chi cục Thuế", "Công ty A" }, CellsB(xls, 23, 27));
+        }
+
         [Fact]
         public void P13_PrintedVoucherLog_ShowsAPrintedPaymentAndFindsItByType()
         {
