@@ -508,6 +508,35 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void P12_ForeignCurrencyWithdrawalExcelForm_PutsTheLabelsUnderTheLastCashOrTransferLine()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "GRNT.xls");
+            Hashtable values = new Hashtable();
+            foreach (string k in "NIENDO,SOCT,TENDONVI,MASODVSDNS,SOTAIKHOAN,TENKHOBACNN,MACAPNS,TENCTMT,MACTMT,TYGIATHUCTE,TENDONVI_DOITAC,TENKHOBACNN_DOITAC,TENKHOBACNN1,TENKBNN_NGANHANG,SOTAIKHOANKHOBACNN".Split(','))
+                values[k] = "";
+            values["SOTAIKHOAN_DOITAC"] = "0011";
+            // Two cash lines, or two transfer lines (the _CK columns, without PR_KEY).
+            Func<bool, string[]> export = ck =>
+            {
+                DataTable lines = new DataTable();
+                foreach (string c in "NVON,CHUONG,LOAIKHOAN,KMCP,MA_NTE,NGOAI_TE,SO_TIEN,PR_KEY".Split(','))
+                    foreach (string name in new[] { c, c + "_CK" })
+                        lines.Columns.Add(name, c == "PR_KEY" ? typeof(int) : typeof(string));
+                foreach (int i in new[] { 1, 2 })
+                {
+                    DataRow r = lines.Rows.Add();
+                    string[] v = { "12", "422", "341", "6001", "USD", "10", "250000", i.ToString() };
+                    for (int c = 0; c < v.Length; c++) r[2 * c + (ck ? 1 : 0)] = v[c];
+                }
+                using (frmPrintPreview p = new frmPrintPreview { m_dataSource = lines, isGiayRutDuToanNGOAI_TE = true, m_tyreport = frmPrintPreview.TypeReport.DutoanngansachKiemChuyenkhoan })
+                    Call(p, "crystalReportViewer1_ExportToXLS_EventArgs", xls, values);
+                return CellsB(xls, 17, 18, 19, 20, 21, 22);
+            };
+            Assert.Equal(new[] { "Tiền mặt:", "Tiền mặt:", "Phí ngân hàng:", "Tiền chuyển khoản:", "Số tài khoản: 0011", "Tên tài khoản:" }, export(false));
+            Assert.Equal(new[] { "Tiền mặt:", "Phí ngân hàng:", "Tiền chuyển khoản:", "Tiền chuyển khoản:", "Số tài khoản: 0011", "Tên tài khoản:" }, export(true));
+        }
+
+        [Fact]
         public void P13_PrintedVoucherLog_ShowsAPrintedPaymentAndFindsItByType()
         {
             using (frmMain main = new frmMain())
