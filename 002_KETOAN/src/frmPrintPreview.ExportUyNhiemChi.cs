@@ -303,8 +303,8 @@ namespace KETOAN
 
                 //Trường hợp GNT nhưng ko có mã phụ lục
                 excelApp.Cells[m_rowAdd + 5, "B"] = SETVALUECELL(sheet, "B", m_rowAdd + 5, htbContainAllNewValue["TEN_DONVI_NT"].ToString(), true);
-                // These cells are written again further down. For any cell written twice, the
-                // later write is the value that stays in the sheet.
+                // These cells are written again further down. SETVALUECELL adds each write after
+                // the cell's text, so a cell written twice holds both values.
                 excelApp.Cells[m_rowAdd + 6, "B"] = SETVALUECELL(sheet, "B", m_rowAdd + 6, htbContainAllNewValue["MA_THUE_DVNT"].ToString(), true);
                 excelApp.Cells[m_rowAdd + 6, "D"] = SETVALUECELL(sheet, "D", m_rowAdd + 6, htbContainAllNewValue["MA_KMCP_NT"].ToString(), true);
                 excelApp.Cells[m_rowAdd + 6, "F"] = SETVALUECELL(sheet, "F", m_rowAdd + 6, htbContainAllNewValue["MA_CHUONG_NT"].ToString(), true);
