@@ -269,6 +269,27 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>
+        /// What K6's export button does after its save dialog (with the exported table changed by edit, if
+        /// given), then SODU_DKY emptied and what its import button does after its open dialog, on the form's thread.
+        /// </summary>
+        private static void ExportEmptyAndImport(frmsodu f, string file, Action<DataTable> edit)
+        {
+            IFS2008_Util.clsExcel ex = new IFS2008_Util.clsExcel();
+            DataTable tb = (DataTable)Call(f, "GetDatToExportExcel", "");
+            if (edit != null) edit(tb);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(tb);
+            DataSet dsType = new DataSet();
+            dsType.Tables.Add((DataTable)Call(f, "GetDataType"));
+            ex.saveDataToExcel(file, ds, dsType, true);
+            ex.flush();
+
+            Sql("DELETE FROM \"SODU_DKY\"");
+            typeof(frmsodu).GetField("filImport", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+            Call(f, "NewTask");
+        }
+
         [Fact]
         public void K6_ExportThenImportGivesTheSameRows()
         {
@@ -279,19 +300,7 @@ namespace IFS2008.Tests
             using (frmsodu f = new frmsodu())
             {
                 f.Show();
-                // What the export button does after its save dialog.
-                IFS2008_Util.clsExcel ex = new IFS2008_Util.clsExcel();
-                DataSet ds = new DataSet();
-                ds.Tables.Add((DataTable)Call(f, "GetDatToExportExcel", ""));
-                DataSet dsType = new DataSet();
-                dsType.Tables.Add((DataTable)Call(f, "GetDataType"));
-                ex.saveDataToExcel(file, ds, dsType, true);
-                ex.flush();
-
-                Sql("DELETE FROM \"SODU_DKY\"");
-                // What the import button does after its open dialog, on the form's thread.
-                typeof(frmsodu).GetField("filImport", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
-                Call(f, "NewTask");
+                ExportEmptyAndImport(f, file, null);
                 DataGridView g = (DataGridView)F(f, "dgrNhapSoDu");
                 Assert.Equal(3, g.Rows.Count);
             }
@@ -307,19 +316,7 @@ namespace IFS2008.Tests
             using (frmsodu f = new frmsodu())
             {
                 f.Show();
-                IFS2008_Util.clsExcel ex = new IFS2008_Util.clsExcel();
-                DataTable tb = (DataTable)Call(f, "GetDatToExportExcel", "");
-                tb.Rows[1]["NO_DKY"] = 1e19m; // more digits than NO_DKY holds
-                DataSet ds = new DataSet();
-                ds.Tables.Add(tb);
-                DataSet dsType = new DataSet();
-                dsType.Tables.Add((DataTable)Call(f, "GetDataType"));
-                ex.saveDataToExcel(file, ds, dsType, true);
-                ex.flush();
-
-                Sql("DELETE FROM \"SODU_DKY\"");
-                typeof(frmsodu).GetField("filImport", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
-                Call(f, "NewTask");
+                ExportEmptyAndImport(f, file, tb => tb.Rows[1]["NO_DKY"] = 1e19m); // more digits than NO_DKY holds
             }
             Assert.DoesNotContain("Nhập thành công !", msgs);
             Assert.Empty(Sql("SELECT 1 FROM \"SODU_DKY\"").Rows);
