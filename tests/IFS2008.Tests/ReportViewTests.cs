@@ -584,21 +584,30 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>
+        /// A copy of B01_H as a summary report (type 4) grouped by loại-khoản code: chapter I with lines 01-03,
+        /// chapter II with line 04 (FD_1 keys from <paramref name="key"/> + 1; line 04's is + 6).
+        /// </summary>
+        private static void AddGroupedSummary(string code, int uniqueIdOffset, int key)
+        {
+            DropReport(code);
+            Sql("CREATE TEMP TABLE t_bc AS SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H';"
+                + "UPDATE t_bc SET \"KEY\" = '" + code + "', \"MA_BIEU\" = '" + code + "', \"REPORTTYPE\" = 4, \"NHOM_LOAIKHOAN\" = true;"
+                + "INSERT INTO \"DM_BAOCAO\" SELECT * FROM t_bc; DROP TABLE t_bc;"
+                + "CREATE TEMP TABLE t_fd AS SELECT * FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H';"
+                + "UPDATE t_fd SET \"MA_BIEU\" = '" + code + "', \"UNIQUEID\" = \"UNIQUEID\" + " + uniqueIdOffset + "; INSERT INTO \"FD_FLD\" SELECT * FROM t_fd; DROP TABLE t_fd;");
+            string[] lines = { "'', 1, 'Chương I', 'I'", "'01', 2, 'Dòng 1', '1'", "'02', 3, 'Dòng 2', '2'", "'03', 4, 'Dòng 3', '3'", "'', 5, 'Chương II', 'II'", "'04', 6, 'Dòng 4', '4'" };
+            Sql("INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\", \"THUTU_DONG\", \"CHI_TIEU\", \"CHITIEU_ID\") VALUES "
+                + string.Join(", ", lines.Select((l, i) => "(" + (key + i + 1) + ", '" + code + "', " + l + ")")));
+        }
+
         [Fact]
         public void R12_SummaryGroupedByCodeFindsTheDataOfTheLastChapter()
         {
             // A summary report (type 4) grouped by loại-khoản codes A and B: chapter I has three lines, chapter II
             // one. Only chapter II's line has a data table, under B (the last table); lines without one add none.
             // The viewer draws B's part of chapter II and not A's.
-            DropReport("B02_T");
-            Sql("CREATE TEMP TABLE t_bc AS SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H';"
-                + "UPDATE t_bc SET \"KEY\" = 'B02_T', \"MA_BIEU\" = 'B02_T', \"REPORTTYPE\" = 4, \"NHOM_LOAIKHOAN\" = true;"
-                + "INSERT INTO \"DM_BAOCAO\" SELECT * FROM t_bc; DROP TABLE t_bc;"
-                + "CREATE TEMP TABLE t_fd AS SELECT * FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H';"
-                + "UPDATE t_fd SET \"MA_BIEU\" = 'B02_T', \"UNIQUEID\" = \"UNIQUEID\" + 9000; INSERT INTO \"FD_FLD\" SELECT * FROM t_fd; DROP TABLE t_fd;"
-                + "INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\", \"THUTU_DONG\", \"CHI_TIEU\", \"CHITIEU_ID\") VALUES"
-                + " (9901, 'B02_T', '', 1, 'Chương I', 'I'), (9902, 'B02_T', '01', 2, 'Dòng 1', '1'), (9903, 'B02_T', '02', 3, 'Dòng 2', '2'),"
-                + " (9904, 'B02_T', '03', 4, 'Dòng 3', '3'), (9905, 'B02_T', '', 5, 'Chương II', 'II'), (9906, 'B02_T', '04', 6, 'Dòng 4', '4')");
+            AddGroupedSummary("B02_T", 9000, 9900);
             try
             {
                 string rdlc = Path.Combine(Application.StartupPath, "THQT", "RDL", "B02_T.rdlc");
@@ -628,15 +637,7 @@ namespace IFS2008.Tests
         {
             // R12's grouped summary in the R5 viewer, with codes on: chapter I's three lines hold no table, so the
             // tables end before chapter I's tree slots do. The viewer builds it without its error message.
-            DropReport("B02_R");
-            Sql("CREATE TEMP TABLE t_bc AS SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H';"
-                + "UPDATE t_bc SET \"KEY\" = 'B02_R', \"MA_BIEU\" = 'B02_R', \"REPORTTYPE\" = 4, \"NHOM_LOAIKHOAN\" = true;"
-                + "INSERT INTO \"DM_BAOCAO\" SELECT * FROM t_bc; DROP TABLE t_bc;"
-                + "CREATE TEMP TABLE t_fd AS SELECT * FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H';"
-                + "UPDATE t_fd SET \"MA_BIEU\" = 'B02_R', \"UNIQUEID\" = \"UNIQUEID\" + 9100; INSERT INTO \"FD_FLD\" SELECT * FROM t_fd; DROP TABLE t_fd;"
-                + "INSERT INTO \"FD_1\" (\"PR_KEY\", \"MA_BIEU\", \"MA_SO\", \"THUTU_DONG\", \"CHI_TIEU\", \"CHITIEU_ID\") VALUES"
-                + " (9911, 'B02_R', '', 1, 'Chương I', 'I'), (9912, 'B02_R', '01', 2, 'Dòng 1', '1'), (9913, 'B02_R', '02', 3, 'Dòng 2', '2'),"
-                + " (9914, 'B02_R', '03', 4, 'Dòng 3', '3'), (9915, 'B02_R', '', 5, 'Chương II', 'II'), (9916, 'B02_R', '04', 6, 'Dòng 4', '4')");
+            AddGroupedSummary("B02_R", 9100, 9910);
             object clk = frmParent.m_htBienht["SUDUNG_CLK"];
             frmParent.m_htBienht["SUDUNG_CLK"] = "True";
             frmTotalReport.isExportXML = true;
