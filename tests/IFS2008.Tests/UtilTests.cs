@@ -143,6 +143,28 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void U6_ArchiveWithAFolderEntryExtractsTheFilesInIt()
+        {
+            // The folder packed by an archiver that writes an entry for the folder itself ("SoDu_2026/").
+            string dir = Path.Combine(Path.GetTempPath(), "ifs_u6_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string zipName = Path.Combine(dir, "SoDu_2026.zip");
+            using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zs = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zipName)))
+            {
+                zs.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("SoDu_2026/"));
+                zs.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("SoDu_2026/a.txt"));
+                byte[] a = System.Text.Encoding.UTF8.GetBytes("một");
+                zs.Write(a, 0, a.Length);
+            }
+            new clsZipFile().extractZipFiles(zipName);
+            Assert.Equal("một", File.ReadAllText(Path.Combine(dir, "SoDu_2026", "a.txt")));
+            File.Delete(Path.Combine(dir, "SoDu_2026", "a.txt"));
+            string output;
+            new clsZipFile().extractZipFiles(zipName, out output);
+            Assert.Equal("một", File.ReadAllText(output));
+        }
+
+        [Fact]
         public void U7_UnitCodeFromTheSettingsFile()
         {
             string saved = frmParent.m_strXMLPath;

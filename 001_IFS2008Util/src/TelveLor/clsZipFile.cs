@@ -53,6 +53,8 @@ namespace TelveLor
             while ((theEntry = s.GetNextEntry()) != null)
             {
               
+                if (theEntry.IsDirectory)
+                    continue;
                 string fileName = Path.GetFileName(theEntry.Name);
 
                     FileStream streamWriter = File.Create(strOutputPath + Path.DirectorySeparatorChar + fileName);   
@@ -90,6 +92,8 @@ namespace TelveLor
             while ((theEntry = s.GetNextEntry()) != null)
             {
 
+                if (theEntry.IsDirectory)
+                    continue;
                 string fileName = Path.GetFileName(theEntry.Name);
 
                 fileNameOutput = strOutputPath + "\\" + fileName;
