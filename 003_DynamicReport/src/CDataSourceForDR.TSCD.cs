@@ -1309,9 +1309,13 @@ namespace DynamicReport
                             dtTableSource.Columns.Add("SO_TT2", typeof(string));
                         }
 
-                        // Roman numerals go only up to X. Numbering more than ten NHOM1 groups
-                        // throws an index error, which the catch shows.
+                        // Roman numerals past X are built from hundreds, tens and units (24 gives
+                        // XX + IV), as many as the table has rows, so every NHOM1 group has one.
                         ArrayList arrAlphaBet = new ArrayList(new string[] { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X" });
+                        string[] arrChuc = { "", "X", "XX", "XXX", "XL", "L", "LX", "LXX", "LXXX", "XC" };
+                        string[] arrTram = { "", "C", "CC", "CCC", "CD", "D", "DC", "DCC", "DCCC", "CM" };
+                        for (int kk = arrAlphaBet.Count + 1; kk <= dtTableSource.Rows.Count; kk++)
+                            arrAlphaBet.Add(new string('M', kk / 1000) + arrTram[kk / 100 % 10] + arrChuc[kk / 10 % 10] + (kk % 10 == 0 ? "" : arrAlphaBet[kk % 10 - 1]));
                         Hashtable htblArrAlphaBet = new Hashtable();
                         for (int kk = 1; kk <= arrAlphaBet.Count; kk++)
                         {

@@ -780,6 +780,47 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_AssetGroupsPastTheTenthGetTheirOwnRomanNumbers()
+        {
+            // A summary asset report grouped by funding, department and card, over eleven fundings.
+            string dv = frmParent.m_strMaDVthanhvien;
+            Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990211 AND 990221;"
+                + "INSERT INTO \"TSCD\" (\"PR_KEY\", \"SO_THE\", \"MA_NVON\", \"MA_PBAN\", \"MA_DONVI\") VALUES "
+                + string.Join(", ", Enumerable.Range(1, 11).Select(n => "(" + (990210 + n) + ", 'T" + n + "', 'N" + n.ToString("00") + "', 'PB', '" + dv + "')")));
+            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
+            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
+            try
+            {
+                frmRpViewer.arrMaDMChuan2.AddRange(new[] { "MA_NVON", "MA_PBAN", "SO_THE" });
+                frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
+                TreeView groups = new TreeView();
+                foreach (string g in new[] { "NHOM1 MA_NVON", "NHOM2 MA_PBAN", "NHOM3 SO_THE" })
+                    groups.Nodes.Add(g.Split(' ')[0], g.Split(' ')[0]).Nodes.AddRange(new[] { new TreeNode(g.Split(' ')[1]), new TreeNode(""), new TreeNode("") });
+                DataTable dk = new DataTable(), cols = new DataTable();
+                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
+                    dk.Columns.Add(c);
+                dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
+                dk.Rows.Add("", "", "", "", "", "", "");
+                cols.Columns.Add("FIELD_ID");
+                cols.Rows.Add("SO_TT");
+                CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList { "SO_TT" }, new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                string sort = "";
+                DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990211 and 990221 ", new DataTable(), cols);
+                Assert.Equal(new[] { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X", "XI" }, dt.Rows.Cast<DataRow>().Select(r => r["SO_TT1"].ToString()).ToArray());
+                Assert.Equal("11.1", dt.Rows[10]["SO_TT2"].ToString());
+            }
+            finally
+            {
+                frmRpViewer.arrMaDMChuan2.Clear();
+                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
+                frmRpViewer._dictView_tempTbl.Clear();
+                foreach (KeyValuePair<string, string> v in views)
+                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
+                Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990211 AND 990221");
+            }
+        }
+
+        [Fact]
         public void Rule_ReferencedLineTakesTheSignBeforeItsBrackets()
         {
             // Line 01 is 02 - 03: (01+04)*05 is (5 - 2 + 1) * 2 and 06-(01) is 10 - (5 - 2).
