@@ -202,13 +202,14 @@ namespace DynamicReport
                                 catch (NpgsqlException ex)
                                 {
                                     // If the session temp table is gone, it is recreated once and
-                                    // the query is retried. Any other Npgsql error is swallowed
-                                    // and leaves dtTempData empty.
+                                    // the query is retried. Any other Npgsql error is shown and
+                                    // leaves dtTempData empty, so the column is left out.
                                     if (ex.Message.Contains("_tempTbl") && ex.Message.Contains("does not exist"))
                                     {
                                         checkTempTable();
                                         dtTempData = m_getData.GetDataTableBySql(strViewProc);
                                     }
+                                    else alert.showDialog(ex.Message, alertStyle.ERROR);
                                 }
                             }
 
@@ -245,6 +246,7 @@ namespace DynamicReport
                                         checkTempTable();
                                         dtTempData = m_getData.GetDataTableBySql(strViewProc);
                                     }
+                                    else alert.showDialog(ex.Message, alertStyle.ERROR);
                                 }
                             }
                             if (blBC_QD32) convertDM_NTSCD62_32(tvGroup, dtTempData);
