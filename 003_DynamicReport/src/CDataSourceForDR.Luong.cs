@@ -274,13 +274,14 @@ namespace DynamicReport
                                 catch (Npgsql.NpgsqlException er)
                                 {
                                     // If the temporary table is missing, it is rebuilt once and
-                                    // the query is retried. Any other Npgsql error is swallowed,
-                                    // and dtSearchCol stays an empty table with no columns.
+                                    // the query is retried. Any other Npgsql error is shown, and
+                                    // dtSearchCol stays an empty table with no columns.
                                     if (er.Message.Contains("_tempTbl") && er.Message.Contains("does not exist"))
                                     {
                                         checkTempTable();
                                         dtSearchCol = m_getData.GetDataTableBySql(strUnionSelect);
                                     }
+                                    else IFS2008_Controls.alert.showDialog(er.Message, IFS2008_Controls.alertStyle.Error);
                                 }
                             }
                             if ((Loaibieu == 2 || Loaibieu == 3) && dtSearchCol.Columns.Count > 0 && dtSearchCol.Rows.Count > 1)
@@ -315,6 +316,7 @@ namespace DynamicReport
                                         checkTempTable();
                                         dtSearchCol = m_getData.GetDataTableBySql(strSQLSearchCol);
                                     }
+                                    else IFS2008_Controls.alert.showDialog(er.Message, IFS2008_Controls.alertStyle.Error);
                                 }
                             }
                         }

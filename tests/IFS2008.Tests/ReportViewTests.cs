@@ -849,6 +849,33 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_PayColumnWhoseQueryFailsIsReported()
+        {
+            // Column 1 of one condition and column 2 of two read a field that the pay view lacks.
+            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
+            try
+            {
+                frmRpViewer._dictView_tempTbl["\"VW_Total_LUONG\""] = "\"VW_Total_LUONG\"";
+                DataTable dk = new DataTable();
+                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "NGUON_SL", "UNIQUEID" })
+                    dk.Columns.Add(c);
+                dk.Rows.Add("1", "LUONG_KHONGCO", "0", "", "", "", "", "1");
+                dk.Rows.Add("2", "LUONG_KHONGCO", "0", "", "", "", "", "2");
+                dk.Rows.Add("2", "LUONG_KHONGCO", "1", "", "", "", "", "3");
+                dk.Rows.Add("", "", "", "", "", "", "", "");
+                CDataSourceForDR source = new CDataSourceForDR("TEST_LUONG", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                source.getDataTableSource_LUONG("", new ArrayList(), "", new DataTable(), new DataTable());
+                Assert.Equal(2, said.Count(m => m.Contains("LUONG_KHONGCO")));
+            }
+            finally
+            {
+                frmRpViewer._dictView_tempTbl.Clear();
+                foreach (KeyValuePair<string, string> v in views)
+                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
+            }
+        }
+
+        [Fact]
         public void Rule_ReferencedLineTakesTheSignBeforeItsBrackets()
         {
             // Line 01 is 02 - 03: (01+04)*05 is (5 - 2 + 1) * 2 and 06-(01) is 10 - (5 - 2).
