@@ -699,11 +699,11 @@ namespace DynamicReport
                 iTemp = tviewChild.SelectedNode.Index;
             }
             loadTviewChild();
-            // The previous index is reused after reload. If the list shrank by exactly one, the
-            // last node is taken instead, but a larger shrink would index out of range.
+            // The previous index is reused after reload. If the list no longer reaches it, the last
+            // node is taken instead.
             if (iTemp != -1)
             {
-                if (tviewChild.Nodes.Count == iTemp)
+                if (tviewChild.Nodes.Count <= iTemp)
                 {
                     tviewChild.SelectedNode = tviewChild.Nodes[tviewChild.Nodes.Count - 1];
                 }

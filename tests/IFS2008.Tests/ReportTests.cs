@@ -144,6 +144,43 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_ReportsGroupedIntoANewFolderLeaveItSelected()
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'GRP_G' OR \"TEN_BIEU\" = 'Nhóm gộp';"
+                + "INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES ('GRP_G', '', 0, '', 'Nhóm G')");
+            foreach (string key in new[] { "GP01", "GP02", "GP03" })
+                AddReport(key, "GRP_G");
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Show();
+                frm.tviewMain.SelectedNode = frm.tviewMain.Nodes["GRP_G"];
+                frm.tviewChild.SelectedNode = frm.tviewChild.Nodes[2];
+                Timer t = new Timer { Interval = 200, Enabled = true };
+                t.Tick += delegate
+                {
+                    frmDM_BAOCAO_Nhom nhom = Application.OpenForms.OfType<frmDM_BAOCAO_Nhom>().FirstOrDefault(f => f.Visible);
+                    if (nhom == null) return;
+                    t.Stop();
+                    try
+                    {
+                        Get<ComboBox>(nhom, "cboNhomBieu").SelectedValue = "GRP_G";
+                        ListBox reports = Get<ListBox>(nhom, "listBieu1");
+                        for (int i = 0; i < reports.Items.Count; i++)
+                            reports.SetSelected(i, true);
+                        Call(nhom, "btnChon_Click", null, EventArgs.Empty);
+                        Get<TextBox>(nhom, "txtTenNhomBieu").Text = "Nhóm gộp";
+                        Call(nhom, "btnSave_Click", null, EventArgs.Empty);
+                    }
+                    finally { nhom.Close(); }
+                };
+                Call(frm, "btnGroup_Click", null, EventArgs.Empty);
+                t.Dispose();
+                Assert.Equal("Nhóm gộp", frm.tviewChild.SelectedNode.Text);
+                Assert.Equal(3, frm.tviewChild.SelectedNode.Nodes.Count);
+            }
+        }
+
+        [Fact]
         public void R2_NewReportIsSavedWithItsDefaultColumns()
         {
             Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'; DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'");
