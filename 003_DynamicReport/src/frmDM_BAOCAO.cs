@@ -1364,10 +1364,9 @@ namespace DynamicReport
                         }
                         if (result)
                         {
-                            // This reload has no HIDE_DMBC filter, unlike loadTviewMain, so after
-                            // a successful move dtable also holds rows that are hidden for the
-                            // reporting year.
-                            string sql = "SELECT \"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"SORTINDEX\", \"TEN_BIEU\", \"PICTURE\", \"NOPROTECT\", \"HIDDEN\", \"MAU_SO\", \"TITLE\", \"PHANHE_KT\", \"LOCTHEO_DKPS\" FROM \"DM_BAOCAO\" WHERE 1=1 order by \"SORTINDEX\"";
+                            // The same HIDE_DMBC filter as loadTviewMain keeps the rows hidden for
+                            // the reporting year out of dtable.
+                            string sql = "SELECT \"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"SORTINDEX\", \"TEN_BIEU\", \"PICTURE\", \"NOPROTECT\", \"HIDDEN\", \"MAU_SO\", \"TITLE\", \"PHANHE_KT\", \"LOCTHEO_DKPS\" FROM \"DM_BAOCAO\" WHERE 1=1 and \"KEY\" not in (select \"KEY\" from \"HIDE_DMBC\" where \"NAM\"=" + WELTADOR.ConvertIFS.ToInt32(IFS2008_Controls.frmParent.m_strNamBC) + ") order by \"SORTINDEX\"";
                             dtable = m_getData.GetDataTableBySql(sql).Copy();
                             // For a drop onto a child node the tree was already rearranged in
                             // place above, so it is rebuilt only when the node went to the group

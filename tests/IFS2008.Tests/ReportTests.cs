@@ -144,6 +144,26 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_ReportDroppedOnItsGroupLeavesTheYearsHiddenReportsOut()
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" IN ('GRP_H', 'DH01', 'DH02'); DELETE FROM \"HIDE_DMBC\" WHERE \"KEY\" = 'DH03';"
+                + "INSERT INTO \"DM_BAOCAO\" (\"KEY\", \"PARENT\", \"LEVEL\", \"MA_BIEU\", \"TEN_BIEU\") VALUES ('GRP_H', '', 0, '', 'Nhóm H'), ('DH01', 'GRP_H', 1, '', 'Thư mục DH01'), ('DH02', 'DH01', 2, 'DH02', 'Sổ DH02');"
+                + "INSERT INTO \"HIDE_DMBC\" (\"KEY\", \"NAM\") VALUES ('DH03', " + frmParent.m_strNamBC + ")");
+            AddReport("DH03", "GRP_H");
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Show();
+                frm.tviewMain.SelectedNode = frm.tviewMain.Nodes["GRP_H"];
+                Assert.Empty(frm.tviewChild.Nodes.Find("DH03", true));
+                frm.GetType().GetField("dragNode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, frm.tviewChild.Nodes.Find("DH02", true).Single());
+                System.Drawing.Point p = frm.tviewChild.PointToScreen(new System.Drawing.Point(5, frm.tviewChild.ClientSize.Height - 5));
+                Call(frm, "tviewChild_DragDrop", frm.tviewChild, new DragEventArgs(null, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Single(frm.tviewChild.Nodes.Find("DH02", false));
+                Assert.Empty(frm.tviewChild.Nodes.Find("DH03", true));
+            }
+        }
+
+        [Fact]
         public void Rule_ReportsGroupedIntoANewFolderLeaveItSelected()
         {
             Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'GRP_G' OR \"TEN_BIEU\" = 'Nhóm gộp';"
