@@ -307,60 +307,60 @@ namespace DynamicReport
             #region BEGIN :: Thang, Quy, Thang@Quy
 
 
-            // Index 1-12 maps to the month of the current year. For example, index 2 gives 2/1
-            // through 2/28 or 2/29. Higher indexes cover quarters and multi-month spans, and index
+            // Index 1-12 maps to the month of the current year. For example, index 2 gives 1/2
+            // through 28/2 or 29/2. Higher indexes cover quarters and multi-month spans, and index
             // 0 leaves the previous dates.
             if (cbbDM_BACAO__CHOICE1.SelectedIndex >= 1 && cbbDM_BACAO__CHOICE1.SelectedIndex <= 12)
             {
                 int dayFirst = 1;
                 int monthFirst = cbbDM_BACAO__CHOICE1.SelectedIndex;
                 int ear = DateTime.Now.Year;
-                // The date is built as month/day/year text, so the parse depends on the current
-                // culture reading that order.
-                DateFirst = System.Convert.ToDateTime(monthFirst + "/" + dayFirst + "/" + ear);
+                // The date is built as day/month/year text, the order the culture reads
+                // (dd/MM/yyyy).
+                DateFirst = System.Convert.ToDateTime(dayFirst + "/" + monthFirst + "/" + ear);
                 int dayLast = DateFirst.AddMonths(1).AddDays(-1).Day;
-                DateLast = System.Convert.ToDateTime(monthFirst.ToString() + "/" + dayLast.ToString() + "/" + ear.ToString());
+                DateLast = System.Convert.ToDateTime(dayLast.ToString() + "/" + monthFirst.ToString() + "/" + ear.ToString());
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 1))
             {
                 this.DateFirst = System.Convert.ToDateTime("1/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("3/31/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("31/3/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 2))
             {
-                this.DateFirst = System.Convert.ToDateTime("4/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("6/30/" + System.DateTime.Now.Year);
+                this.DateFirst = System.Convert.ToDateTime("1/4/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("30/6/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 3))
             {
-                this.DateFirst = System.Convert.ToDateTime("7/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("9/30/" + System.DateTime.Now.Year);
+                this.DateFirst = System.Convert.ToDateTime("1/7/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("30/9/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 4))
             {
-                this.DateFirst = System.Convert.ToDateTime("10/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("12/31/" + System.DateTime.Now.Year);
+                this.DateFirst = System.Convert.ToDateTime("1/10/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("31/12/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 5))
             {
                 this.DateFirst = System.Convert.ToDateTime("1/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("6/30/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("30/6/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 6))
             {
                 this.DateFirst = System.Convert.ToDateTime("1/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("9/30/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("30/9/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 7))
             {
-                // Index 19, "06 tháng cuối năm": 7/1 through 12/31.
-                this.DateFirst = System.Convert.ToDateTime("7/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("12/31/" + System.DateTime.Now.Year);
+                // Index 19, "06 tháng cuối năm": 1/7 through 31/12.
+                this.DateFirst = System.Convert.ToDateTime("1/7/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("31/12/" + System.DateTime.Now.Year);
             }
             else if (cbbDM_BACAO__CHOICE1.SelectedIndex == (12 + 8))
             {
                 this.DateFirst = System.Convert.ToDateTime("1/1/" + System.DateTime.Now.Year);
-                this.DateLast = System.Convert.ToDateTime("12/31/" + System.DateTime.Now.Year);
+                this.DateLast = System.Convert.ToDateTime("31/12/" + System.DateTime.Now.Year);
             }
 
 

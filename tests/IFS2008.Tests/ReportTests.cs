@@ -201,6 +201,23 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_MonthAndQuarterChoicesFillTheirFirstAndLastDays()
+        {
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Show();
+                int year = DateTime.Now.Year;
+                ComboBox choice = Get<ComboBox>(frm, "cbbDM_BACAO__CHOICE1");
+                choice.SelectedIndex = 2;
+                Assert.Equal(new DateTime(year, 2, 1), Get<IFS2008_DateTextBox>(frm, "dtDM_BACAO__NGAY_DAU").Date_DatabaseType);
+                Assert.Equal(new DateTime(year, 3, 1).AddDays(-1), Get<IFS2008_DateTextBox>(frm, "dtDM_BACAO__NGAY_CUOI").Date_DatabaseType);
+                choice.SelectedIndex = 14;
+                Assert.Equal(new DateTime(year, 4, 1), Get<IFS2008_DateTextBox>(frm, "dtDM_BACAO__NGAY_DAU").Date_DatabaseType);
+                Assert.Equal(new DateTime(year, 6, 30), Get<IFS2008_DateTextBox>(frm, "dtDM_BACAO__NGAY_CUOI").Date_DatabaseType);
+            }
+        }
+
+        [Fact]
         public void R2_NewReportIsSavedWithItsDefaultColumns()
         {
             Sql("DELETE FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'TEST01'; DELETE FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'TEST01'");
