@@ -1188,11 +1188,11 @@ namespace DynamicReport
             frmDM_BAOCAO_ThemNhom frm = new frmDM_BAOCAO_ThemNhom();
             frm.dtDM_BAOCAO = this.dtable;
             frm.ShowDialog();
-            // Uses the index from before the reload. A group added earlier in sort order shifts
-            // which group gets reselected.
-            int iTemp = this.tviewMain.SelectedNode.Index;
+            // The group is found again by its key after the reload, since the new group may sort
+            // before it. With no group selected, none is after.
+            string selectedNode = this.tviewMain.SelectedNode == null ? "" : this.tviewMain.SelectedNode.Name;
             this.loadTreeViewMainByDataTable(frmParent.m_strLanguage, tviewMain);
-            this.tviewMain.SelectedNode = this.tviewMain.Nodes[iTemp];
+            this.tviewMain.SelectedNode = this.tviewMain.Nodes[selectedNode];
         }
         private void saoChepToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1206,9 +1206,9 @@ namespace DynamicReport
             frm.MaNhom = tviewMain.SelectedNode.Name;
             frm.dtDM_BAOCAO = this.dtable;
             frm.ShowDialog();
-            int iTemp = this.tviewMain.SelectedNode.Index;
+            string selectedNode = this.tviewMain.SelectedNode.Name;
             this.loadTreeViewMainByDataTable(frmParent.m_strLanguage, tviewMain);
-            this.tviewMain.SelectedNode = this.tviewMain.Nodes[iTemp];
+            this.tviewMain.SelectedNode = this.tviewMain.Nodes[selectedNode];
         }
 
 

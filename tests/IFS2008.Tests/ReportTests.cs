@@ -354,6 +354,44 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void Rule_AddingOrRenumberingAGroupKeepsTheSelectedOne()
+        {
+            Sql("DELETE FROM \"DM_BAOCAO\" WHERE \"TEN_BIEU\" IN ('Nhóm A', 'Nhóm B')");
+            using (frmDM_BAOCAO frm = new frmDM_BAOCAO())
+            {
+                frm.Show();
+                Action<string, string, decimal> group = (handler, name, sortIndex) =>
+                {
+                    Timer t = new Timer { Interval = 200, Enabled = true };
+                    t.Tick += delegate
+                    {
+                        frmDM_BAOCAO_ThemNhom dlg = Application.OpenForms.OfType<frmDM_BAOCAO_ThemNhom>().FirstOrDefault(f => f.Visible);
+                        if (dlg == null) return;
+                        t.Stop();
+                        try
+                        {
+                            Get<TextBox>(dlg, "txtTenBieu").Text = name;
+                            Get<IFS2008_TextBoxNumber>(dlg, "txtSoThuTu").Value = sortIndex;
+                            Call(dlg, "btnDongY_Click", null, EventArgs.Empty);
+                        }
+                        finally { dlg.Close(); }
+                    };
+                    Call(frm, handler, null, EventArgs.Empty);
+                    t.Dispose();
+                };
+                Assert.Null(frm.tviewMain.SelectedNode);
+                group("themToolStripMenuItem_Click", "Nhóm A", 0);
+                // BC_HCSN's SORTINDEX is 1: a new group at 0 sorts before it, one renumbered to 5 after it.
+                frm.tviewMain.SelectedNode = frm.tviewMain.Nodes["BC_HCSN"];
+                group("themToolStripMenuItem_Click", "Nhóm B", 0);
+                Assert.Equal("BC_HCSN", frm.tviewMain.SelectedNode.Name);
+                frm.tviewMain.SelectedNode = frm.tviewMain.Nodes.Cast<TreeNode>().Single(n => n.Text.EndsWith(".Nhóm B"));
+                group("suaToolStripMenuItem_Click", "Nhóm B", 5);
+                Assert.EndsWith(".Nhóm B", frm.tviewMain.SelectedNode.Text);
+            }
+        }
+
+        [Fact]
         public void R9_SignatoryTitlesAreSavedOnTheReportAndShowInIt()
         {
             DataTable before = Db.GetDataTableBySql("SELECT * FROM \"DM_BAOCAO\" WHERE \"KEY\" = 'B01_H'");
