@@ -317,7 +317,7 @@ namespace DynamicReport
                             {
                                 // If the server reports a missing _tempTbl, the temp table is
                                 // recreated and the query is run once more. Any other Npgsql error
-                                // is swallowed, and dtData stays an empty table with no columns.
+                                // is shown, and dtData stays an empty table with no columns.
                                 try
                                 {
                                     dtData =
@@ -330,6 +330,7 @@ namespace DynamicReport
                                         checkTempTable();
                                         dtData = m_getData.GetDataTableBySql(strSelect);
                                     }
+                                    else alert.showDialog(ex.Message, alertStyle.Error);
                                 }
                             }
                             if ((Loaibieu == 2 || Loaibieu == 3) 
@@ -365,6 +366,7 @@ namespace DynamicReport
                                         checkTempTable();
                                         dtData = m_getData.GetDataTableBySql(strSelect);
                                     }
+                                    else alert.showDialog(ex.Message, alertStyle.Error);
                                 }
                             }
                         }

@@ -866,6 +866,12 @@ namespace IFS2008.Tests
                 CDataSourceForDR source = new CDataSourceForDR("TEST_LUONG", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
                 source.getDataTableSource_LUONG("", new ArrayList(), "", new DataTable(), new DataTable());
                 Assert.Equal(2, said.Count(m => m.Contains("LUONG_KHONGCO")));
+                // The tools data source reads its columns the same way.
+                frmRpViewer._dictView_tempTbl["\"VW_Total_CCDC\""] = "\"VW_Total_CCDC\"";
+                foreach (DataRow r in dk.Rows) r["FIELD_ID"] = r["FIELD_ID"].ToString().Replace("LUONG", "CCDC");
+                new CDataSourceForDR("TEST_CCDC", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable())
+                    .getDataTableSource_CCDC("", new ArrayList(), "", new DataTable(), new DataTable());
+                Assert.Equal(2, said.Count(m => m.Contains("CCDC_KHONGCO")));
             }
             finally
             {
