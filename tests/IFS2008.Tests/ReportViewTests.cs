@@ -659,6 +659,29 @@ namespace IFS2008.Tests
         }
 
         [Fact]
+        public void R5_R12_ColumnWithNoWidthStillBuildsTheReport()
+        {
+            // B01_H's C04 has no width: both viewers build the report without their error message.
+            Sql("UPDATE \"FD_FLD\" SET \"WIDTH\" = NULL WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'");
+            try
+            {
+                using (frmRpViewer frm = Build("B01_H", true))
+                    Assert.Equal(Path.Combine(frmParent.m_strBaobieuPath, "B01_H.rdlc"), frm.rpViewer.LocalReport.ReportPath);
+                Assert.Empty(said);
+                using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
+                {
+                    frm.Show();
+                    Assert.Empty(said);
+                    Assert.Equal(Path.Combine(Application.StartupPath, "THQT", "RDL", "B01_H.rdlc"), frm.rpViewer.LocalReport.ReportPath);
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"WIDTH\" = 30 WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C04'");
+            }
+        }
+
+        [Fact]
         public void R13_ExportWritesEachReportsRootAndStopsAtTheExcelReader()
         {
             List<string> files = new List<string>();
