@@ -1461,6 +1461,34 @@ namespace DynamicReport
                 #endregion
 
                 string[] Title = { "", "", "", "", "" };
+                // A shown title typed as text is printed as it is. One chosen as "COLUMN+label" prints
+                // "label: codes" (LABEL_TITLE, else the label after "+") with the report's filter codes
+                // of that column, each shown by SHOWNAME_TITLE as its code (0), its catalogue name (1)
+                // or "code - name" (2); a code with no name found stays a code. One whose column
+                // holds no filter codes stays empty.
+                for (int i = 0; i < arrtitle.Length; i++)
+                {
+                    if (!arrtitle[i].Contains("+"))
+                    {
+                        Title[i] = arrtitle[i];
+                        continue;
+                    }
+                    string cotMa = arrtitle[i].Substring(0, arrtitle[i].IndexOf("+"));
+                    if (!dtBaocao.Columns.Contains(cotMa) || dtBaocao.Rows[0][cotMa].ToString().Trim() == "")
+                        continue;
+                    string cotTen = cotMa == "MA_MUC" ? "MA_KMCP" : (cotMa == "MA_LOAI" ? "MA_LOAIKHOAN" : cotMa);
+                    string showName = dtBaocao.Rows[0]["SHOWNAME_TITLE" + (i + 1)].ToString();
+                    string[] arrMa = dtBaocao.Rows[0][cotMa].ToString().Trim().Split(',');
+                    for (int j = 0; j < arrMa.Length; j++)
+                    {
+                        object ten = htMaThuTuCot[cotTen + "__" + arrMa[j]];
+                        if (ten != null && showName == "1")
+                            arrMa[j] = ten.ToString();
+                        else if (ten != null && showName == "2")
+                            arrMa[j] += " - " + ten;
+                    }
+                    Title[i] = (tenField[i].ToString() != "" ? tenField[i].ToString() : arrtitle[i].Substring(cotMa.Length + 1)) + ": " + string.Join(", ", arrMa);
+                }
 
                 if (htTuyChon["soKT"].ToString() == "true")
                     htPara.Add("DVCQ", (dtUnitPrint.Rows.Count > 0 ? dtUnitPrint.Rows[0]["TEN_DONVI_CQ"].ToString() : ""));
@@ -1482,8 +1510,7 @@ namespace DynamicReport
 
                 htPara.Add("KyBaocao", KyBC);
 
-                // Title1–Title5 are always sent as empty strings. The title text read above is not
-                // used here.
+                // Title1–Title5 carry the titles made above; a title not shown is empty.
                 for (int i = 1; i <= 5; i++)
                     htPara.Add("Title" + i, (dtBaocao.Rows.Count > 0 ? Title[i - 1] : ""));
 
