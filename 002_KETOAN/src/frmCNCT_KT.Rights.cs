@@ -351,27 +351,37 @@ namespace KETOAN
 
         private bool save()
         {
+            Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(frmParent.m_strCon);
+            Npgsql.NpgsqlTransaction tran = null;
             try
             {
-                // Inserts every declaration line from the shared static table, keyed to strKey. A
-                // failure on one row stops the loop, and rows already inserted stay in the
-                // database.
+                // Inserts every declaration line from the shared static table, keyed to strKey, in
+                // one transaction. A failure on one row stops the loop and rolls back the rows
+                // already inserted.
                 tblUpdateKKthue = frmKeKhaiThue.tbl_temp;
                 if (tblUpdateKKthue == null) return true;
 
+                conn.Open();
+                tran = conn.BeginTransaction();
                 foreach (DataRow row in tblUpdateKKthue.Rows)
                 {
                     Hashtable htable = addDataToHashtable_kkthue(row);
 
-                    m_updateData.Insert("CTU_GTGT", htable);
+                    m_updateData.Insert("CTU_GTGT", htable, conn, ref tran);
                 }
+                tran.Commit();
 
                 return true;
             }
             catch (Exception ex)
             {
+                if (tran != null) tran.Rollback();
                 WELTADOR.ExceptionHandler.Process(ex);
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
@@ -407,12 +417,13 @@ namespace KETOAN
 
             htbl.Add("MA_LHHDV", row["MA_LHHDV"]);
 
-            // The next key is max+1, or 1 when the table is empty. It is read once per row, so two
-            // concurrent savers can get the same key.
-            ArrayList ds = m_getData.GetColAsArrayList(" select case when max(\"PR_KEY\") is null then 1 else max(\"PR_KEY\") + 1 end " +
-                                                        "from \"CTU_GTGT\" ");
+            // The next key comes from getprkey, once per row, so the rows of one uncommitted
+            // declaration get distinct keys.
+            Hashtable hashtable = new Hashtable();
+            hashtable.Add("$2", "CTU_GTGT");
+            hashtable.Add("$1", "PR_KEY");
 
-            htbl.Add("PR_KEY", Convert.ToInt32(ds[0]));
+            htbl.Add("PR_KEY", m_getData.GetDataAsIntBySP("getprkey", hashtable));
             htbl.Add("FR_KEY", Convert.ToInt32(strKey));
 
             return htbl;

@@ -283,6 +283,35 @@ namespace IFS2008.Tests
             DropK1("PTH1");
         }
 
+        /// <summary>K1: a voucher saved with two VAT lines, the second's invoice number longer than its column: the
+        /// voucher is kept and neither VAT line is.</summary>
+        [Fact]
+        public void K1_VatLinesWithABadLaterLineAreAllLeftOut()
+        {
+            string clean = "DELETE FROM \"CTU_GTGT\" WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"CTKT\" WHERE \"SO_CTU\" = 'PTG1')";
+            Sql(clean);
+            DropK1("PTG1");
+            DataTable vat = new IFS2008_DataAccess.CGetData(frmParent.m_strCon).GetDataTableBySql("SELECT \"SOHD_KH\", \"NGAYHD_KH\", \"SERIE_VAT\", \"MA_DTPN\", \"TEN_DTPN\", \"DIA_CHI\", \"MASO_VAT\", \"MA_THUE\", \"TEN_HHDV\", \"THUE_XUAT\", \"TIEN_HANG\", \"TIEN_THUE\", \"DSOCHUAVAT\", \"MA_LHHDV\" FROM \"CTU_GTGT\" WHERE FALSE");
+            // As frmKeKhaiThue reads its lines: no column length is kept, so the grid takes any invoice number.
+            foreach (string soHD in new[] { "HD01", new string('9', 51) })
+            {
+                DataRow r = vat.NewRow();
+                r["SOHD_KH"] = soHD;
+                r["TIEN_HANG"] = 100000m;
+                vat.Rows.Add(r);
+            }
+            using (frmCNCT_KT f = FillK1("PTG1", new DateTime(2026, 3, 18), "100000"))
+            {
+                frmKeKhaiThue.tbl_temp = vat;
+                Call(f, "tbMain_tbbtnSave_Click", null, EventArgs.Empty);
+                frmKeKhaiThue.tbl_temp = null;
+            }
+            Assert.Contains("Thêm mới chứng từ thành công", msgs);
+            Assert.Equal("1|0", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), COUNT(g.\"PR_KEY\") FROM \"CTKT\" c LEFT JOIN \"CTU_GTGT\" g ON g.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTG1'").Rows[0].ItemArray));
+            Sql(clean);
+            DropK1("PTG1");
+        }
+
         /// <summary>K1: Down and Up in an edited amount (its box focused) go to the line below and back, as before the box
         /// took the focus.</summary>
         [Fact]
