@@ -87,8 +87,12 @@ namespace DynamicReport
                 alert.showDialog("Báo cáo này đã tồn tại", alertStyle.Success);
                 return;
             }
+            NpgsqlConnection cn = new NpgsqlConnection(frmParent.m_strCon);
+            NpgsqlTransaction tran = null;
             try
             {
+                cn.Open();
+                tran = cn.BeginTransaction();
                 DataSet ds = new DataSet();
                 ds.ReadXml(openFileDialog1.FileName);
                 String query = "";
@@ -111,7 +115,7 @@ namespace DynamicReport
                         }
 
                     }
-                    supportDR.m_updateData.Insert("DM_BAOCAO", HSTable);
+                    supportDR.m_updateData.Insert("DM_BAOCAO", HSTable, cn, ref tran);
                 }
 
                 ArrayList ls = supportDR.m_getData.GetColAsArrayList(" select \"LASTID\" from \"LIST_ID\" where \"TABLES\" = 'FD_1' or \"TABLES\" = 'FD_2' or \"TABLES\" = 'FD_FLD' order by \"TABLES\" ");
@@ -129,7 +133,7 @@ namespace DynamicReport
                     Fd1_LastID = Fd1_LastID + 1;
                     hstableKeyOldTable1.Add(Fd1_LastID, dr1["PR_KEY"].ToString());
                 }
-                supportDR.m_updateData.UpdateBySql(" update \"LIST_ID\" set \"LASTID\" = '" + Fd1_LastID + "' where  \"TABLES\" = 'FD_1' ");
+                supportDR.m_updateData.ExecuteQuery(" update \"LIST_ID\" set \"LASTID\" = '" + Fd1_LastID + "' where  \"TABLES\" = 'FD_1' ", cn, ref tran);
                 foreach (DataRow dr2 in dtTable2.Rows)
                 {
                     Fd2_LastID = Fd2_LastID + 1;
@@ -137,7 +141,7 @@ namespace DynamicReport
                 }
                 IDictionaryEnumerator keyCreate = hstableKeyOldTable1.GetEnumerator();
                 IDictionaryEnumerator keyCreate2 = hstableKeyOldTable2.GetEnumerator();
-                supportDR.m_updateData.UpdateBySql(" update \"LIST_ID\" set \"LASTID\" = '" + Fd2_LastID + "' where  \"TABLES\" = 'FD_2' ");
+                supportDR.m_updateData.ExecuteQuery(" update \"LIST_ID\" set \"LASTID\" = '" + Fd2_LastID + "' where  \"TABLES\" = 'FD_2' ", cn, ref tran);
                 Hashtable newKeyTable1 = new Hashtable();
                 Hashtable newKeyTable2 = new Hashtable();
                 while (keyCreate.MoveNext())
@@ -194,7 +198,7 @@ namespace DynamicReport
                     valueColumn = valueColumn.TrimEnd(',');
                     valueColumn = valueColumn + ")";
                     query = query + nameColumn + " values" + valueColumn;
-                    supportDR.m_updateData.InsertBySql(query);
+                    supportDR.m_updateData.ExecuteQuery(query, cn, ref tran);
                 }
 
                 //bang FD_2
@@ -216,7 +220,7 @@ namespace DynamicReport
                     valueColumn = valueColumn.TrimEnd(',');
                     valueColumn = valueColumn + ")";
                     query = query + nameColumn + " values" + valueColumn;
-                    supportDR.m_updateData.InsertBySql(query);
+                    supportDR.m_updateData.ExecuteQuery(query, cn, ref tran);
                 }
                 //TK_TUDONG
                 dt = supportDR.m_getData.GetDataTableBySql("SELECT column_name,data_type FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'TK_TUDONG' and column_name <> 'ID' ");
@@ -237,7 +241,7 @@ namespace DynamicReport
                     valueColumn = valueColumn.TrimEnd(',');
                     valueColumn = valueColumn + ")";
                     query = query + nameColumn + " values" + valueColumn;
-                    supportDR.m_updateData.InsertBySql(query);
+                    supportDR.m_updateData.ExecuteQuery(query, cn, ref tran);
                 }
                 // FD_FLD
                 dt = supportDR.m_getData.GetDataTableBySql("SELECT column_name,data_type FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'FD_FLD' and column_name <> 'UNIQUEID' ");
@@ -256,9 +260,9 @@ namespace DynamicReport
                     nameColumn = nameColumn + "\"" + "UNIQUEID" + "\"" + ")";
                     valueColumn = valueColumn + Fld_LastID + ")";
                     query = query + nameColumn + " values" + valueColumn;
-                    supportDR.m_updateData.InsertBySql(query);
+                    supportDR.m_updateData.ExecuteQuery(query, cn, ref tran);
                 }
-                supportDR.m_updateData.UpdateBySql(" update \"LIST_ID\" set \"LASTID\" = '" + Fld_LastID + "' where  \"TABLES\" = 'FD_FLD' ");
+                supportDR.m_updateData.ExecuteQuery(" update \"LIST_ID\" set \"LASTID\" = '" + Fld_LastID + "' where  \"TABLES\" = 'FD_FLD' ", cn, ref tran);
 
                 dt = supportDR.m_getData.GetDataTableBySql("SELECT column_name,data_type FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'DM_CTLQ' and column_name <> 'ID' ");
                 foreach (DataRow dr in ds.Tables["Table6"].Rows)
@@ -277,14 +281,19 @@ namespace DynamicReport
                     valueColumn = valueColumn.TrimEnd(',');
                     valueColumn = valueColumn + ")";
                     query = query + nameColumn + " values" + valueColumn;
-                    supportDR.m_updateData.InsertBySql(query);
+                    supportDR.m_updateData.ExecuteQuery(query, cn, ref tran);
                 }
-                
+                tran.Commit();
                 alert.showDialog("Thêm mới báo cáo thành công", alertStyle.Success);
             }
             catch (Exception)
             {
+                if (tran != null) tran.Rollback();
                 alert.showDialog("Có lỗi xảy ra trong quá trình thêm mới báo cáo", alertStyle.Error);
+            }
+            finally
+            {
+                cn.Close();
             }
         }
 

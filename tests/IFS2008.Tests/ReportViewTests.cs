@@ -537,6 +537,32 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R11: insertImportReport, given B01_H's exported definition under the new code B01_H_old, stops at a later
+        /// table (its settings lines go in without their ID): nothing is kept and the key counters are as before.</summary>
+        [Fact]
+        public void R11_ImportThatFailsPartwayKeepsNothing()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "B01_H_old.xml");
+            DropReport("B01_H_old");
+            string state = "SELECT (SELECT count(*) FROM \"FD_1\") || '|' || (SELECT count(*) FROM \"DM_BAOCAO\") || '|' || (SELECT COALESCE(string_agg(\"LASTID\"::text, ',' ORDER BY \"TABLES\"), '') FROM \"LIST_ID\")";
+            using (frmTotalReport frm = new frmTotalReport())
+            {
+                frm.MA_DM_BAOCAO = "B01_H";
+                frm.Show();
+                Get<SaveFileDialog>(frm, "saveFileDialog1").FileName = file;
+                Call(frm, "saveFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                DataSet ds = new DataSet();
+                ds.ReadXml(file);
+                ds.Tables["Table1"].Rows[0]["KEY"] = "B01_H_old";
+                ds.WriteXml(file, XmlWriteMode.WriteSchema);
+                string before = Db.GetDataAsString(state);
+                Get<OpenFileDialog>(frm, "openFileDialog1").FileName = file;
+                Call(frm, "insertImportReport");
+                Assert.Contains("Có lỗi xảy ra trong quá trình thêm mới báo cáo", said);
+                Assert.Equal(before, Db.GetDataAsString(state));
+            }
+        }
+
         /// <summary>The data fields of the report's redrawn .rdlc.</summary>
         private static string[] ColumnsOf(string mabieu)
         {
