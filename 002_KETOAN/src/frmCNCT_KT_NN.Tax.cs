@@ -91,10 +91,9 @@ namespace KETOAN
             if (dgr_KKThue["PR_KEY", i].Value.ToString().Equals("")
                 || action == ToolbarClick.Copy)
             {
-                // The next key is max + 1, or 1 when the table is empty. It is read once per row,
-                // so rows are inserted one at a time between reads.
-                System.Collections.ArrayList or = m_getData.GetColAsArrayList(" select case when max(\"PR_KEY\") is null then 1 else max(\"PR_KEY\") +1 end from \"CTU_GTGT\" ");
-                ht.Add("PR_KEY", Convert.ToInt32(or[0]));
+                // The next key comes from getprkey, once per row, so the rows of one uncommitted
+                // save get distinct keys.
+                ht.Add("PR_KEY", GetNextID("CTU_GTGT", "PR_KEY"));
             }
             else ht.Add("PR_KEY", dgr_KKThue["PR_KEY", i].Value);
             // FR_KEY ties every line to the voucher held in key1.
@@ -150,22 +149,27 @@ namespace KETOAN
         }
         /// <summary>
         /// Add and Copy insert every grid row. Edit updates rows that have a key, inserts the
-        /// others, then deletes the keys queued in arPR_KEY_del. Any other action returns false and
-        /// writes nothing.
+        /// others, then deletes the keys queued in arPR_KEY_del. The writes go in one transaction,
+        /// so a failure rolls them all back. Any other action returns false and writes nothing.
         /// </summary>
         private bool save()
         {
+            Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(frmParent.m_strCon);
+            Npgsql.NpgsqlTransaction tran = null;
             try
             {
                 if (action == ToolbarClick.Add || action == ToolbarClick.Copy)
                 {
                     try
                     {
+                        conn.Open();
+                        tran = conn.BeginTransaction();
                         for (int i = 0; i < dgr_KKThue.Rows.Count; i++)
                         {
                             System.Collections.Hashtable ht = addDataToHashtable(i);
-                            m_updateData.Insert("CTU_GTGT", ht);
+                            m_updateData.Insert("CTU_GTGT", ht, conn, ref tran);
                         }
+                        tran.Commit();
                         // After inserting, the grid is reloaded from the database for key1 and the
                         // tax button is disabled, so the lines can't be inserted a second time.
                         tabBottom.SelectedTab = tabGridMain;
@@ -176,6 +180,8 @@ namespace KETOAN
 
                     catch (Exception ex)
                     {
+                        // A committed transaction has no connection left and is not rolled back.
+                        if (tran != null && tran.Connection != null) tran.Rollback();
                         WELTADOR.ExceptionHandler.Process(ex);
                         return false;
                     }
@@ -183,7 +189,8 @@ namespace KETOAN
 
                 if (action == ToolbarClick.Edit)
                 {
-
+                    conn.Open();
+                    tran = conn.BeginTransaction();
                     System.Collections.Hashtable ht = new System.Collections.Hashtable();
                     string queryNot = "";
                     for (int i = 0; i < dgr_KKThue.Rows.Count; i++)
@@ -194,11 +201,11 @@ namespace KETOAN
                         {
                             if (!dgr_KKThue["PR_KEY", i].Value.ToString().Equals(""))
                             {
-                                m_updateData.Update("CTU_GTGT", ht, " \"PR_KEY\" = " + toSqlLiteral(dgr_KKThue["PR_KEY", i].Value) + " ");
+                                m_updateData.Update("CTU_GTGT", ht, " \"PR_KEY\" = " + toSqlLiteral(dgr_KKThue["PR_KEY", i].Value) + " ", conn, ref tran);
                             }
                             else
                             {
-                                m_updateData.Insert("CTU_GTGT", ht);
+                                m_updateData.Insert("CTU_GTGT", ht, conn, ref tran);
 
                             }
                         }
@@ -212,7 +219,8 @@ namespace KETOAN
                     // The delete is also limited to this voucher's FR_KEY, so a queued key from
                     // another voucher removes nothing.
                     if (!queryNot.Equals(""))
-                        m_updateData.Delete("CTU_GTGT", " \"PR_KEY\" in (" + queryNot + ") and \"FR_KEY\" = " + toSqlLiteral(key1) + " ");
+                        m_updateData.Delete("CTU_GTGT", " \"PR_KEY\" in (" + queryNot + ") and \"FR_KEY\" = " + toSqlLiteral(key1) + " ", conn, ref tran);
+                    tran.Commit();
                     btnKeKhaiThue.Enabled = false;
                     return true;
                 }
@@ -220,8 +228,13 @@ namespace KETOAN
             }
             catch (Exception ex)
             {
+                if (tran != null) tran.Rollback();
                 WELTADOR.ExceptionHandler.Process(ex);
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
 
             return false;
