@@ -113,12 +113,9 @@ namespace KETOAN
                 }
                 else
                 {
-                    // The new key is one above the current maximum, or 1 when the table is empty.
-                    // For example, a maximum of 41 gives 42. Each call reads the table again, so
-                    // two rows added in one pass only get different keys if the first insert has
-                    // already run.
-                    ArrayList ar = m_getData.GetColAsArrayList(" select case when max(\"PR_KEY\") is null then 1 else max(\"PR_KEY\") +1 end from \"CTU_GTGT\" ");
-                    ht.Add("PR_KEY", Convert.ToInt32(ar[0]));
+                    // The new key comes from getprkey, once per row, so the rows of one
+                    // uncommitted save get distinct keys.
+                    ht.Add("PR_KEY", GetNextID("CTU_GTGT", "PR_KEY"));
                 }
                 ht.Add("FR_KEY", key1);
             }
@@ -179,22 +176,28 @@ namespace KETOAN
         }
         /// <summary>
         /// Add and Copy insert every grid row. Edit updates rows that have a key, inserts rows
-        /// without one and deletes the keys collected in arPR_KEY_del. It returns false for any
-        /// other action or on an error.
+        /// without one and deletes the keys collected in arPR_KEY_del. The writes go in one
+        /// transaction, so an error rolls them all back. It returns false for any other action or
+        /// on an error.
         /// </summary>
         private bool save()
         {
+            Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(frmParent.m_strCon);
+            Npgsql.NpgsqlTransaction tran = null;
             try
             {
                 if (action == ToolbarClick.Add || action == ToolbarClick.Copy)
                 {
                     try
                     {
+                        conn.Open();
+                        tran = conn.BeginTransaction();
                         for (int i = 0; i < dgr_KKThue.Rows.Count; i++)
                         {
                             Hashtable ht = addDataToHashtable(i);
-                            m_updateData.Insert("CTU_GTGT", ht);
+                            m_updateData.Insert("CTU_GTGT", ht, conn, ref tran);
                         }
+                        tran.Commit();
 
                         // The grid is re-bound from the database after inserting, so the new
                         // PR_KEY values show up for later edits.
@@ -205,12 +208,16 @@ namespace KETOAN
                     }
                     catch (Exception ex)
                     {
+                        // A committed transaction has no connection left and is not rolled back.
+                        if (tran != null && tran.Connection != null) tran.Rollback();
                         WELTADOR.ExceptionHandler.Process(ex);
                         return false;
                     }
                 }
                 else if (action == ToolbarClick.Edit)
                 {
+                    conn.Open();
+                    tran = conn.BeginTransaction();
                     Hashtable ht = new Hashtable();
                     String listPR_KEY_DEL = "";
                     for (int i = 0; i < dgr_KKThue.Rows.Count; i++)
@@ -222,11 +229,11 @@ namespace KETOAN
                         {
                             if (!dgr_KKThue["PR_KEY", i].Value.ToString().Equals(""))
                             {
-                                m_updateData.Update("CTU_GTGT", ht, " \"PR_KEY\" = " + dgr_KKThue["PR_KEY", i].Value + " ");
+                                m_updateData.Update("CTU_GTGT", ht, " \"PR_KEY\" = " + dgr_KKThue["PR_KEY", i].Value + " ", conn, ref tran);
                             }
                             else
                             {
-                                m_updateData.Insert("CTU_GTGT", ht);
+                                m_updateData.Insert("CTU_GTGT", ht, conn, ref tran);
                             }
                         }
                     }
@@ -240,16 +247,22 @@ namespace KETOAN
                     if (!listPR_KEY_DEL.Equals(""))
                     {
                         // The FR_KEY condition limits the delete to lines of the current voucher.
-                        m_updateData.Delete("CTU_GTGT", " \"PR_KEY\" in (" + listPR_KEY_DEL + ") and \"FR_KEY\" = " + key1 + " ");
+                        m_updateData.Delete("CTU_GTGT", " \"PR_KEY\" in (" + listPR_KEY_DEL + ") and \"FR_KEY\" = " + key1 + " ", conn, ref tran);
                     }
+                    tran.Commit();
                     btnKeKhaiThue.Enabled = false;
                     return true;
                 }
             }
             catch (Exception ex)
             {
+                if (tran != null) tran.Rollback();
                 WELTADOR.ExceptionHandler.Process(ex);
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
             return false;
 
