@@ -549,6 +549,30 @@ namespace IFS2008.Tests
             Sql(clean);
         }
 
+        /// <summary>K2 or K3: a voucher saved with two VAT lines, the second's invoice number longer than its column: the
+        /// voucher is kept and neither VAT line is.</summary>
+        [Theory]
+        [InlineData("frmCNCT_KT_NN", "PT", "CTKT")]
+        [InlineData("frmCNCT_BL_NN", "BL1", "CTBL")]
+        public void K2_K3_VatLinesWithABadLaterLineAreAllLeftOut(string form, string loai, string table)
+        {
+            string keys = " WHERE \"FR_KEY\" IN (SELECT \"PR_KEY\" FROM \"" + table + "\" WHERE \"SO_CTU\" = 'PTG2'); ";
+            string clean = "DELETE FROM \"KSKT\"; DELETE FROM \"CTU_GTGT\"" + keys + "DELETE FROM \"" + table + "_NN\"" + keys
+                + "DELETE FROM \"" + table + "\" WHERE \"SO_CTU\" = 'PTG2'; DELETE FROM \"SLGOC\" WHERE \"SO_CTU\" = 'PTG2'";
+            Sql(clean);
+            using (Form f = SaveNN(form, loai, "PTG2", new DateTime(2026, 3, 9), "111", "5111", 500000m, k2 =>
+            {
+                VatLine(k2);
+                IFS2008_DataGridView dgr = (IFS2008_DataGridView)F(k2, "dgr_KKThue");
+                dgr.addNewRow();
+                dgr["SOHD_KH", 1].Value = new string('9', 51);
+                dgr["TIEN_HANG", 1].Value = "100000";
+                dgr["MA_THUE", 1].Value = "VR3";
+            })) { }
+            Assert.Equal("1|0", string.Join("|", Sql("SELECT COUNT(DISTINCT c.\"PR_KEY\"), COUNT(g.\"PR_KEY\") FROM \"" + table + "\" c LEFT JOIN \"CTU_GTGT\" g ON g.\"FR_KEY\" = c.\"PR_KEY\" WHERE c.\"SO_CTU\" = 'PTG2'").Rows[0].ItemArray));
+            Sql(clean);
+        }
+
         [Fact]
         public void K2_BudgetCodeRowOf6612ShowsBelowTKNoAndItsItemIsSaved()
         {
