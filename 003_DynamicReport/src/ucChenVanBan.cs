@@ -163,7 +163,8 @@ namespace DynamicReport
                 }
             }
             // After a sort the refresh is rerun, so blank slots are hidden again in the new order.
-            if (dgr.SortedColumn != null)
+            // isLoadCbo stays false until it ends, so the values it copies do not start it again.
+            if (dgr.SortedColumn != null && isLoadCbo)
             {
                 isLoadCbo = false; ;
                 timer1_Tick(null, null);

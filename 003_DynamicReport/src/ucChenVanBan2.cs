@@ -257,8 +257,9 @@ namespace DynamicReport
                 }
             }
             // With a sort applied the refresh runs again. isLoadCbo is cleared first because the
-            // refresh is called with a null sender.
-            if (dgr.SortedColumn != null)
+            // refresh is called with a null sender; it stays false until the refresh ends, so the
+            // values the refresh copies do not start it again.
+            if (dgr.SortedColumn != null && isLoadCbo)
             {
                 isLoadCbo = false;
                 timer1_Tick(null, null);

@@ -429,6 +429,50 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R8's editor and R7's "Chèn văn bản" tab, sorted by the text and a line then edited: a sorted grid reruns
+        /// its refresh on a changed value, and the values that refresh copies no longer start it again each time (they did
+        /// without end: the stack overflowed). The count of values set stops such a run here.</summary>
+        [Fact]
+        public void R8_SortedTextLinesStayShownAfterAnEdit()
+        {
+            Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Dòng ' || \"FIELD_ID\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" IN ('C01', 'C02')");
+            Action<DataGridView> sortAndEdit = dgr =>
+            {
+                int set = 0;
+                ((DataTable)dgr.DataSource).ColumnChanged += (o, e) => Assert.True(++set < 200, "the refresh started itself again");
+                dgr.Sort(dgr.Columns["COMMENT"], System.ComponentModel.ListSortDirection.Descending);
+                dgr.Rows[dgr.Rows.GetLastRow(DataGridViewElementStates.Visible)].Cells["COMMENT"].Value = "Dòng C01 sửa";
+                Pump(300);
+                Assert.Equal(new[] { "Dòng C02", "Dòng C01 sửa" }, dgr.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["COMMENT"].Value.ToString()));
+            };
+            try
+            {
+                using (frmChenVanBan dlg = new frmChenVanBan())
+                {
+                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
+                    dlg.Controls.Add(uc);
+                    dlg.Show();
+                    Pump(1200);
+                    sortAndEdit(Get<DataGridView>(uc, "dgr"));
+                }
+                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
+                {
+                    frm.Show();
+                    TabControl tabs = Get<TabControl>(frm, "tab1");
+                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
+                    Application.DoEvents();
+                    if (tabs.SelectedTab.Controls.Count == 0)
+                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
+                    Pump(1500);
+                    sortAndEdit(Get<DataGridView>(tabs.SelectedTab.Controls[0], "dgr"));
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
+            }
+        }
+
         [Fact]
         public void R10_ContraAccountsForAChosenAccountAreSavedPerCondition()
         {
