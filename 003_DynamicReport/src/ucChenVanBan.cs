@@ -58,9 +58,9 @@ namespace DynamicReport
             {
                 try
                 {
-                    // A DBNull or non-int ALIGNMENT makes the cast throw, and the position falls
-                    // back to 0.
-                    dgr.Rows[i].Cells["ALIGNMENT2"].Value = (int)dgr.Rows[i].Cells["ALIGNMENT"].Value;
+                    // ALIGNMENT is stored as text. A DBNull or non-numeric one makes the conversion
+                    // throw, and the position falls back to 0.
+                    dgr.Rows[i].Cells["ALIGNMENT2"].Value = Convert.ToInt32(dgr.Rows[i].Cells["ALIGNMENT"].Value);
                 }
                 catch
                 {

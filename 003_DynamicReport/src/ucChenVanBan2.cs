@@ -60,9 +60,9 @@ namespace DynamicReport
                 try
                 {
                     // The combo columns are unbound, so every refresh copies each value from its
-                    // hidden bound column. If the cast fails, for example on a DBNull ALIGNMENT,
+                    // hidden bound column. If the text ALIGNMENT does not convert, for example a DBNull,
                     // the row gets position 0 and the remaining copies for that row are skipped.
-                    dgr.Rows[i].Cells["ALIGNMENT2"].Value = (int)dgr.Rows[i].Cells["ALIGNMENT"].Value;
+                    dgr.Rows[i].Cells["ALIGNMENT2"].Value = Convert.ToInt32(dgr.Rows[i].Cells["ALIGNMENT"].Value);
                     dgr.Rows[i].Cells["NGUON_SL2"].Value = dgr.Rows[i].Cells["FIELD_ID_VB"].Value;
                     dgr.Rows[i].Cells["THOI_GIAN2"].Value = dgr.Rows[i].Cells["THOI_GIAN_VB"].Value;
                     dgr.Rows[i].Cells["BORDERSTYLE_LEFT2"].Value = dgr.Rows[i].Cells["BORDERSTYLE_LEFT"].Value;
@@ -382,7 +382,7 @@ namespace DynamicReport
         private void BindCboViTri()
         {
             DataTable data = new DataTable();
-            // MA is typed Int32 because ALIGNMENT values are cast to int before they reach this
+            // MA is typed Int32 because ALIGNMENT values are converted to int before they reach this
             // column. A cell value whose type does not match an item's MA is not found in the
             // list.
             data.Columns.Add("MA", System.Type.GetType("System.Int32"));

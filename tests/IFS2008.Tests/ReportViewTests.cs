@@ -473,6 +473,42 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R8's editor opened and saved, and R7's "Chèn văn bản" tab opened, keep a line's position (ALIGNMENT,
+        /// stored as text): their refresh read it as an int, failed, and set it to 0.</summary>
+        [Fact]
+        public void R8_TextLinePositionIsKeptOnSave()
+        {
+            Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Trên giám đốc', \"ALIGNMENT\" = '5' WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'");
+            try
+            {
+                using (frmChenVanBan dlg = new frmChenVanBan())
+                {
+                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
+                    dlg.Controls.Add(uc);
+                    dlg.Show();
+                    Pump(1200);
+                    Assert.True(uc.SaveData());
+                }
+                Assert.Equal("5", Db.GetDataAsString("SELECT \"ALIGNMENT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'"));
+                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
+                {
+                    frm.Show();
+                    TabControl tabs = Get<TabControl>(frm, "tab1");
+                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
+                    Application.DoEvents();
+                    if (tabs.SelectedTab.Controls.Count == 0)
+                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
+                    Pump(1500);
+                    DataGridView dgr = Get<DataGridView>(tabs.SelectedTab.Controls[0], "dgr");
+                    Assert.Equal("5", dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["ALIGNMENT"].Value.ToString());
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL, \"ALIGNMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
+            }
+        }
+
         [Fact]
         public void R10_ContraAccountsForAChosenAccountAreSavedPerCondition()
         {
