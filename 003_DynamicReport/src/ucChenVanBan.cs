@@ -193,9 +193,9 @@ namespace DynamicReport
         private void BindDgr()
         {
             dgr.Visible = false;
-            // FIELD_ID_VB is read as NGUON_SL. The column order here fixes the indexes GetHtb
-            // relies on: 0 is NGUON_SL and 1 is THOI_GIAN_VB.
-            string strSql = "SELECT \"FIELD_ID_VB\" as \"NGUON_SL\", \"THOI_GIAN_VB\",\"COMMENT\", \"CACH_DONG\", \"FONTBOLD\", \"ALIGNMENT\", \"UNIQUEID\" FROM \"FD_FLD\" where \"MA_BIEU\" = @MA_BIEU order by \"FIELD_NUMB\"";
+            // FIELD_ID_VB is read under its own name, so saving writes it back to it. The column
+            // order here fixes the indexes GetHtb relies on: 0 is FIELD_ID_VB and 1 is THOI_GIAN_VB.
+            string strSql = "SELECT \"FIELD_ID_VB\" as \"FIELD_ID_VB\", \"THOI_GIAN_VB\",\"COMMENT\", \"CACH_DONG\", \"FONTBOLD\", \"ALIGNMENT\", \"UNIQUEID\" FROM \"FD_FLD\" where \"MA_BIEU\" = @MA_BIEU order by \"FIELD_NUMB\"";
             adt = new NpgsqlDataAdapter(strSql, frmParent.m_strCon);
             adt.SelectCommand.Parameters.AddWithValue("@MA_BIEU", this.keyValue.ToString());
             ds = new DataSet();
@@ -337,7 +337,7 @@ namespace DynamicReport
             return true;
         }
         /// <summary>
-        /// Builds the column-to-value map for one row. A null NGUON_SL becomes "" and a null
+        /// Builds the column-to-value map for one row. A null FIELD_ID_VB becomes "" and a null
         /// THOI_GIAN_VB becomes 0; both are also written back into the row. Any other null column
         /// is left out of the map.
         /// </summary>

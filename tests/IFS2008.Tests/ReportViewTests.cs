@@ -501,7 +501,9 @@ namespace IFS2008.Tests
                     Pump(1500);
                     DataGridView dgr = Get<DataGridView>(tabs.SelectedTab.Controls[0], "dgr");
                     Assert.Equal("5", dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["ALIGNMENT"].Value.ToString());
+                    Assert.True(((ucChenVanBan)tabs.SelectedTab.Controls[0]).SavaData());
                 }
+                Assert.Equal("5", Db.GetDataAsString("SELECT \"ALIGNMENT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'"));
             }
             finally
             {
