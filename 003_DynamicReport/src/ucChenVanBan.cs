@@ -406,12 +406,20 @@ namespace DynamicReport
             {
                 dgr.Select();
             }
-            // Looks forward from the current row for the first hidden slot and shows it with
-            // defaults: position 1, spacing 0, not bold.
+            // Looks forward from the current row for the first hidden slot, else takes the first
+            // hidden slot above it, and shows it with defaults: position 1, spacing 0, not bold.
             currRow = dgr.CurrentRow.Index + 1;
-            while (dgr.Rows[currRow].Visible == true)
+            while (currRow < dgr.Rows.Count && dgr.Rows[currRow].Visible == true)
             {
                 currRow = currRow + 1;
+            }
+            if (currRow == dgr.Rows.Count)
+            {
+                currRow = 0;
+                while (dgr.Rows[currRow].Visible == true)
+                {
+                    currRow = currRow + 1;
+                }
             }
             dgr.Rows[currRow].Visible = true;
             dgr.Rows[currRow].Cells["COMMENT"].Value = "";
@@ -420,8 +428,8 @@ namespace DynamicReport
             dgr.Rows[currRow].Cells["FONTBOLD"].Value = false;
             dgr.selectNextCell(dgr.Columns["COMMENT"].Index, currRow);
             this.btnXoa.Enabled = true;
-            // + is disabled once the revealed slot is the last row.
-            if (dgr.Rows.Count == currRow + 1)
+            // + is disabled once no slot is left hidden.
+            if (dgr.Rows.GetRowCount(DataGridViewElementStates.Visible) == dgr.Rows.Count)
             {
                 this.btnThem.Enabled = false;
             }

@@ -689,13 +689,19 @@ namespace DynamicReport
             }
 
             // The new line is the next hidden row below the current one, skipping any visible rows
-            // in between. It gets position 1, spacing 0 and no bold.
+            // in between, else the first hidden row above it. It gets position 1, spacing 0 and no bold.
             int currRow = 0;
             if (dgr.CurrentRow == null)
                 dgr.Select();
             currRow = dgr.CurrentRow.Index + 1;
-            while (dgr.Rows[currRow].Visible == true)
+            while (currRow < dgr.Rows.Count && dgr.Rows[currRow].Visible == true)
                 currRow = currRow + 1;
+            if (currRow == dgr.Rows.Count)
+            {
+                currRow = 0;
+                while (dgr.Rows[currRow].Visible == true)
+                    currRow = currRow + 1;
+            }
 
             dgr.Rows[currRow].Visible = true;
             dgr.Rows[currRow].Cells["COMMENT"].Value = "";
@@ -705,9 +711,8 @@ namespace DynamicReport
             dgr.selectNextCell(dgr.Columns["COMMENT"].Index, currRow);
             btnXoa.Enabled = true;
 
-            // Once the last row is revealed there is nothing below it to reveal, so add is turned
-            // off.
-            if (dgr.Rows.Count == currRow + 1)
+            // Once no row is left hidden there is nothing to reveal, so add is turned off.
+            if (dgr.Rows.GetRowCount(DataGridViewElementStates.Visible) == dgr.Rows.Count)
             {
                 btnThem.Enabled = false;
                 return;

@@ -429,6 +429,48 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>R8's editor and R7's "Chèn văn bản" tab: + on the last line, with a removed line above it, shows that
+        /// line and then turns itself off, as none is left hidden (it looked only below and indexed past the last row).</summary>
+        [Fact]
+        public void R8_AddOnTheLastLineShowsTheRemovedLineAbove()
+        {
+            Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Dòng ' || \"FIELD_ID\" WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C02'");
+            Action<Control> addOnLast = uc =>
+            {
+                DataGridView dgr = Get<DataGridView>(uc, "dgr");
+                dgr.CurrentCell = dgr.Rows[dgr.Rows.Count - 1].Cells["COMMENT"];
+                Call(uc, "btnThem_Click", null, EventArgs.Empty);
+                Assert.Equal(dgr.Rows.Count, dgr.Rows.GetRowCount(DataGridViewElementStates.Visible));
+                Assert.False(Get<Control>(uc, "btnThem").Enabled);
+            };
+            try
+            {
+                using (frmChenVanBan dlg = new frmChenVanBan())
+                {
+                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
+                    dlg.Controls.Add(uc);
+                    dlg.Show();
+                    Pump(1200);
+                    addOnLast(uc);
+                }
+                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
+                {
+                    frm.Show();
+                    TabControl tabs = Get<TabControl>(frm, "tab1");
+                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
+                    Application.DoEvents();
+                    if (tabs.SelectedTab.Controls.Count == 0)
+                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
+                    Pump(1500);
+                    addOnLast(tabs.SelectedTab.Controls[0]);
+                }
+            }
+            finally
+            {
+                Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'");
+            }
+        }
+
         /// <summary>R8's editor and R7's "Chèn văn bản" tab, sorted by the text and a line then edited: a sorted grid reruns
         /// its refresh on a changed value, and the values that refresh copies no longer start it again each time (they did
         /// without end: the stack overflowed). The count of values set stops such a run here.</summary>
