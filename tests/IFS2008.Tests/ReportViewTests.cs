@@ -429,41 +429,47 @@ namespace IFS2008.Tests
             }
         }
 
+        /// <summary>Opens B01_H's text lines in R8's editor and in R7's "Chèn văn bản" tab, as the program does, and runs the
+        /// check on each one's control.</summary>
+        private static void InBothTextEditors(Action<Control> check)
+        {
+            using (frmChenVanBan dlg = new frmChenVanBan())
+            {
+                ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
+                dlg.Controls.Add(uc);
+                dlg.Show();
+                Pump(1200);
+                check(uc);
+            }
+            using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
+            {
+                frm.Show();
+                TabControl tabs = Get<TabControl>(frm, "tab1");
+                tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
+                Application.DoEvents();
+                if (tabs.SelectedTab.Controls.Count == 0)
+                    Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
+                Pump(1500);
+                check(tabs.SelectedTab.Controls[0]);
+            }
+        }
+
         /// <summary>R8's editor and R7's "Chèn văn bản" tab: + on the last line, with a removed line above it, shows that
         /// line and then turns itself off, as none is left hidden (it looked only below and indexed past the last row).</summary>
         [Fact]
         public void R8_AddOnTheLastLineShowsTheRemovedLineAbove()
         {
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Dòng ' || \"FIELD_ID\" WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C02'");
-            Action<Control> addOnLast = uc =>
-            {
-                DataGridView dgr = Get<DataGridView>(uc, "dgr");
-                dgr.CurrentCell = dgr.Rows[dgr.Rows.Count - 1].Cells["COMMENT"];
-                Call(uc, "btnThem_Click", null, EventArgs.Empty);
-                Assert.Equal(dgr.Rows.Count, dgr.Rows.GetRowCount(DataGridViewElementStates.Visible));
-                Assert.False(Get<Control>(uc, "btnThem").Enabled);
-            };
             try
             {
-                using (frmChenVanBan dlg = new frmChenVanBan())
+                InBothTextEditors(uc =>
                 {
-                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
-                    dlg.Controls.Add(uc);
-                    dlg.Show();
-                    Pump(1200);
-                    addOnLast(uc);
-                }
-                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
-                {
-                    frm.Show();
-                    TabControl tabs = Get<TabControl>(frm, "tab1");
-                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
-                    Application.DoEvents();
-                    if (tabs.SelectedTab.Controls.Count == 0)
-                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
-                    Pump(1500);
-                    addOnLast(tabs.SelectedTab.Controls[0]);
-                }
+                    DataGridView dgr = Get<DataGridView>(uc, "dgr");
+                    dgr.CurrentCell = dgr.Rows[dgr.Rows.Count - 1].Cells["COMMENT"];
+                    Call(uc, "btnThem_Click", null, EventArgs.Empty);
+                    Assert.Equal(dgr.Rows.Count, dgr.Rows.GetRowCount(DataGridViewElementStates.Visible));
+                    Assert.False(Get<Control>(uc, "btnThem").Enabled);
+                });
             }
             finally
             {
@@ -478,36 +484,18 @@ namespace IFS2008.Tests
         public void R8_SortedTextLinesStayShownAfterAnEdit()
         {
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Dòng ' || \"FIELD_ID\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" IN ('C01', 'C02')");
-            Action<DataGridView> sortAndEdit = dgr =>
-            {
-                int set = 0;
-                ((DataTable)dgr.DataSource).ColumnChanged += (o, e) => Assert.True(++set < 200, "the refresh started itself again");
-                dgr.Sort(dgr.Columns["COMMENT"], System.ComponentModel.ListSortDirection.Descending);
-                dgr.Rows[dgr.Rows.GetLastRow(DataGridViewElementStates.Visible)].Cells["COMMENT"].Value = "Dòng C01 sửa";
-                Pump(300);
-                Assert.Equal(new[] { "Dòng C02", "Dòng C01 sửa" }, dgr.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["COMMENT"].Value.ToString()));
-            };
             try
             {
-                using (frmChenVanBan dlg = new frmChenVanBan())
+                InBothTextEditors(uc =>
                 {
-                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
-                    dlg.Controls.Add(uc);
-                    dlg.Show();
-                    Pump(1200);
-                    sortAndEdit(Get<DataGridView>(uc, "dgr"));
-                }
-                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
-                {
-                    frm.Show();
-                    TabControl tabs = Get<TabControl>(frm, "tab1");
-                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
-                    Application.DoEvents();
-                    if (tabs.SelectedTab.Controls.Count == 0)
-                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
-                    Pump(1500);
-                    sortAndEdit(Get<DataGridView>(tabs.SelectedTab.Controls[0], "dgr"));
-                }
+                    DataGridView dgr = Get<DataGridView>(uc, "dgr");
+                    int set = 0;
+                    ((DataTable)dgr.DataSource).ColumnChanged += (o, e) => Assert.True(++set < 200, "the refresh started itself again");
+                    dgr.Sort(dgr.Columns["COMMENT"], System.ComponentModel.ListSortDirection.Descending);
+                    dgr.Rows[dgr.Rows.GetLastRow(DataGridViewElementStates.Visible)].Cells["COMMENT"].Value = "Dòng C01 sửa";
+                    Pump(300);
+                    Assert.Equal(new[] { "Dòng C02", "Dòng C01 sửa" }, dgr.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["COMMENT"].Value.ToString()));
+                });
             }
             finally
             {
@@ -515,37 +503,20 @@ namespace IFS2008.Tests
             }
         }
 
-        /// <summary>R8's editor opened and saved, and R7's "Chèn văn bản" tab opened, keep a line's position (ALIGNMENT,
-        /// stored as text): their refresh read it as an int, failed, and set it to 0.</summary>
+        /// <summary>R8's editor and R7's "Chèn văn bản" tab, opened and saved, keep a line's position (ALIGNMENT, stored as
+        /// text): their refresh read it as an int, failed, and set it to 0; and R7's tab saved its data source into a number
+        /// column, so its save failed.</summary>
         [Fact]
         public void R8_TextLinePositionIsKeptOnSave()
         {
             Sql("UPDATE \"FD_FLD\" SET \"COMMENT\" = NULL WHERE \"MA_BIEU\" = 'B01_H'; UPDATE \"FD_FLD\" SET \"COMMENT\" = 'Trên giám đốc', \"ALIGNMENT\" = '5' WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'");
             try
             {
-                using (frmChenVanBan dlg = new frmChenVanBan())
+                InBothTextEditors(uc =>
                 {
-                    ucChenVanBan2 uc = new ucChenVanBan2 { keyValue = "B01_H", frm = dlg };
-                    dlg.Controls.Add(uc);
-                    dlg.Show();
-                    Pump(1200);
-                    Assert.True(uc.SaveData());
-                }
-                Assert.Equal("5", Db.GetDataAsString("SELECT \"ALIGNMENT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'"));
-                using (frmDinhDangBieu frm = new frmDinhDangBieu { keyValue = "B01_H", PhanHe = "KTCB" })
-                {
-                    frm.Show();
-                    TabControl tabs = Get<TabControl>(frm, "tab1");
-                    tabs.SelectedTab = tabs.TabPages["tabPageChenVanBan"];
-                    Application.DoEvents();
-                    if (tabs.SelectedTab.Controls.Count == 0)
-                        Call(frm, "tabPageChenVanBan_Enter", null, EventArgs.Empty);
-                    Pump(1500);
-                    DataGridView dgr = Get<DataGridView>(tabs.SelectedTab.Controls[0], "dgr");
-                    Assert.Equal("5", dgr.Rows[dgr.Rows.GetFirstRow(DataGridViewElementStates.Visible)].Cells["ALIGNMENT"].Value.ToString());
-                    Assert.True(((ucChenVanBan)tabs.SelectedTab.Controls[0]).SavaData());
-                }
-                Assert.Equal("5", Db.GetDataAsString("SELECT \"ALIGNMENT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'"));
+                    Assert.True(uc is ucChenVanBan2 ? ((ucChenVanBan2)uc).SaveData() : ((ucChenVanBan)uc).SavaData());
+                    Assert.Equal("5", Db.GetDataAsString("SELECT \"ALIGNMENT\" FROM \"FD_FLD\" WHERE \"MA_BIEU\" = 'B01_H' AND \"FIELD_ID\" = 'C01'"));
+                });
             }
             finally
             {
