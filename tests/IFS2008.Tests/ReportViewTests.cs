@@ -330,6 +330,26 @@ namespace IFS2008.Tests
                 Application.DoEvents();
         }
 
+        /// <summary>Runs <paramref name="body"/> and then puts back the report viewer's shared catalogue list and view map,
+        /// which the data-source cases set.</summary>
+        private static void KeepViewerLists(Action body)
+        {
+            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
+            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                frmRpViewer.arrMaDMChuan2.Clear();
+                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
+                frmRpViewer._dictView_tempTbl.Clear();
+                foreach (KeyValuePair<string, string> v in views)
+                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
+            }
+        }
+
         /// <summary>Runs <paramref name="open"/>, which shows a modal <typeparamref name="T"/>; <paramref name="work"/> gets the dialog once it is up.</summary>
         private static void WithDialog<T>(Action open, Action<T> work) where T : Form
         {
@@ -921,31 +941,27 @@ namespace IFS2008.Tests
             string dv = frmParent.m_strMaDVthanhvien;
             Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990201 AND 990209;"
                 + "INSERT INTO \"TSCD\" (\"PR_KEY\", \"SO_THE\", \"MA_DONVI\") VALUES (990201, 'A1234', '" + dv + "'), (990202, 'B5678', '" + dv + "'), (990203, 'C9012', '" + dv + "')");
-            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
-            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
             try
             {
-                frmRpViewer.arrMaDMChuan2.Add("SO_THE");
-                frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
-                TreeView groups = new TreeView();
-                groups.Nodes.Add("NHOM1", "NHOM1").Nodes.AddRange(new[] { new TreeNode("SO_THE"), new TreeNode("2"), new TreeNode("3") });
-                DataTable dk = new DataTable();
-                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
-                    dk.Columns.Add(c);
-                dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
-                dk.Rows.Add("", "", "", "", "", "", "");
-                CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
-                string sort = "";
-                DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990201 and 990209 ", new DataTable(), new DataTable());
-                Assert.Equal(new[] { "123", "567", "901" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
+                KeepViewerLists(() =>
+                {
+                    frmRpViewer.arrMaDMChuan2.Add("SO_THE");
+                    frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
+                    TreeView groups = new TreeView();
+                    groups.Nodes.Add("NHOM1", "NHOM1").Nodes.AddRange(new[] { new TreeNode("SO_THE"), new TreeNode("2"), new TreeNode("3") });
+                    DataTable dk = new DataTable();
+                    foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
+                        dk.Columns.Add(c);
+                    dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
+                    dk.Rows.Add("", "", "", "", "", "", "");
+                    CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                    string sort = "";
+                    DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990201 and 990209 ", new DataTable(), new DataTable());
+                    Assert.Equal(new[] { "123", "567", "901" }, dt.Rows.Cast<DataRow>().Select(r => r["NHOM1"].ToString()).ToArray());
+                });
             }
             finally
             {
-                frmRpViewer.arrMaDMChuan2.Clear();
-                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
-                frmRpViewer._dictView_tempTbl.Clear();
-                foreach (KeyValuePair<string, string> v in views)
-                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
                 Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990201 AND 990209");
             }
         }
@@ -958,98 +974,62 @@ namespace IFS2008.Tests
             Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990211 AND 990221;"
                 + "INSERT INTO \"TSCD\" (\"PR_KEY\", \"SO_THE\", \"MA_NVON\", \"MA_PBAN\", \"MA_DONVI\") VALUES "
                 + string.Join(", ", Enumerable.Range(1, 11).Select(n => "(" + (990210 + n) + ", 'T" + n + "', 'N" + n.ToString("00") + "', 'PB', '" + dv + "')")));
-            ArrayList dmChuan = (ArrayList)frmRpViewer.arrMaDMChuan2.Clone();
-            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
             try
             {
-                frmRpViewer.arrMaDMChuan2.AddRange(new[] { "MA_NVON", "MA_PBAN", "SO_THE" });
-                frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
-                TreeView groups = new TreeView();
-                foreach (string g in new[] { "NHOM1 MA_NVON", "NHOM2 MA_PBAN", "NHOM3 SO_THE" })
-                    groups.Nodes.Add(g.Split(' ')[0], g.Split(' ')[0]).Nodes.AddRange(new[] { new TreeNode(g.Split(' ')[1]), new TreeNode(""), new TreeNode("") });
-                DataTable dk = new DataTable(), cols = new DataTable();
-                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
-                    dk.Columns.Add(c);
-                dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
-                dk.Rows.Add("", "", "", "", "", "", "");
-                cols.Columns.Add("FIELD_ID");
-                cols.Rows.Add("SO_TT");
-                CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList { "SO_TT" }, new ArrayList(), new ArrayList(), "", dk, new Hashtable());
-                string sort = "";
-                DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990211 and 990221 ", new DataTable(), cols);
-                Assert.Equal(new[] { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X", "XI" }, dt.Rows.Cast<DataRow>().Select(r => r["SO_TT1"].ToString()).ToArray());
-                Assert.Equal("11.1", dt.Rows[10]["SO_TT2"].ToString());
+                KeepViewerLists(() =>
+                {
+                    frmRpViewer.arrMaDMChuan2.AddRange(new[] { "MA_NVON", "MA_PBAN", "SO_THE" });
+                    frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
+                    TreeView groups = new TreeView();
+                    foreach (string g in new[] { "NHOM1 MA_NVON", "NHOM2 MA_PBAN", "NHOM3 SO_THE" })
+                        groups.Nodes.Add(g.Split(' ')[0], g.Split(' ')[0]).Nodes.AddRange(new[] { new TreeNode(g.Split(' ')[1]), new TreeNode(""), new TreeNode("") });
+                    DataTable dk = new DataTable(), cols = new DataTable();
+                    foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
+                        dk.Columns.Add(c);
+                    dk.Rows.Add("1", "TSCD_ID", "0", "", "", "", "1");
+                    dk.Rows.Add("", "", "", "", "", "", "");
+                    cols.Columns.Add("FIELD_ID");
+                    cols.Rows.Add("SO_TT");
+                    CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, groups, new ArrayList { "SO_TT" }, new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                    string sort = "";
+                    DataTable dt = source.getDataTableSource_TSCD(ref sort, new ArrayList(), " and \"TSCD_ID\" between 990211 and 990221 ", new DataTable(), cols);
+                    Assert.Equal(new[] { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X", "XI" }, dt.Rows.Cast<DataRow>().Select(r => r["SO_TT1"].ToString()).ToArray());
+                    Assert.Equal("11.1", dt.Rows[10]["SO_TT2"].ToString());
+                });
             }
             finally
             {
-                frmRpViewer.arrMaDMChuan2.Clear();
-                frmRpViewer.arrMaDMChuan2.AddRange(dmChuan);
-                frmRpViewer._dictView_tempTbl.Clear();
-                foreach (KeyValuePair<string, string> v in views)
-                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
                 Sql("DELETE FROM \"TSCD\" WHERE \"PR_KEY\" BETWEEN 990211 AND 990221");
             }
         }
 
         [Fact]
-        public void Rule_AssetColumnWhoseQueryFailsIsReported()
+        public void Rule_ColumnWhoseQueryFailsIsReported()
         {
-            // Column 1 of one condition and column 2 of two read a field that the asset view lacks.
-            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
-            try
+            // Column 1 of one condition and column 2 of two read a field that the asset, pay and tools views lack.
+            KeepViewerLists(() =>
             {
-                frmRpViewer._dictView_tempTbl["\"VW_Total_TSCD\""] = "\"VW_Total_TSCD\"";
-                DataTable dk = new DataTable();
-                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "UNIQUEID" })
-                    dk.Columns.Add(c);
-                dk.Rows.Add("1", "NGIA_KHONGCO", "0", "", "", "", "1");
-                dk.Rows.Add("2", "NGIA_KHONGCO", "0", "", "", "", "2");
-                dk.Rows.Add("2", "TSCD_ID", "0", "", "", "", "3");
-                dk.Rows.Add("", "", "", "", "", "", "");
-                CDataSourceForDR source = new CDataSourceForDR("TEST_TSCD", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
-                string sort = "";
-                source.getDataTableSource_TSCD(ref sort, new ArrayList(), "", new DataTable(), new DataTable());
-                Assert.Equal(2, said.Count(m => m.Contains("NGIA_KHONGCO")));
-            }
-            finally
-            {
-                frmRpViewer._dictView_tempTbl.Clear();
-                foreach (KeyValuePair<string, string> v in views)
-                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
-            }
-        }
-
-        [Fact]
-        public void Rule_PayColumnWhoseQueryFailsIsReported()
-        {
-            // Column 1 of one condition and column 2 of two read a field that the pay view lacks.
-            Dictionary<string, string> views = new Dictionary<string, string>(frmRpViewer._dictView_tempTbl);
-            try
-            {
-                frmRpViewer._dictView_tempTbl["\"VW_Total_LUONG\""] = "\"VW_Total_LUONG\"";
-                DataTable dk = new DataTable();
-                foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "NGUON_SL", "UNIQUEID" })
-                    dk.Columns.Add(c);
-                dk.Rows.Add("1", "LUONG_KHONGCO", "0", "", "", "", "", "1");
-                dk.Rows.Add("2", "LUONG_KHONGCO", "0", "", "", "", "", "2");
-                dk.Rows.Add("2", "LUONG_KHONGCO", "1", "", "", "", "", "3");
-                dk.Rows.Add("", "", "", "", "", "", "", "");
-                CDataSourceForDR source = new CDataSourceForDR("TEST_LUONG", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
-                source.getDataTableSource_LUONG("", new ArrayList(), "", new DataTable(), new DataTable());
-                Assert.Equal(2, said.Count(m => m.Contains("LUONG_KHONGCO")));
-                // The tools data source reads its columns the same way.
-                frmRpViewer._dictView_tempTbl["\"VW_Total_CCDC\""] = "\"VW_Total_CCDC\"";
-                foreach (DataRow r in dk.Rows) r["FIELD_ID"] = r["FIELD_ID"].ToString().Replace("LUONG", "CCDC");
-                new CDataSourceForDR("TEST_CCDC", "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable())
-                    .getDataTableSource_CCDC("", new ArrayList(), "", new DataTable(), new DataTable());
-                Assert.Equal(2, said.Count(m => m.Contains("CCDC_KHONGCO")));
-            }
-            finally
-            {
-                frmRpViewer._dictView_tempTbl.Clear();
-                foreach (KeyValuePair<string, string> v in views)
-                    frmRpViewer._dictView_tempTbl[v.Key] = v.Value;
-            }
+                foreach (string view in new[] { "TSCD", "LUONG", "CCDC" })
+                {
+                    frmRpViewer._dictView_tempTbl["\"VW_Total_" + view + "\""] = "\"VW_Total_" + view + "\"";
+                    DataTable dk = new DataTable();
+                    foreach (string c in new[] { "COLUMNS_ID", "FIELD_ID", "CONG_TRU", "SO_SANH", "THOI_GIAN", "DBFS_SL", "NGUON_SL", "UNIQUEID" })
+                        dk.Columns.Add(c);
+                    dk.Rows.Add("1", view + "_KHONGCO", "0", "", "", "", "", "1");
+                    dk.Rows.Add("2", view + "_KHONGCO", "0", "", "", "", "", "2");
+                    dk.Rows.Add("2", view + "_KHONGCO", "1", "", "", "", "", "3");
+                    dk.Rows.Add("", "", "", "", "", "", "", "");
+                    CDataSourceForDR source = new CDataSourceForDR("TEST_" + view, "", 3, new TreeView(), new ArrayList(), new ArrayList(), new ArrayList(), "", dk, new Hashtable());
+                    string sort = "";
+                    if (view == "TSCD")
+                        source.getDataTableSource_TSCD(ref sort, new ArrayList(), "", new DataTable(), new DataTable());
+                    else if (view == "LUONG")
+                        source.getDataTableSource_LUONG("", new ArrayList(), "", new DataTable(), new DataTable());
+                    else
+                        source.getDataTableSource_CCDC("", new ArrayList(), "", new DataTable(), new DataTable());
+                    Assert.Equal(2, said.Count(m => m.Contains(view + "_KHONGCO")));
+                }
+            });
         }
 
         [Fact]
