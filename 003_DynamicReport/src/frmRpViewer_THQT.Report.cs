@@ -1799,9 +1799,12 @@ namespace DynamicReport
                             string strTemp = arrtitle[i - 1].Substring(0, vtri);
                             if (dtBaocao.Columns.Contains(strTemp) && dtBaocao.Rows.Count > 0 && dtBaocao.Rows[0][strTemp].ToString().Trim() != "")
                             {
+                                // One code list for each column, beside its name in arrTableNameResult.
                                 if (!arrTableNameResult.Contains(strTemp))
+                                {
                                     arrTableNameResult.Add(strTemp);
-                                giatriField.Add(dtBaocao.Rows[0][strTemp].ToString().Trim());
+                                    giatriField.Add(dtBaocao.Rows[0][strTemp].ToString().Trim());
+                                }
                             }
                         }
                     }

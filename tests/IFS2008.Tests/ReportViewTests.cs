@@ -825,27 +825,30 @@ namespace IFS2008.Tests
         [Fact]
         public void R5_R12_TitlesShowTheFilterByCodeAndNameAndTheTypedText()
         {
-            // Title 1 is the account filter (1119,5119,6429) shown by code and name; title 2 is typed text.
+            // Title 1 is the account filter (1119,5119,6429) shown by code and name; title 2 is typed text; title 3 repeats
+            // title 1's column, and title 4 the budget item filter (6000) shown by name.
             Sql("UPDATE \"DM_BAOCAO\" SET \"SHOWTITLE1\" = true, \"TITLE1\" = 'MA_TK+Tài khoản', \"SHOWNAME_TITLE1\" = 2,"
-                + " \"SHOWTITLE2\" = true, \"TITLE2\" = 'Phòng kế toán' WHERE \"KEY\" = 'B01_H'");
+                + " \"SHOWTITLE2\" = true, \"TITLE2\" = 'Phòng kế toán', \"SHOWTITLE3\" = true, \"TITLE3\" = 'MA_TK+Tài khoản', \"SHOWNAME_TITLE3\" = 2,"
+                + " \"SHOWTITLE4\" = true, \"TITLE4\" = 'MA_KMCP+Mục', \"SHOWNAME_TITLE4\" = 1, \"MA_KMCP\" = '6000' WHERE \"KEY\" = 'B01_H'");
             try
             {
                 string title1 = "Tài khoản: 1119 - Tiền mặt thử, 5119 - Thu thử, 6429 - Chi thử";
                 using (frmRpViewer frm = Build("B01_H", true))
                 {
                     Hashtable p = Get<Hashtable>(frm, "htParams");
-                    Assert.Equal(new[] { title1, "Phòng kế toán", "" }, new[] { p["Title1"], p["Title2"], p["Title3"] });
+                    Assert.Equal(new[] { title1, "Phòng kế toán", title1, "Mục: Tiền lương", "" }, new[] { p["Title1"], p["Title2"], p["Title3"], p["Title4"], p["Title5"] });
                 }
                 using (frmRpViewer_THQT frm = new frmRpViewer_THQT { Mabieu = "B01_H", velaiBC = true })
                 {
                     frm.Show();
                     List<KeyValuePair<string, string>> p = (List<KeyValuePair<string, string>>)Call(frm.rpViewer.LocalReport, "ParameterValues");
-                    Assert.Equal(new[] { title1, "Phòng kế toán", "" }, new[] { "Title1", "Title2", "Title3" }.Select(t => p.First(kv => kv.Key == t).Value));
+                    Assert.Equal(new[] { title1, "Phòng kế toán", title1, "Mục: Tiền lương", "" }, new[] { "Title1", "Title2", "Title3", "Title4", "Title5" }.Select(t => p.First(kv => kv.Key == t).Value));
                 }
             }
             finally
             {
-                Sql("UPDATE \"DM_BAOCAO\" SET \"SHOWTITLE1\" = false, \"TITLE1\" = NULL, \"SHOWNAME_TITLE1\" = 0, \"SHOWTITLE2\" = false, \"TITLE2\" = NULL WHERE \"KEY\" = 'B01_H'");
+                Sql("UPDATE \"DM_BAOCAO\" SET \"SHOWTITLE1\" = false, \"TITLE1\" = NULL, \"SHOWNAME_TITLE1\" = 0, \"SHOWTITLE2\" = false, \"TITLE2\" = NULL, \"SHOWTITLE3\" = false,"
+                    + " \"TITLE3\" = NULL, \"SHOWNAME_TITLE3\" = 0, \"SHOWTITLE4\" = false, \"TITLE4\" = NULL, \"SHOWNAME_TITLE4\" = 0, \"MA_KMCP\" = NULL WHERE \"KEY\" = 'B01_H'");
             }
         }
 
