@@ -1310,18 +1310,20 @@ namespace DynamicReport
 
                 double re_max_width = print_page_width - LeftMargin - RightMargin;
 
+                // A column's width in tenths of a centimetre. An empty width counts as 30, the 3 cm
+                // that the generator's copy of the columns below gives it.
+                Func<DataRow, double> colWidth = r => r["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(r["WIDTH"].ToString());
                 szReport_Col = 0;
                 int firstMaxPos = 0;
                 for (int t = 0; t < dtableCols.Rows.Count; t++)
                 {
-                    szReport_Col += dtableCols.Rows[t]["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(dtableCols.Rows[t]["WIDTH"].ToString());
+                    szReport_Col += colWidth(dtableCols.Rows[t]);
                     // WIDTH values are stored in tenths of a centimetre, so the running total is
                     // divided by 10 and 0.3 cm is added as slack before it is compared with the
                     // printable width. For example, A4 portrait is 21 cm; with a 1 cm left margin
                     // and the fixed 0.5 cm right margin, 19.5 cm is usable. Columns totalling 195
                     // give 19.5 + 0.3 = 19.8, which is over the limit. A break is marked only at a
-                    // column that has a level-1 group caption. An empty width counts as 30, the 3 cm
-                    // that the generator's copy of the columns below gives it.
+                    // column that has a level-1 group caption.
                     if (szReport_Col / 10 + 0.3 > re_max_width && dtableCols.Rows[t]["GRP1_CAP"].ToString() != "")
                     {
                         string grpLvl1Text = dtableCols.Rows[t]["GRP1_CAP"].ToString();
@@ -1345,7 +1347,7 @@ namespace DynamicReport
                         firstMaxPos = t;
                         // The width of the overflowing column is taken back out, so szReport_Col
                         // holds only the width that fit before the break.
-                        szReport_Col -= dtableCols.Rows[t]["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(dtableCols.Rows[t]["WIDTH"].ToString());
+                        szReport_Col -= colWidth(dtableCols.Rows[t]);
                         break;
                     }
                 }
@@ -1362,7 +1364,7 @@ namespace DynamicReport
                     // here only through their prefixed caption.
                     for (int t = firstMaxPos; t < dtableCols.Rows.Count; t++)
                     {
-                        szReport_Col += dtableCols.Rows[t]["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(dtableCols.Rows[t]["WIDTH"].ToString());
+                        szReport_Col += colWidth(dtableCols.Rows[t]);
                         if (szReport_Col / 10 + 0.3 > re_max_width && dtableCols.Rows[t]["GRP1_CAP"].ToString() != "")
                         {
                             string grpLvl1Text = dtableCols.Rows[t]["GRP1_CAP"].ToString();
@@ -1382,7 +1384,7 @@ namespace DynamicReport
                                 }
                             }
                             secondMaxPos = t;
-                            szReport_Col -= dtableCols.Rows[t]["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(dtableCols.Rows[t]["WIDTH"].ToString());
+                            szReport_Col -= colWidth(dtableCols.Rows[t]);
                             break;
                         }
                     }
@@ -1395,7 +1397,7 @@ namespace DynamicReport
                     szReport_Col = 0;
                     for (int t = secondMaxPos; t < dtableCols.Rows.Count; t++)
                     {
-                        szReport_Col += dtableCols.Rows[t]["WIDTH"].ToString() == "" ? 30 : Convert.ToDouble(dtableCols.Rows[t]["WIDTH"].ToString());
+                        szReport_Col += colWidth(dtableCols.Rows[t]);
                         if (szReport_Col / 10 + 0.3 > re_max_width && dtableCols.Rows[t]["GRP1_CAP"].ToString() != "")
                         {
                             string grpLvl1Text = dtableCols.Rows[t]["GRP1_CAP"].ToString();
